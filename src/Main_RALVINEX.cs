@@ -491,12 +491,12 @@ namespace RALVINEX
       {
         case 0x02:
           ICO_Place += "\\Picture\\Keyboard.Bmp";
-          this.tssl_rMessage.Image = new Bitmap(ICO_Place, true);
+          this.tssl_rMessage.Image = new Bitmap(ICO_Place.Replace('\\', Path.DirectorySeparatorChar), true);
           this.tssl_rMessage.Text = "Interface : Keyboard";
           break;
         case 0x01:
           ICO_Place += "\\Picture\\USB.Bmp";
-          this.tssl_rMessage.Image = new Bitmap(ICO_Place, true);
+          this.tssl_rMessage.Image = new Bitmap(ICO_Place.Replace('\\', Path.DirectorySeparatorChar), true);
           this.tssl_rMessage.Text = "Interface : USB";
           break;
         default:
@@ -531,7 +531,7 @@ namespace RALVINEX
         MyParameter.IsNewMachine = false;
       }
 
-      this.tssl_rMessage.Image = new Bitmap(ICO_Place, true);
+      this.tssl_rMessage.Image = new Bitmap(ICO_Place.Replace('\\', Path.DirectorySeparatorChar), true);
     }
 
     // 存檔用
@@ -1739,7 +1739,7 @@ namespace RALVINEX
               {
                 // Sends use Current. The previous purpose is restored after the chain, whether it
                 // succeeded or not.
-                ALL_TABLEState iCheckTablePurpose = MyParameter.CheckTablePurpose;
+                byte iCheckTablePurpose = MyParameter.CheckTablePurpose;
                 MyParameter.CheckTablePurpose = ALL_TABLEState.Current;
 
                 // 傳送參數

@@ -1087,7 +1087,7 @@ namespace RALVINEX
             if (BmpName != "NULL")
             {
                 string BmpPlace = ProgramPlace + "\\Picture\\" + BmpName;
-                ObjTSMI.Image = new System.Drawing.Bitmap(BmpPlace, true);
+                ObjTSMI.Image = new System.Drawing.Bitmap(BmpPlace.Replace('\\', Path.DirectorySeparatorChar), true);
             }
         }
 
@@ -1097,7 +1097,7 @@ namespace RALVINEX
             if (BmpName != "NULL")
             {
                 string BmpPlace = ProgramPlace + "\\Picture\\" + BmpName;
-                ObjTSB.Image = new System.Drawing.Bitmap(BmpPlace, true);
+                ObjTSB.Image = new System.Drawing.Bitmap(BmpPlace.Replace('\\', Path.DirectorySeparatorChar), true);
             }
         }
 

@@ -1176,7 +1176,7 @@ namespace RALVINEX
 			// The button images are loaded from files beside the program. A missing file throws
 			// from the Bitmap constructor.
 			string filename = MyParameter.ProgramPlace + "\\Picture\\Disable.bmp";
-			MyParameter.Obj_ButtonExit.BackgroundImage = new Bitmap(filename, true);
+			MyParameter.Obj_ButtonExit.BackgroundImage = new Bitmap(filename.Replace('\\', System.IO.Path.DirectorySeparatorChar), true);
 			MyParameter.Obj_ButtonExit.BackgroundImageLayout = ImageLayout.Zoom;
 			this.ObjListView.Controls.Add(MyParameter.Obj_ButtonExit);
 			MyParameter.Obj_ButtonSave = new Button();
@@ -1184,7 +1184,7 @@ namespace RALVINEX
 			MyParameter.Obj_ButtonSave.Size = new Size(25, ObjLVI.SubItems[1].Bounds.Height);
 			MyParameter.Obj_ButtonSave.Text = "";
 			filename = MyParameter.ProgramPlace + "\\Picture\\Enable.Bmp";
-			MyParameter.Obj_ButtonSave.BackgroundImage = new Bitmap(filename, true);
+			MyParameter.Obj_ButtonSave.BackgroundImage = new Bitmap(filename.Replace('\\', System.IO.Path.DirectorySeparatorChar), true);
 			MyParameter.Obj_ButtonSave.BackgroundImageLayout = ImageLayout.Zoom;
 			this.ObjListView.Controls.Add(MyParameter.Obj_ButtonSave);
 			MyParameter.Obj_NUD_Sec = new NumericUpDown();

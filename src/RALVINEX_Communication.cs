@@ -31,7 +31,7 @@ namespace RALVINEX
         private int r232Index;
         private int rTotalNum;
         private int iReadCount;
-        private string[] RunNamePort = new string[System.IO.Ports.SerialPort.GetPortNames().Length];
+        private string[] RunNamePort = new string[PortNames().Length];
 
         private int WaitRun;
 
@@ -78,6 +78,22 @@ namespace RALVINEX
         public RALVINEX_Communication()
         {
         }
+
+        /// <summary>
+        /// The system's serial ports. Off Windows, where the system lists only /dev devices, the
+        /// links named COM and digits in the current folder are added (a pseudo-terminal pair).
+        /// </summary>
+        public static string[] PortNames()
+        {
+            if (Environment.OSVersion.Platform == PlatformID.Win32NT) return SerialPort.GetPortNames();
+            System.Collections.Generic.List<string> lPort = new System.Collections.Generic.List<string>(SerialPort.GetPortNames());
+            foreach (string sFile in Directory.GetFiles(".", "COM*"))
+            {
+                string sName = Path.GetFileName(sFile);
+                if (sName.Length > 3 && sName.Substring(3).Trim("0123456789".ToCharArray()).Length == 0) lPort.Add(sName);
+            }
+            return lPort.ToArray();
+        }
         //******************************************************************
         //
         // 開啟 PORT
@@ -111,7 +127,7 @@ namespace RALVINEX
 
         private bool Check_OnePort(string nPortName)
         {
-            foreach (string sPort in SerialPort.GetPortNames())
+            foreach (string sPort in PortNames())
             {
                 // Port names are cut at the first character after "COM" that is not an ASCII
                 // digit, so a name with trailing characters still matches its plain "COMn".
@@ -151,7 +167,7 @@ namespace RALVINEX
                 System.Threading.Thread.Sleep(500);
                 if (i > 0)
                 {
-                    foreach (string sPort in SerialPort.GetPortNames())
+                    foreach (string sPort in PortNames())
                     {
                         if (sPort.Substring(0, 3) == "COM")
                         {
@@ -587,12 +603,12 @@ namespace RALVINEX
             CommProgress oPortComm = new CommProgress();
             // Holds one extra slot past the real port count, so a null always follows the last
             // name. The scan below relies on that null to detect the end.
-            string[] CommPort = new string[SerialPort.GetPortNames().Length + 1];
+            string[] CommPort = new string[PortNames().Length + 1];
             TextBox sSendTB = new TextBox();
 
             MyParameter.bMatchLink = false;
 
-            foreach (string sPort in SerialPort.GetPortNames())
+            foreach (string sPort in PortNames())
             {
                 if (sPort.Substring(0, 3) == "COM")
                 {

@@ -25,7 +25,7 @@ namespace RALVINEX
             strBitMapPath = MyParameter.ProgramPlace + @"\Picture\" + BmpName;
             // The second argument asks Bitmap to apply the image's colour correction (ICM) while
             // loading.
-            Bitmap ObjBmp = new Bitmap(strBitMapPath, true); //true:连结色忽略(还色化）
+            Bitmap ObjBmp = new Bitmap(strBitMapPath.Replace('\\', System.IO.Path.DirectorySeparatorChar), true); //true:连结色忽略(还色化）
             ObjIL.Images.Add(ObjBmp);
         }
 

@@ -98,12 +98,12 @@ namespace RALVINEX
             // Main
             Str1 = MyParameter.ProgramPlace + "\\Picture\\Operation.Bmp";
             tsddb_Operation.Font = Properties.Settings.Default.Sys_UsualnessFont;
-            tsddb_Operation.Image = new Bitmap(Str1, true);
+            tsddb_Operation.Image = new Bitmap(Str1.Replace('\\', System.IO.Path.DirectorySeparatorChar), true);
             tsddb_Operation.Text = MyParameter.DelShortcut(MyParameter.LanguageCollectStr[21]);
 
             Str1 = MyParameter.ProgramPlace + "\\Picture\\Send01.png";
             tsb_Send.Font = Properties.Settings.Default.Sys_UsualnessFont;
-            tsb_Send.Image = new Bitmap(Str1, true);
+            tsb_Send.Image = new Bitmap(Str1.Replace('\\', System.IO.Path.DirectorySeparatorChar), true);
             tsb_Send.Text = MyParameter.DelShortcut(MyParameter.LanguageCollectStr[73]);
 
             tstb_Send.Font = Properties.Settings.Default.Sys_UsualnessFont;
@@ -155,7 +155,7 @@ namespace RALVINEX
             {
                 Str1 = MyParameter.ProgramPlace + "\\Picture\\Select_Off.PNG";
             }
-            tsb_S_Keypad.Image = new Bitmap(Str1, true);
+            tsb_S_Keypad.Image = new Bitmap(Str1.Replace('\\', System.IO.Path.DirectorySeparatorChar), true);
 		}
 
         protected override void Dispose(bool disposing)
@@ -905,7 +905,7 @@ namespace RALVINEX
             {
                 Str1 += "\\Picture\\Select_Off.PNG";
             }
-            tsb_S_Keypad.Image = new Bitmap(Str1, true);
+            tsb_S_Keypad.Image = new Bitmap(Str1.Replace('\\', System.IO.Path.DirectorySeparatorChar), true);
         }
 
         private void tstb_Send_KeyPress(object sender, KeyPressEventArgs e)
