@@ -451,7 +451,9 @@ namespace RALVINEX
 			MyParameter.ObjComboBox.DropDown -= new EventHandler(this.ObjComboBox_DropDown);
 			MyParameter.ObjComboBox.DropDownClosed -= new EventHandler(this.ObjComboBox_DropDownClosed);
 			MyParameter.ObjComboBox.MouseClick -= new MouseEventHandler(this.ObjComboBox_MouseClick);
-			MyParameter.ObjComboBox.Dispose();
+			// Disposed once its own event has returned: under Mono the box is still in use after
+			// TextChanged when an entry is picked from its list.
+			this.ObjListView.BeginInvoke(new MethodInvoker(MyParameter.ObjComboBox.Dispose));
 			this.ObjListView.Controls.Remove(MyParameter.ObjComboBox);
 			// Falls back to the saved index when no row has focus after the box is removed.
 			if (this.ObjListView.FocusedItem != null)

@@ -16,7 +16,7 @@ namespace RALVINEX.Tests
             Ui.Run(() =>
             {
                 main.Show();
-                for (int i = 0; i < 30; i++) { Application.DoEvents(); System.Threading.Thread.Sleep(20); }
+                Ui.Pump(20);
             },
             Ui.Click<Communication>("btn_OK"),
             Ui.Message(DialogResult.No, MyParameter.LanguageCollectStr[49]));

@@ -36,14 +36,18 @@ namespace RALVINEX.Tests
         public static void Run(Action act, params Func<Form, bool>[] steps)
         {
             Queue<Func<Form, bool>> queue = new Queue<Func<Form, bool>>(steps);
-            HashSet<Form> seen = new HashSet<Form>();
+            Form last = null;
+            int wait = 0;
             Timer timer = new Timer { Interval = 100 };
             timer.Tick += (s, e) =>
             {
-                Form top = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Visible && f.Modal && !seen.Contains(f));
-                if (top != null && queue.Count > 0 && queue.Peek()(top))
+                // A window just answered gets three ticks to close before it counts as still open.
+                Form top = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Visible && f.Modal);
+                if (top == null || queue.Count == 0 || (top == last && ++wait < 3)) return;
+                if (queue.Peek()(top))
                 {
-                    seen.Add(top);
+                    last = top;
+                    wait = 0;
                     queue.Dequeue();
                 }
             };
@@ -117,13 +121,33 @@ namespace RALVINEX.Tests
                 .Invoke(owner, args);
         }
 
-        /// <summary>The main window after its Load, as the program starts it, without Shown's dialogs.</summary>
+        private static Main_RALVINEX Main;
+
+        /// <summary>
+        /// The main window as the program starts it with no file: shown, the Communication dialog
+        /// cancelled and the Retrieve prompt answered No. Replaces the one before.
+        /// </summary>
         public static Main_RALVINEX MainWindow()
         {
+            if (Main != null) Main.Dispose();
             Properties.Settings.Default.LastRunFileRALVINEX = "New";
-            Main_RALVINEX main = new Main_RALVINEX();
-            Call(main, "Main_RALVINEX_Load", main, EventArgs.Empty);
-            return main;
+            Properties.Settings.Default.Sys_rInterface = 0;
+            Main = new Main_RALVINEX();
+            Run(() =>
+            {
+                Main.Show();
+                Pump(20);
+            }, Click<Communication>("btn_Cancel"), Message(DialogResult.No, MyParameter.LanguageCollectStr[49]));
+            return Main;
+        }
+
+        public static void Pump(int times)
+        {
+            for (int i = 0; i < times; i++)
+            {
+                Application.DoEvents();
+                System.Threading.Thread.Sleep(20);
+            }
         }
     }
 }
