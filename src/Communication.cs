@@ -91,8 +91,8 @@ namespace RALVINEX
       {
         Settings.Default.Sys_rInterface = 0x00;
         string sPort = this.cmb_Port.Text.Trim().ToUpper();
-        // rLinkS needs a name of at least three characters that starts with COM.
-        if (sPort.Length > 3 && sPort.StartsWith("COM"))
+        // rLinkS takes a name made of COM and digits.
+        if (sPort.Length > 3 && sPort.StartsWith("COM") && sPort.Substring(3).Trim("0123456789".ToCharArray()).Length == 0)
         {
           Settings.Default.Sys_rCommPort = sPort;
         }

@@ -75,6 +75,13 @@ namespace RALVINEX
           this.openFileDialog1.Filter = "RALVINEX-File|*.ralvinex;*.Ralvinex;*.RALVINEX";
           break;
       }
+      // Rows a mode does not use are taken out of the layout.
+      int iShift = (mode == 4 ? 0 : this.grp_Item.Height + 4) + (mode < 3 ? this.btn_OK.Top - this.lab_File.Top : 0);
+      foreach (Control oControl in new Control[] { this.lab_File, this.txt_File, this.btn_Browse, this.btn_OK, this.btn_Cancel })
+      {
+        oControl.Top -= iShift;
+      }
+      this.ClientSize = new Size(this.ClientSize.Width, this.ClientSize.Height - iShift);
       this.ShowFileRow();
     }
 
