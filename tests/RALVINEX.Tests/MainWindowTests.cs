@@ -113,6 +113,7 @@ namespace RALVINEX.Tests
             MyParameter.BarcodeSetTable[ALL_TABLEState.Current, MyParameter.P_C02_X1] = 2;
             MyParameter.BarcodeSetTable[ALL_TABLEState.Current, MyParameter.P_B01_X2] = 1;
             Ui.Call(main, "SaveFileRALVINEX", path);
+            MyParameter.LoadTableState = ALL_TABLEState.Log;
             MyParameter.BarcodeSetTable[ALL_TABLEState.Current, MyParameter.P_C02_X1] = 0;
             MyParameter.BarcodeSetTable[ALL_TABLEState.Current, MyParameter.P_B01_X2] = 0;
             Assert.True((bool)Ui.Call(main, "LoadFileParameter", path, true));

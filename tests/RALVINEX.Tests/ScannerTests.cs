@@ -1,0 +1,194 @@
+using System;
+using System.Diagnostics;
+using System.IO;
+using System.Linq;
+using System.Threading;
+using System.Windows.Forms;
+using RALVINEX.Properties;
+using Xunit;
+
+namespace RALVINEX.Tests
+{
+    /// <summary>The scanner stand-in under stubs/, on a pty linked as a COM name in the test folder.</summary>
+    public sealed class StandIn : IDisposable
+    {
+        public readonly string Port, Table;
+        private readonly Process Scanner;
+
+        public StandIn(string port, string letter)
+        {
+            Ui.Init();
+            Port = port;
+            Table = Path.GetFullPath(port + ".ralvinex");
+            File.Delete(Table);
+            Scanner = Process.Start(new ProcessStartInfo("mono", "ScannerStandIn.exe " + port + " \"" + letter + "\" TESTCODE " + Table)
+            { UseShellExecute = false, RedirectStandardOutput = true });
+            string line;
+            while ((line = Scanner.StandardOutput.ReadLine()) != null && !line.Contains("listening")) { }
+            new Thread(() => { while (Scanner.StandardOutput.ReadLine() != null) { } }) { IsBackground = true }.Start();
+            MyParameter.LineMessage = new ToolStripStatusLabel();
+            MyParameter.PathStateMsg = new ToolStripStatusLabel();
+        }
+
+        /// <summary>Links as the forms do, with the saved port and auto detection off.</summary>
+        public RALVINEX_Communication Link()
+        {
+            Settings.Default.Sys_rInterface = 0;
+            Settings.Default.Sys_rCommPort = Port;
+            Settings.Default.Sys_AutoDetection = false;
+            Settings.Default.Sys_rDelayRS232 = 20;
+            RALVINEX_Communication link = new RALVINEX_Communication();
+            Assert.True(link.rLinkS());
+            return link;
+        }
+
+        /// <summary>Retrieve's exchange, into the Read row.</summary>
+        public void Retrieve()
+        {
+            MyParameter.LoadTableState = ALL_TABLEState.Read;
+            RALVINEX_Communication link = Link();
+            Assert.True(link.rVersion());
+            Assert.True(link.ReadAll(true));
+            link.ClosePort();
+        }
+
+        public string Line(string name)
+        {
+            return File.ReadAllLines(Table).First(l => l.StartsWith("{" + name + ","));
+        }
+
+        public void Dispose()
+        {
+            if (!Scanner.HasExited) Process.Start("kill", Scanner.Id.ToString()).WaitForExit();
+            Scanner.WaitForExit(5000);
+        }
+    }
+
+    public class ScannerTests : IClassFixture<ScannerTests.Family0>
+    {
+        public class Family0 { public readonly StandIn Scanner = new StandIn("COM9", ""); }
+
+        private readonly StandIn Scanner;
+
+        public ScannerTests(Family0 fixture) { Scanner = fixture.Scanner; }
+
+        [Fact]
+        public void Link_FindsStandInWithAndWithoutAutoDetection_AndFailsOnMissingPort()
+        {
+            Scanner.Link().ClosePort();
+            Settings.Default.Sys_AutoDetection = true;
+            RALVINEX_Communication link = new RALVINEX_Communication();
+            Assert.True(link.rLinkS());
+            link.ClosePort();
+            Assert.True(MyParameter.bMatchLink);
+            Settings.Default.Sys_rCommPort = "COM55";
+            Settings.Default.Sys_AutoDetection = false;
+            Assert.False(new RALVINEX_Communication().rLinkS());
+            Assert.False(MyParameter.bMatchLink);
+        }
+
+        [Fact]
+        public void RetrieveAndUpdate_TableGoesBothWays()
+        {
+            Scanner.Retrieve();
+            Assert.Equal("STUB-V1.00", MyParameter.MachineVersion);
+            Assert.Equal(TAB.TabOrigin, MyParameter.Set_Tab_Type);
+            Assert.Equal(4, MyParameter.BarcodeSetTable[ALL_TABLEState.Read, MyParameter.P_C07_X1]);
+            for (int i = 0; i < 430; i++) MyParameter.BarcodeSetTable[ALL_TABLEState.Current, i] = MyParameter.BarcodeSetTable[ALL_TABLEState.Read, i];
+            MyParameter.BarcodeSetTable[ALL_TABLEState.Current, MyParameter.P_C02_X1] = 2;
+
+            RALVINEX_Communication link = Scanner.Link();
+            Assert.True(link.rASK());
+            MyParameter.CheckTablePurpose = ALL_TABLEState.Current;
+            Assert.True(link.UpdateAll());
+            link.ClosePort();
+            Assert.Equal("{MC02,2,0,0}", Scanner.Line("MC02"));
+
+            MyParameter.BarcodeSetTable[ALL_TABLEState.Read, MyParameter.P_C02_X1] = 0;
+            Scanner.Retrieve();
+            Assert.Equal(2, MyParameter.BarcodeSetTable[ALL_TABLEState.Read, MyParameter.P_C02_X1]);
+        }
+
+        [Fact]
+        public void SendAndGetPage_AndResetToDefault()
+        {
+            Scanner.Retrieve();
+            MyParameter.BarcodeSetTable[ALL_TABLEState.Current, MyParameter.P_C03_X1] = 1;
+            MyParameter.CheckTablePurpose = ALL_TABLEState.Current;
+            RALVINEX_Communication link = Scanner.Link();
+            Assert.True(link.rASK());
+            Assert.True(link.SendPage(3, 4, false));
+            link.ClosePort();
+            Assert.Equal("{MC03,1,0,0}", Scanner.Line("MC03"));
+
+            MyParameter.BarcodeSetTable[ALL_TABLEState.Read, MyParameter.P_C03_X1] = 0;
+            MyParameter.LoadTableState = ALL_TABLEState.Read;
+            link = Scanner.Link();
+            Assert.True(link.GetPage(3, 4));
+            link.ClosePort();
+            Assert.Equal(1, MyParameter.BarcodeSetTable[ALL_TABLEState.Read, MyParameter.P_C03_X1]);
+
+            link = Scanner.Link();
+            Assert.True(link.wDefault());
+            link.ClosePort();
+            Thread.Sleep(300);
+            Assert.Equal("{MC03,0,0,0}", Scanner.Line("MC03"));
+        }
+
+        [Fact]
+        public void StandInStopped_LinkFailsAtOnce()
+        {
+            Settings.Default.Sys_rCommPort = "COM9";
+            Settings.Default.Sys_AutoDetection = false;
+            File.Move("COM9", "COM9.off");
+            try
+            {
+                Stopwatch watch = Stopwatch.StartNew();
+                Assert.False(new RALVINEX_Communication().rLinkS());
+                Assert.True(watch.ElapsedMilliseconds < 5000);
+            }
+            finally
+            {
+                File.Move("COM9.off", "COM9");
+            }
+        }
+    }
+
+    public class NewMachineTests : IClassFixture<NewMachineTests.FamilyN>
+    {
+        public class FamilyN { public readonly StandIn Scanner = new StandIn("COM8", "N"); }
+
+        private readonly StandIn Scanner;
+
+        public NewMachineTests(FamilyN fixture) { Scanner = fixture.Scanner; }
+
+        [Fact]
+        public void NewMachine_SendStaysUncommittedUntilMCMD1_AndDiscardRevertsIt()
+        {
+            Scanner.Retrieve();
+            Assert.Equal(TAB.TabN, MyParameter.Set_Tab_Type);
+            Assert.True(MyParameter.IsNewMachine);
+            MyParameter.BarcodeSetTable[ALL_TABLEState.Current, MyParameter.P_C03_X1] = 1;
+            MyParameter.CheckTablePurpose = ALL_TABLEState.Current;
+            RALVINEX_Communication link = Scanner.Link();
+            Assert.True(link.rASK());
+            Assert.True(link.SendPage(3, 4, false));
+            link.ClosePort();
+            Assert.Equal("{MC03,0,0,0}", Scanner.Line("MC03"));
+
+            link = Scanner.Link();
+            Assert.True(link.rASK());
+            Assert.True(link.SendMCMD(false));
+            link.ClosePort();
+            Scanner.Retrieve();
+            Assert.Equal(0, MyParameter.BarcodeSetTable[ALL_TABLEState.Read, MyParameter.P_C03_X1]);
+
+            link = Scanner.Link();
+            Assert.True(link.rASK());
+            Assert.True(link.SendPage(3, 4, false));
+            Assert.True(link.SendMCMD(true));
+            link.ClosePort();
+            Assert.Equal("{MC03,1,0,0}", Scanner.Line("MC03"));
+        }
+    }
+}
