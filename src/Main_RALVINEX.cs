@@ -556,28 +556,28 @@ namespace RALVINEX
 
       if (MyParameter.Set_Tab_Type == TAB.TabN)
       {
-        FileData[0] = "{MALL," + Total.ToString() + "N}";
+        FileData[0] = "{MALL," + Total.ToString("00") + "N}";
       }
       else if (MyParameter.Set_Tab_Type == TAB.TabHCN)
       {
-        FileData[0] = "{MALL," + Total.ToString() + "L}";
+        FileData[0] = "{MALL," + Total.ToString("00") + "L}";
       }
       else if (MyParameter.Set_Tab_Type == TAB.TabHD)
       {
-        FileData[0] = "{MALL," + Total.ToString() + "H}";
+        FileData[0] = "{MALL," + Total.ToString("00") + "H}";
       }
       else if (MyParameter.Set_Tab_Type == TAB.TabNUSB)
       {
-        FileData[0] = "{MALL," + Total.ToString() + "M}";
+        FileData[0] = "{MALL," + Total.ToString("00") + "M}";
       }
       else if (MyParameter.IsNewMachine)
       {
         // IsNewMachine matters only when the tab type matches none of the four above.
-        FileData[0] = "{MALL," + Total.ToString() + "_}";
+        FileData[0] = "{MALL," + Total.ToString("00") + "_}";
       }
       else
       {
-        FileData[0] = "{MALL," + Total.ToString() + "}";
+        FileData[0] = "{MALL," + Total.ToString("00") + "}";
       }
       if (MyParameter.RunOtherTotal > 0)
       {

@@ -701,7 +701,7 @@ namespace RALVINEX
 					if (Skip == 1) {
 						ShowText = ListStrShow((short)(ChkIndex + 1), i, MyParameter.CheckTableOrigin);
 						if (ShowText.Length > 0) {
-							WriteTextBox("  " + MyParameter.LanguageCollectStr[ShowIndex + 1] + " : " + ShowText.Length + "\r\n", 2);
+							WriteTextBox("  " + MyParameter.LanguageCollectStr[ShowIndex + 1] + " : " + ShowText + "\r\n", 2);
 						}
 					}
 				}

@@ -1148,7 +1148,7 @@ namespace RALVINEX
 
                         OKTFs[MemoW] = true;
                     }
-                    else if (MemoW > B_MaxCheck)
+                    else if (MemoW >= B_MaxCheck)
                     { break; }
 
                     // Stores the value even when the field was skipped, so every field must carry
@@ -1481,7 +1481,7 @@ namespace RALVINEX
                         }
                         OKTF[MemoW] = true;
                     }
-                    else if (MemoW > 4)
+                    else if (MemoW >= 4)
                     { break; }
                     // Like MC10, every field must carry a value, because the store runs even for
                     // skipped fields.
@@ -3747,7 +3747,7 @@ namespace RALVINEX
             else if (Index == 14)
             { return "{MC14" + Send_MC0XX(81, 4, Mode); }//LS1000N
             else if (Index == 18)
-            { return "{MBAR" + Send_MXXX_Order(103, 3, Mode); }
+            { return "{MBAR" + Send_MXXX_Order(103, 2, Mode); }
             else if (Index == 21)
             { return Send_Code39(Mode); }
             else if (Index == 22)

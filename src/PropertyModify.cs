@@ -534,8 +534,7 @@ namespace RALVINEX
 			T_L_ViewObj tL_ViewObj = new T_L_ViewObj();
 			tL_ViewObj.TreeShowListView(this.ObjListView, this.OldItemName);
 			this.ObjListView.Focus();
-			// An index equal to Items.Count passes this test but is outside the list.
-			if (LVI_Index <= this.ObjListView.Items.Count) {
+			if (LVI_Index < this.ObjListView.Items.Count) {
 				this.ObjListView.Items[LVI_Index].Focused = true;
 				this.ObjListView.Items[LVI_Index].Selected = true;
 				this.ObjListView.Items[LVI_Index].EnsureVisible();

@@ -489,11 +489,11 @@ namespace RALVINEX
             }
             else if (lv_ItemNumber == 2)//標題
             {
-                if (ShowIndex < 105)
+                if (ShowIndex < 104)
                 {
                     IndexPlace = ShowIndex + 90;
                 }
-                else if (ShowIndex > 104 && ShowIndex < 123)
+                else if (ShowIndex > 103 && ShowIndex < 123)
                 {
                     IndexPlace = ShowIndex + (313 - 104);
                 }
