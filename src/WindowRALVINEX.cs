@@ -105,8 +105,9 @@ namespace RALVINEX
         this.rdb_Item3.Text = MyParameter.LanguageCollectStr[70];
         this.rdb_Item3.Visible = true;
       }
-      else
+      else if (this.rdb_Item1.Text == MyParameter.LanguageCollectStr[68])
       {
+        // The items move up one row when the scanner stops being the origin.
         if (this.rdb_Item3.Checked)
         {
           this.rdb_Item2.Checked = true;

@@ -210,6 +210,21 @@ namespace RALVINEX.Tests
         }
 
         [Fact]
+        public void MatchDialog_CurrentAgainstFile_ChoosesFileRowAndStoresPath()
+        {
+            string file = typeof(Ui).Assembly.Location;
+            Ui.Run(() => new WindowRALVINEX(4).ShowDialog(), Ui.Edit<WindowRALVINEX>(w =>
+            {
+                Ui.Get<RadioButton>(w, "rdb_Type2").Checked = true;
+                Ui.Get<RadioButton>(w, "rdb_Item2").Checked = true;
+                Ui.Get<TextBox>(w, "txt_File").Text = file;
+            }, "btn_OK"));
+            Assert.Equal(2, MyParameter.bRunType);
+            Assert.Equal(ALL_TABLEState.Current, MyParameter.CheckTableOrigin);
+            Assert.Equal(file, Settings.Default.MatchFilePath);
+        }
+
+        [Fact]
         public void Communication_OkWritesSettingsAndStatusBar_CancelWritesNothing()
         {
             Main_RALVINEX main = Ui.MainWindow();

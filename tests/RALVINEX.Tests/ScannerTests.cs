@@ -136,6 +136,33 @@ namespace RALVINEX.Tests
         }
 
         [Fact]
+        public void Match_ScannerAgainstCurrent_ListsDifferenceAndWritesItBack()
+        {
+            Main_RALVINEX main = Ui.MainWindow();
+            Scanner.Retrieve();
+            for (int i = 0; i < 430; i++) MyParameter.BarcodeSetTable[ALL_TABLEState.Current, i] = MyParameter.BarcodeSetTable[ALL_TABLEState.Read, i];
+            MyParameter.BarcodeSetTable[ALL_TABLEState.Current, MyParameter.P_C03_X1] = 2;
+            Ui.Run(() => Ui.Call(main, "tsb_Match_Click", null, EventArgs.Empty),
+                Ui.Click<WindowRALVINEX>("btn_OK", "rdb_Type1", "rdb_Item1"),
+                f =>
+                {
+                    // The report is written once the scanner has been read during Load.
+                    if (!(f is MatchView) || Ui.Get<RichTextBox>(f, "richTextBoxPrintCtrl1").Text.Length == 0) return false;
+                    Assert.Contains(MyParameter.LanguageCollectStr[119], Ui.Get<RichTextBox>(f, "richTextBoxPrintCtrl1").Text);
+                    f.BeginInvoke(new MethodInvoker(() => Ui.Call(f, "tsmi_Update_Click", null, EventArgs.Empty)));
+                    return true;
+                },
+                Ui.Message(DialogResult.Yes),
+                Ui.Message(DialogResult.OK, MyParameter.LanguageCollectStr[246]),
+                f =>
+                {
+                    f.Close();
+                    return f is MatchView;
+                });
+            Assert.Equal("{MC03,2,0,0}", Scanner.Line("MC03"));
+        }
+
+        [Fact]
         public void StandInStopped_LinkFailsAtOnce()
         {
             Settings.Default.Sys_rCommPort = "COM9";
@@ -154,34 +181,53 @@ namespace RALVINEX.Tests
         }
     }
 
-    public class NewMachineTests : IClassFixture<NewMachineTests.FamilyN>
+    public class NewMachineTests : IClassFixture<NewMachineTests.FamilyM>
     {
-        public class FamilyN { public readonly StandIn Scanner = new StandIn("COM8", "N"); }
+        public class FamilyM { public readonly StandIn Scanner = new StandIn("COM8", "M"); }
 
         private readonly StandIn Scanner;
 
-        public NewMachineTests(FamilyN fixture) { Scanner = fixture.Scanner; }
+        public NewMachineTests(FamilyM fixture) { Scanner = fixture.Scanner; }
+
+        [Fact]
+        public void SendPage_WinConfirmTemporarilyLeavesTable_PermanentlyCommits()
+        {
+            Main_RALVINEX main = Ui.MainWindow();
+            Scanner.Retrieve();
+            Assert.True(MyParameter.CheckRun_TAB_Type("100011"));
+            for (int i = 0; i < 430; i++) MyParameter.BarcodeSetTable[ALL_TABLEState.Current, i] = MyParameter.BarcodeSetTable[ALL_TABLEState.Read, i];
+            MyParameter.BarcodeSetTable[ALL_TABLEState.Current, MyParameter.P_C03_X1] = 3;
+            MyParameter.TreeItemNumber = 2;
+            string line = Scanner.Line("MC03");
+            Ui.Run(() => Ui.Call(main, "cTSMI_Send_Click", null, EventArgs.Empty), Ui.Click<WinConfirm>("btn_Temporarily"));
+            Assert.True(MyParameter.IsRunCancel);
+            Assert.Equal(line, Scanner.Line("MC03"));
+            Ui.Run(() => Ui.Call(main, "cTSMI_Send_Click", null, EventArgs.Empty), Ui.Click<WinConfirm>("btn_Permanently"));
+            Assert.Equal("{MC03,3,0,0}", Scanner.Line("MC03"));
+        }
 
         [Fact]
         public void NewMachine_SendStaysUncommittedUntilMCMD1_AndDiscardRevertsIt()
         {
             Scanner.Retrieve();
-            Assert.Equal(TAB.TabN, MyParameter.Set_Tab_Type);
+            Assert.Equal(TAB.TabNUSB, MyParameter.Set_Tab_Type);
             Assert.True(MyParameter.IsNewMachine);
+            byte before = MyParameter.BarcodeSetTable[ALL_TABLEState.Read, MyParameter.P_C03_X1];
+            string line = Scanner.Line("MC03");
             MyParameter.BarcodeSetTable[ALL_TABLEState.Current, MyParameter.P_C03_X1] = 1;
             MyParameter.CheckTablePurpose = ALL_TABLEState.Current;
             RALVINEX_Communication link = Scanner.Link();
             Assert.True(link.rASK());
             Assert.True(link.SendPage(3, 4, false));
             link.ClosePort();
-            Assert.Equal("{MC03,0,0,0}", Scanner.Line("MC03"));
+            Assert.Equal(line, Scanner.Line("MC03"));
 
             link = Scanner.Link();
             Assert.True(link.rASK());
             Assert.True(link.SendMCMD(false));
             link.ClosePort();
             Scanner.Retrieve();
-            Assert.Equal(0, MyParameter.BarcodeSetTable[ALL_TABLEState.Read, MyParameter.P_C03_X1]);
+            Assert.Equal(before, MyParameter.BarcodeSetTable[ALL_TABLEState.Read, MyParameter.P_C03_X1]);
 
             link = Scanner.Link();
             Assert.True(link.rASK());

@@ -37,18 +37,35 @@ namespace RALVINEX.Tests
         {
             Queue<Func<Form, bool>> queue = new Queue<Func<Form, bool>>(steps);
             Form last = null;
-            int wait = 0;
+            int wait = 0, idle = 0;
+            Exception failed = null;
             Timer timer = new Timer { Interval = 100 };
             timer.Tick += (s, e) =>
             {
                 // A window just answered gets three ticks to close before it counts as still open.
                 Form top = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Visible && f.Modal);
-                if (top == null || queue.Count == 0 || (top == last && ++wait < 3)) return;
-                if (queue.Peek()(top))
+                if (top == null || (top == last && ++wait < 3)) return;
+                // A failing step, or a window left unanswered for 30 s, closes the window so that
+                // the code under test goes on; the failure is raised when act returns.
+                try
                 {
-                    last = top;
-                    wait = 0;
-                    queue.Dequeue();
+                    if (queue.Count > 0 && queue.Peek()(top))
+                    {
+                        last = top;
+                        wait = idle = 0;
+                        queue.Dequeue();
+                    }
+                    else if (++idle > 300)
+                    {
+                        throw new TimeoutException("No answer for the window " + top.GetType().Name);
+                    }
+                }
+                catch (Exception ex)
+                {
+                    failed = failed ?? ex;
+                    queue.Clear();
+                    idle = 0;
+                    top.Close();
                 }
             };
             timer.Start();
@@ -61,6 +78,7 @@ namespace RALVINEX.Tests
                 timer.Stop();
                 timer.Dispose();
             }
+            if (failed != null) throw failed;
             Assert.Empty(queue);
         }
 
