@@ -528,8 +528,8 @@ namespace RALVINEX
             LanguageCollectStr[11] = "Window-Height";           //11
             LanguageCollectStr[12] = "Setting User Definition"; //12
             LanguageCollectStr[13] = "Setting the Help file path"; //13
-            LanguageCollectStr[14] = "Reserved";                //14
-            LanguageCollectStr[15] = "Reserved";                //15
+            LanguageCollectStr[14] = "Close";                   //14
+            LanguageCollectStr[15] = "Open";                    //15
             LanguageCollectStr[16] = "System (&E)";             //16
             LanguageCollectStr[17] = "Communication (&C)";      //17
             LanguageCollectStr[18] = "Firmware Upgrade";        //18

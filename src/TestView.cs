@@ -1092,6 +1092,7 @@ namespace RALVINEX
             Application.DoEvents();
             if (Properties.Settings.Default.Sys_rInterface == 0)//rs-232
             {
+                if (!r232Received && serialPort1.IsOpen && serialPort1.BytesToRead > 0) r232Received = true;
                 if (r232Received)
                 {
                     // A framing, overrun, buffer or parity error flagged by ErrorReceived throws

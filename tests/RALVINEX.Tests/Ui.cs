@@ -89,7 +89,8 @@ namespace RALVINEX.Tests
             {
                 if (!(f is T)) return false;
                 foreach (string c in check) Get<RadioButton>(f, c).Checked = true;
-                Get<Button>(f, button).PerformClick();
+                // Clicked after this tick, so that a window the click opens is answered too.
+                f.BeginInvoke(new MethodInvoker(Get<Button>(f, button).PerformClick));
                 return true;
             };
         }
@@ -101,7 +102,8 @@ namespace RALVINEX.Tests
             {
                 if (!(f is T)) return false;
                 act((T)f);
-                Get<Button>(f, button).PerformClick();
+                // Clicked after this tick, so that a window the click opens is answered too.
+                f.BeginInvoke(new MethodInvoker(Get<Button>(f, button).PerformClick));
                 return true;
             };
         }
