@@ -2045,7 +2045,7 @@ namespace RALVINEX
         public static void RunSoftProgram(string ProgramPath)
         {
             System.Diagnostics.Process MyProcess = new System.Diagnostics.Process();
-            MyProcess.StartInfo.FileName = ProgramPath;
+            MyProcess.StartInfo.FileName = ProgramPath.Replace('\\', Path.DirectorySeparatorChar);
             try
             {
                 MyProcess.Start();

@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Diagnostics;
 using System.IO;
 using System.Linq;
@@ -13,6 +14,7 @@ namespace RALVINEX.Tests
     public sealed class StandIn : IDisposable
     {
         public readonly string Port, Table;
+        public readonly List<string> Lines = new List<string>();
         private readonly Process Scanner;
 
         public StandIn(string port, string letter)
@@ -25,7 +27,10 @@ namespace RALVINEX.Tests
             { UseShellExecute = false, RedirectStandardOutput = true });
             string line;
             while ((line = Scanner.StandardOutput.ReadLine()) != null && !line.Contains("listening")) { }
-            new Thread(() => { while (Scanner.StandardOutput.ReadLine() != null) { } }) { IsBackground = true }.Start();
+            new Thread(() =>
+            {
+                while ((line = Scanner.StandardOutput.ReadLine()) != null) lock (Lines) Lines.Add(line);
+            }) { IsBackground = true }.Start();
             MyParameter.LineMessage = new ToolStripStatusLabel();
             MyParameter.PathStateMsg = new ToolStripStatusLabel();
         }
@@ -50,6 +55,28 @@ namespace RALVINEX.Tests
             Assert.True(link.rVersion());
             Assert.True(link.ReadAll(true));
             link.ClosePort();
+        }
+
+        /// <summary>Sends the stand-in a signal: USR1 powers it on into the bootloader.</summary>
+        public void Signal(string name)
+        {
+            Process.Start("kill", "-" + name + " " + Scanner.Id).WaitForExit();
+        }
+
+        /// <summary>Waits up to 30 s for an output line containing text.</summary>
+        public string WaitLine(string text)
+        {
+            Stopwatch watch = Stopwatch.StartNew();
+            while (watch.ElapsedMilliseconds < 30000)
+            {
+                lock (Lines)
+                {
+                    string found = Lines.FirstOrDefault(l => l.Contains(text));
+                    if (found != null) return found;
+                }
+                Ui.Pump(5);
+            }
+            throw new TimeoutException("The stand-in wrote no line with " + text);
         }
 
         public string Line(string name)
