@@ -79,6 +79,13 @@ namespace RALVINEX.Tests
             throw new TimeoutException("The stand-in wrote no line with " + text);
         }
 
+        /// <summary>Retrieve, then the Read row taken as the Current one.</summary>
+        public void RetrieveToCurrent()
+        {
+            Retrieve();
+            for (int i = 0; i < 430; i++) MyParameter.BarcodeSetTable[ALL_TABLEState.Current, i] = MyParameter.BarcodeSetTable[ALL_TABLEState.Read, i];
+        }
+
         public string Line(string name)
         {
             return File.ReadAllLines(Table).First(l => l.StartsWith("{" + name + ","));
@@ -117,11 +124,10 @@ namespace RALVINEX.Tests
         [Fact]
         public void RetrieveAndUpdate_TableGoesBothWays()
         {
-            Scanner.Retrieve();
+            Scanner.RetrieveToCurrent();
             Assert.Equal("STUB-V1.00", MyParameter.MachineVersion);
             Assert.Equal(TAB.TabOrigin, MyParameter.Set_Tab_Type);
             Assert.Equal(4, MyParameter.BarcodeSetTable[ALL_TABLEState.Read, MyParameter.P_C07_X1]);
-            for (int i = 0; i < 430; i++) MyParameter.BarcodeSetTable[ALL_TABLEState.Current, i] = MyParameter.BarcodeSetTable[ALL_TABLEState.Read, i];
             MyParameter.BarcodeSetTable[ALL_TABLEState.Current, MyParameter.P_C02_X1] = 2;
 
             RALVINEX_Communication link = Scanner.Link();
@@ -166,8 +172,7 @@ namespace RALVINEX.Tests
         public void Match_ScannerAgainstCurrent_ListsDifferenceAndWritesItBack()
         {
             Main_RALVINEX main = Ui.MainWindow();
-            Scanner.Retrieve();
-            for (int i = 0; i < 430; i++) MyParameter.BarcodeSetTable[ALL_TABLEState.Current, i] = MyParameter.BarcodeSetTable[ALL_TABLEState.Read, i];
+            Scanner.RetrieveToCurrent();
             MyParameter.BarcodeSetTable[ALL_TABLEState.Current, MyParameter.P_C03_X1] = 2;
             Ui.Run(() => Ui.Call(main, "tsb_Match_Click", null, EventArgs.Empty),
                 Ui.Click<WindowRALVINEX>("btn_OK", "rdb_Type1", "rdb_Item1"),
@@ -220,9 +225,8 @@ namespace RALVINEX.Tests
         public void SendPage_WinConfirmTemporarilyLeavesTable_PermanentlyCommits()
         {
             Main_RALVINEX main = Ui.MainWindow();
-            Scanner.Retrieve();
+            Scanner.RetrieveToCurrent();
             Assert.True(MyParameter.CheckRun_TAB_Type("100011"));
-            for (int i = 0; i < 430; i++) MyParameter.BarcodeSetTable[ALL_TABLEState.Current, i] = MyParameter.BarcodeSetTable[ALL_TABLEState.Read, i];
             MyParameter.BarcodeSetTable[ALL_TABLEState.Current, MyParameter.P_C03_X1] = 3;
             MyParameter.TreeItemNumber = 2;
             string line = Scanner.Line("MC03");

@@ -18,8 +18,7 @@ namespace RALVINEX.Tests
         public TestViewTests(FamilyL fixture)
         {
             Scanner = fixture.Scanner;
-            Scanner.Retrieve();
-            for (int i = 0; i < 430; i++) MyParameter.BarcodeSetTable[ALL_TABLEState.Current, i] = MyParameter.BarcodeSetTable[ALL_TABLEState.Read, i];
+            Scanner.RetrieveToCurrent();
             Settings.Default.My_Keypad = false;
             Settings.Default.TestShowType = 0;
             Settings.Default.My_NameButton = new ArrayList();
