@@ -10,7 +10,11 @@ namespace RALVINEX.Tests
     /// <summary>Firmware upgrade against the stand-in's bootloader.</summary>
     public class FirmwareTests : IClassFixture<FirmwareTests.Family0>
     {
-        public class Family0 { public readonly StandIn Scanner = new StandIn("COM5", ""); }
+        public class Family0 : IDisposable
+        {
+            public readonly StandIn Scanner = new StandIn("COM5", "");
+            public void Dispose() { Scanner.Dispose(); }
+        }
 
         private readonly StandIn Scanner;
         private readonly string Received;
@@ -37,6 +41,7 @@ namespace RALVINEX.Tests
         {
             byte[] image = Image("fw.bin");
             Scanner.Signal("USR1");
+            Scanner.WaitLine("bootloader in");
             Scanner.Signal("USR2");
             Scanner.WaitLine("damaged");
             RALVINEX_Communication link = new RALVINEX_Communication();

@@ -80,9 +80,13 @@ namespace RALVINEX.Tests
         {
             MyParameter.BarcodeSetTable[ALL_TABLEState.Current, 337] = 7;
             WinKeyboard keyboard = new WinKeyboard { InputLen = 20, sTab_Place = 337 };
-            Ui.Run(() => keyboard.ShowDialog(),
-                Ui.Edit<WinKeyboard>(k => Ui.Get<TextBox>(k, "txt_Input").Text = "[A]x", "btn_OK"),
-                Ui.Edit<WinKeyboard>(k => Ui.Get<TextBox>(k, "txt_Input").Text = "[A][0x0D]", "btn_OK"));
+            Ui.Run(() => keyboard.ShowDialog(), Ui.Edit<WinKeyboard>(k =>
+            {
+                Ui.Get<TextBox>(k, "txt_Input").Text = "[A]x";
+                Ui.Get<Button>(k, "btn_OK").PerformClick();
+                Assert.False(k.IsDisposed);
+                Ui.Get<TextBox>(k, "txt_Input").Text = "[A][0x0D]";
+            }, "btn_OK"));
             Assert.Equal(new byte[] { 2, 0x41, 0x0D, 0xFF }, Enumerable.Range(336, 4).Select(i => MyParameter.BarcodeSetTable[ALL_TABLEState.Current, i]));
         }
 

@@ -94,13 +94,17 @@ namespace RALVINEX.Tests
         public void Dispose()
         {
             if (!Scanner.HasExited) Process.Start("kill", Scanner.Id.ToString()).WaitForExit();
-            Scanner.WaitForExit(5000);
+            Scanner.WaitForExit();
         }
     }
 
     public class ScannerTests : IClassFixture<ScannerTests.Family0>
     {
-        public class Family0 { public readonly StandIn Scanner = new StandIn("COM9", ""); }
+        public class Family0 : IDisposable
+        {
+            public readonly StandIn Scanner = new StandIn("COM9", "");
+            public void Dispose() { Scanner.Dispose(); }
+        }
 
         private readonly StandIn Scanner;
 
@@ -161,10 +165,11 @@ namespace RALVINEX.Tests
             link.ClosePort();
             Assert.Equal(1, MyParameter.BarcodeSetTable[ALL_TABLEState.Read, MyParameter.P_C03_X1]);
 
+            lock (Scanner.Lines) Scanner.Lines.Clear();
             link = Scanner.Link();
             Assert.True(link.wDefault());
             link.ClosePort();
-            Thread.Sleep(300);
+            Scanner.WaitLine("reset to the defaults");
             Assert.Equal("{MC03,0,0,0}", Scanner.Line("MC03"));
         }
 
@@ -181,16 +186,16 @@ namespace RALVINEX.Tests
                     // The report is written once the scanner has been read during Load.
                     if (!(f is MatchView) || Ui.Get<RichTextBox>(f, "richTextBoxPrintCtrl1").Text.Length == 0) return false;
                     Assert.Contains(MyParameter.LanguageCollectStr[119], Ui.Get<RichTextBox>(f, "richTextBoxPrintCtrl1").Text);
-                    f.BeginInvoke(new MethodInvoker(() => Ui.Call(f, "tsmi_Update_Click", null, EventArgs.Empty)));
+                    // Modify's own message boxes are answered by the steps below before it returns.
+                    f.BeginInvoke(new MethodInvoker(() =>
+                    {
+                        Ui.Call(f, "tsmi_Update_Click", null, EventArgs.Empty);
+                        f.Close();
+                    }));
                     return true;
                 },
                 Ui.Message(DialogResult.Yes),
-                Ui.Message(DialogResult.OK, MyParameter.LanguageCollectStr[246]),
-                f =>
-                {
-                    f.Close();
-                    return f is MatchView;
-                });
+                Ui.Message(DialogResult.OK, MyParameter.LanguageCollectStr[246]));
             Assert.Equal("{MC03,2,0,0}", Scanner.Line("MC03"));
         }
 
@@ -215,7 +220,11 @@ namespace RALVINEX.Tests
 
     public class NewMachineTests : IClassFixture<NewMachineTests.FamilyM>
     {
-        public class FamilyM { public readonly StandIn Scanner = new StandIn("COM8", "M"); }
+        public class FamilyM : IDisposable
+        {
+            public readonly StandIn Scanner = new StandIn("COM8", "M");
+            public void Dispose() { Scanner.Dispose(); }
+        }
 
         private readonly StandIn Scanner;
 

@@ -13,11 +13,7 @@ namespace RALVINEX.Tests
         {
             Properties.Settings.Default.LastRunFileRALVINEX = "New";
             Main_RALVINEX main = new Main_RALVINEX();
-            Ui.Run(() =>
-            {
-                main.Show();
-                Ui.Pump(20);
-            },
+            Ui.Run(() => Ui.Show(main),
             Ui.Click<Communication>("btn_OK"),
             Ui.Message(DialogResult.No, MyParameter.LanguageCollectStr[49]));
             TreeView tree = Ui.Get<TreeView>(main, "treeView1");

@@ -10,7 +10,11 @@ namespace RALVINEX.Tests
     /// <summary>The test window against a family-L stand-in, which has the imager.</summary>
     public class TestViewTests : IClassFixture<TestViewTests.FamilyL>, IDisposable
     {
-        public class FamilyL { public readonly StandIn Scanner = new StandIn("COM6", "L"); }
+        public class FamilyL : IDisposable
+        {
+            public readonly StandIn Scanner = new StandIn("COM6", "L");
+            public void Dispose() { Scanner.Dispose(); }
+        }
 
         private readonly StandIn Scanner;
         private TestView View;
@@ -95,9 +99,20 @@ namespace RALVINEX.Tests
         {
             Open();
             Ui.Run(() => Ui.Call(View, "tsb_AddButton_Click", null, EventArgs.Empty),
-                Ui.Edit<OrderView>(f => Ui.Get<TextBox>(f, "txt_Command").Text = "{MC07RR}", "btn_OK"),
-                Ui.Message(DialogResult.OK, "Name Undefined!"),
-                Ui.Edit<OrderView>(f => Ui.Get<TextBox>(f, "txt_Name").Text = "Link", "btn_OK"));
+                f =>
+                {
+                    if (!(f is OrderView)) return false;
+                    Ui.Get<TextBox>(f, "txt_Command").Text = "{MC07RR}";
+                    // OK without a name is refused by a message the next step answers; then named.
+                    f.BeginInvoke(new MethodInvoker(() =>
+                    {
+                        Ui.Get<Button>(f, "btn_OK").PerformClick();
+                        Ui.Get<TextBox>(f, "txt_Name").Text = "Link";
+                        Ui.Get<Button>(f, "btn_OK").PerformClick();
+                    }));
+                    return true;
+                },
+                Ui.Message(DialogResult.OK, "Name Undefined!"));
             ToolStrip strip = Ui.Get<ToolStrip>(View, "TS_NewButton");
             Assert.Equal("Link", strip.Items[1].Text);
             strip.Items[1].PerformClick();

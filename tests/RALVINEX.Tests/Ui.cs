@@ -31,28 +31,29 @@ namespace RALVINEX.Tests
 
         /// <summary>
         /// Runs act while a timer answers each modal window it opens with the next step, in order;
-        /// a step returns false for a window it does not expect. All steps must be used.
+        /// a step returns false for a window it does not expect. All steps must be used. Each
+        /// window is answered once: a step that needs more of it does so after its own click.
         /// </summary>
         public static void Run(Action act, params Func<Form, bool>[] steps)
         {
             Queue<Func<Form, bool>> queue = new Queue<Func<Form, bool>>(steps);
-            Form last = null;
-            int wait = 0, idle = 0;
+            HashSet<Form> answered = new HashSet<Form>();
+            int idle = 0;
             Exception failed = null;
             Timer timer = new Timer { Interval = 100 };
             timer.Tick += (s, e) =>
             {
-                // A window just answered gets three ticks to close before it counts as still open.
+                // A window answered is left to close, however long that takes.
                 Form top = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Visible && f.Modal);
-                if (top == null || (top == last && ++wait < 3)) return;
+                if (top == null || answered.Contains(top)) return;
                 // A failing step, or a window left unanswered for 30 s, closes the window so that
                 // the code under test goes on; the failure is raised when act returns.
                 try
                 {
                     if (queue.Count > 0 && queue.Peek()(top))
                     {
-                        last = top;
-                        wait = idle = 0;
+                        answered.Add(top);
+                        idle = 0;
                         queue.Dequeue();
                     }
                     else if (++idle > 300)
@@ -65,6 +66,7 @@ namespace RALVINEX.Tests
                     failed = failed ?? ex;
                     queue.Clear();
                     idle = 0;
+                    answered.Add(top);
                     top.Close();
                 }
             };
@@ -153,12 +155,17 @@ namespace RALVINEX.Tests
             Properties.Settings.Default.LastRunFileRALVINEX = "New";
             Properties.Settings.Default.Sys_rInterface = 0;
             Main = new Main_RALVINEX();
-            Run(() =>
-            {
-                Main.Show();
-                Pump(20);
-            }, Click<Communication>("btn_Cancel"), Message(DialogResult.No, MyParameter.LanguageCollectStr[49]));
+            Run(() => Show(Main), Click<Communication>("btn_Cancel"), Message(DialogResult.No, MyParameter.LanguageCollectStr[49]));
             return Main;
+        }
+
+        /// <summary>Shows the main window and returns once its Shown handler has run.</summary>
+        public static void Show(Main_RALVINEX main)
+        {
+            bool shown = false;
+            main.Shown += (s, e) => shown = true;
+            main.Show();
+            while (!shown) Pump(1);
         }
 
         public static void Pump(int times)
