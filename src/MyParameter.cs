@@ -2040,12 +2040,18 @@ namespace RALVINEX
 
         /// <summary>
         /// Starts a file or program through the shell. A launch failure is shown in a message box
-        /// and not thrown.
+        /// and not thrown. Off Windows a document is handed to xdg-open, as Mono's shell does not.
         /// </summary>
         public static void RunSoftProgram(string ProgramPath)
         {
             System.Diagnostics.Process MyProcess = new System.Diagnostics.Process();
             MyProcess.StartInfo.FileName = ProgramPath.Replace('\\', Path.DirectorySeparatorChar);
+            if (Environment.OSVersion.Platform == PlatformID.Unix && !ProgramPath.EndsWith(".exe", StringComparison.OrdinalIgnoreCase))
+            {
+                MyProcess.StartInfo.Arguments = "\"" + MyProcess.StartInfo.FileName + "\"";
+                MyProcess.StartInfo.FileName = "xdg-open";
+                MyProcess.StartInfo.UseShellExecute = false;
+            }
             try
             {
                 MyProcess.Start();

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Diagnostics;
 using System.Drawing.Printing;
 using System.IO;
 using System.Windows.Forms;
@@ -34,38 +35,37 @@ namespace RALVINEX.Tests
         [Fact]
         public void Help_FilePerLanguage_UserFile_AndMissingUserFileFallsBackToEnglish()
         {
-            // Stand-in help files that write the path they were started by and stay open, as a
-            // viewer does.
+            // The viewer is an outside program: a recording xdg-open first on PATH writes the
+            // document it is handed.
             string place = MyParameter.ProgramPlace, folder = Path.GetFullPath("helptest"), log = Path.Combine(folder, "opened.txt");
-            Directory.CreateDirectory(Path.Combine(folder, "Help"));
+            string path = Environment.GetEnvironmentVariable("PATH");
+            Directory.CreateDirectory(folder);
             File.Delete(log);
-            string[] files = { "Help/English.CHM", "Help/Traditional.CHM", "mine.chm" };
-            foreach (string file in files)
-            {
-                File.WriteAllText(Path.Combine(folder, file), "#!/bin/sh\necho \"$0\" >> " + log + "\nexec sleep 30\n");
-                System.Diagnostics.Process.Start("chmod", "+x " + Path.Combine(folder, file)).WaitForExit();
-            }
+            File.WriteAllText(Path.Combine(folder, "xdg-open"), "#!/bin/sh\necho \"$1\" >> " + log + "\n");
+            Process.Start("chmod", "+x " + Path.Combine(folder, "xdg-open")).WaitForExit();
+            File.WriteAllText(Path.Combine(folder, "mine.chm"), "");
             try
             {
-                MyParameter.ProgramPlace = folder;
-                string[] expected = { "English.CHM", "Traditional.CHM", "mine.chm", "English.CHM" };
+                Environment.SetEnvironmentVariable("PATH", folder + ":" + path);
+                string english = place + "/Help/English.CHM";
+                string[] expected = { english, place + "/Help/Traditional.CHM", Path.Combine(folder, "mine.chm"), english };
                 string[] user = { "", "", Path.Combine(folder, "mine.chm"), Path.Combine(folder, "missing.chm") };
                 for (int i = 0; i < expected.Length; i++)
                 {
                     Settings.Default.Language = (byte)Math.Min(i, 2);
                     Settings.Default.DefinitionHelp = user[i];
+                    // No steps: an error box instead of the viewer fails the test.
                     Ui.Run(() => MyParameter.CallHelpRun(true));
-                    System.Diagnostics.Stopwatch watch = System.Diagnostics.Stopwatch.StartNew();
-                    while ((!File.Exists(log) || File.ReadAllLines(log).Length <= i) && watch.ElapsedMilliseconds < 5000) Ui.Pump(5);
-                    Assert.EndsWith(expected[i], File.ReadAllLines(log)[i]);
+                    Stopwatch watch = Stopwatch.StartNew();
+                    while ((!File.Exists(log) || File.ReadAllLines(log).Length <= i) && watch.ElapsedMilliseconds < 30000) Ui.Pump(1);
+                    Assert.Equal(expected[i], File.ReadAllLines(log)[i]);
                 }
-                Assert.Equal(folder + "\\Help\\English.CHM", Settings.Default.DefinitionHelp);
+                Assert.Equal(place + "\\Help\\English.CHM", Settings.Default.DefinitionHelp);
             }
             finally
             {
-                MyParameter.ProgramPlace = place;
+                Environment.SetEnvironmentVariable("PATH", path);
                 Settings.Default.Language = 0;
-                System.Diagnostics.Process.Start("pkill", "-f \"sleep 30\"").WaitForExit();
             }
         }
     }
