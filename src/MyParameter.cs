@@ -2072,6 +2072,10 @@ namespace RALVINEX
             int f, t;
             for (f = Process1.Length, t = 0; t < f; t++)
             {
+                // Mono reads a title or name only when asked, and throws for a process that has
+                // ended since the list was taken: that process is not running.
+                try
+                {
                 if (ProgramTitle.Length > 0)
                 {
                     if (ProgramTitle == Process1[t].MainWindowTitle)
@@ -2081,6 +2085,10 @@ namespace RALVINEX
                 {
                 if (ProgramName == Process1[t].ProcessName)
                     return true;
+                }
+                }
+                catch (InvalidOperationException)
+                {
                 }
             }
             System.Diagnostics.Process[] Process2 = System.Diagnostics.Process.GetProcessesByName(ProgramName);

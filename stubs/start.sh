@@ -12,6 +12,7 @@ mkdir -p "$top/stubs/scanner/bin"
 gcc -shared -fPIC -o "$top/stubs/scanner/bin/ptyserial.so" "$top/stubs/scanner/ptyserial.c" -ldl
 out=$top/src/bin/Debug/net48
 dotnet build "$top/stubs/flash" -v q -nologo -o "$out/Flash" > /dev/null
+gcc -o "$out/Flash/Flash.exe" "$top/stubs/flash/Flash.c"
 mono "$top/stubs/scanner/bin/Debug/net48/ScannerStandIn.exe" "$out/COM7" "${1:-}" "${2:-STANDIN0123}" "${3:-$out/scanner.ralvinex}" > "$out/scanner.log" &
 standin=$!
 trap 'kill $standin 2>/dev/null' EXIT

@@ -1,7 +1,8 @@
 // Stand-in for the flash programmer (Flash\Flash.exe), a separate host program that is not part
 // of this project: a small window titled "FLASH MCU Programmer" that stays until it is closed.
-// stubs/start.sh builds it into the program's Flash folder. The Close button closes it where no
-// window manager gives the window a close box.
+// Built as FlashWindow.exe, which the native Flash.exe (Flash.c) shows; stubs/start.sh puts both in
+// the program's Flash folder. The Close button closes it where no window manager gives the window a
+// close box.
 using System;
 using System.Drawing;
 using System.Windows.Forms;

@@ -1,4 +1,5 @@
 using System;
+using System.Diagnostics;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
@@ -71,6 +72,43 @@ namespace RALVINEX.Tests
             Assert.Contains(Scanner.Lines, l => l.Contains("<- {MTFWUPD}"));
             Assert.Contains("(complete)", Scanner.WaitLine("bootloader out"));
             Assert.Equal(image, File.ReadAllBytes(Received));
+        }
+
+        [Fact]
+        public void Mcu_MainWindowDisabledWhileTheProgrammerRuns_SuccessAfterItEnds()
+        {
+            Main_RALVINEX main = Ui.MainWindow();
+            MenuStrip menu = Ui.Get<MenuStrip>(main, "menuStrip1");
+            Process flash = null;
+            bool enabled = true;
+            string line = null;
+            // Once the program has started the programmer, the main window is read and the
+            // programmer ended by its id, as its Close button would end it.
+            Timer watch = new Timer { Interval = 100 };
+            watch.Tick += (s, e) =>
+            {
+                if (flash != null) return;
+                flash = Process.GetProcessesByName("Flash").FirstOrDefault(p =>
+                    File.ReadAllText("/proc/" + p.Id + "/stat").Split(')').Last().Split(' ')[2] == Process.GetCurrentProcess().Id.ToString());
+                if (flash == null) return;
+                enabled = menu.Enabled;
+                line = MyParameter.LineMessage.Text;
+                Process.Start("kill", flash.Id.ToString()).WaitForExit();
+            };
+            watch.Start();
+            Ui.Run(() => Ui.Call(main, "tsb_Firmware_Click", null, EventArgs.Empty), Ui.Click<WindowRALVINEX>("btn_OK", "rdb_Type1"));
+            watch.Stop();
+            Assert.NotNull(flash);
+            Assert.False(enabled);
+            Assert.True(menu.Enabled);
+            Assert.EndsWith(MyParameter.LanguageCollectStr[(int)STR_Running.Running_OK], MyParameter.LineMessage.Text);
+            Assert.NotEqual(line, MyParameter.LineMessage.Text);
+            // The wait's look at the running processes: processes that end while it reads them,
+            // as on any machine, are not running and do not stop the look.
+            using (Process others = Process.Start("sh", "-c 'for i in $(seq 2000); do /bin/true; done'"))
+            {
+                while (!others.HasExited) Assert.False(MyParameter.CheckSoftRun("Flash", "FLASH MCU Programmer"));
+            }
         }
 
         [Fact]
