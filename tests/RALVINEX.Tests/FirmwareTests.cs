@@ -11,11 +11,7 @@ namespace RALVINEX.Tests
     /// <summary>Firmware upgrade against the stand-in's bootloader.</summary>
     public class FirmwareTests : IClassFixture<FirmwareTests.Family0>
     {
-        public class Family0 : IDisposable
-        {
-            public readonly StandIn Scanner = new StandIn("COM5", "");
-            public void Dispose() { Scanner.Dispose(); }
-        }
+        public class Family0 : StandInFixture { public Family0() : base("COM5", "") { } }
 
         private readonly StandIn Scanner;
         private readonly string Received;

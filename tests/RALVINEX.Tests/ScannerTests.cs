@@ -98,13 +98,19 @@ namespace RALVINEX.Tests
         }
     }
 
+    /// <summary>A class fixture: one stand-in for the class's tests, ended after them.</summary>
+    public abstract class StandInFixture : IDisposable
+    {
+        public readonly StandIn Scanner;
+
+        protected StandInFixture(string port, string letter) { Scanner = new StandIn(port, letter); }
+
+        public void Dispose() { Scanner.Dispose(); }
+    }
+
     public class ScannerTests : IClassFixture<ScannerTests.Family0>
     {
-        public class Family0 : IDisposable
-        {
-            public readonly StandIn Scanner = new StandIn("COM9", "");
-            public void Dispose() { Scanner.Dispose(); }
-        }
+        public class Family0 : StandInFixture { public Family0() : base("COM9", "") { } }
 
         private readonly StandIn Scanner;
 
@@ -220,11 +226,7 @@ namespace RALVINEX.Tests
 
     public class NewMachineTests : IClassFixture<NewMachineTests.FamilyM>
     {
-        public class FamilyM : IDisposable
-        {
-            public readonly StandIn Scanner = new StandIn("COM8", "M");
-            public void Dispose() { Scanner.Dispose(); }
-        }
+        public class FamilyM : StandInFixture { public FamilyM() : base("COM8", "M") { } }
 
         private readonly StandIn Scanner;
 

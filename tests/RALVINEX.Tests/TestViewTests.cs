@@ -10,11 +10,7 @@ namespace RALVINEX.Tests
     /// <summary>The test window against a family-L stand-in, which has the imager.</summary>
     public class TestViewTests : IClassFixture<TestViewTests.FamilyL>, IDisposable
     {
-        public class FamilyL : IDisposable
-        {
-            public readonly StandIn Scanner = new StandIn("COM6", "L");
-            public void Dispose() { Scanner.Dispose(); }
-        }
+        public class FamilyL : StandInFixture { public FamilyL() : base("COM6", "L") { } }
 
         private readonly StandIn Scanner;
         private TestView View;
