@@ -30,10 +30,9 @@ namespace RALVINEX
             // are displayed as well.
             MyParameter.LineMessage.Text = Commands;
 
-            // Only text wrapped in braces is parsed. Every branch below then takes Substring(0,
-            // 6), so a braced reply shorter than six characters makes Substring throw instead of
-            // returning 4.
-            if (Commands.Substring(0, 1) == "{" && Commands.Substring(Commands.Length - 1, 1) == "}")
+            // Only text of six or more characters wrapped in braces is parsed, since every branch
+            // below takes Substring(0, 6). A shorter braced reply returns 4.
+            if (Commands.Length >= 6 && Commands.Substring(0, 1) == "{" && Commands.Substring(Commands.Length - 1, 1) == "}")
             {
                 //判斷新機種
                 if (Commands.Length == 7 && Commands == "{WR OK}")
@@ -1146,14 +1145,13 @@ namespace RALVINEX
                             { return 3; }
                         }
 
+                        Checks[MemoW] = System.Convert.ToByte(Order_Check);
                         OKTFs[MemoW] = true;
                     }
                     else if (MemoW >= B_MaxCheck)
                     { break; }
 
-                    // Stores the value even when the field was skipped, so every field must carry
-                    // a value. An empty one reaches ToByte with an empty string.
-                    Checks[MemoW] = System.Convert.ToByte(Order_Check);
+                    // An empty field is skipped and leaves its column as it was.
                     Order_Check = "";
                     MemoW++;
                 }
@@ -1479,13 +1477,12 @@ namespace RALVINEX
                                 }
                             }
                         }
+                        Checks[MemoW] = System.Convert.ToByte(Order_Check);
                         OKTF[MemoW] = true;
                     }
                     else if (MemoW >= 4)
                     { break; }
-                    // Like MC10, every field must carry a value, because the store runs even for
-                    // skipped fields.
-                    Checks[MemoW] = System.Convert.ToByte(Order_Check);
+                    // Like MC10, an empty field is skipped.
                     Order_Check = "";
                     MemoW++;
                 }
@@ -2631,7 +2628,7 @@ namespace RALVINEX
                 } //B14 Plus Version
 
                 if (OKTF[10] && !OKTF[11])
-                    MyParameter.BarcodeSetTable[MyParameter.LoadTableState,(Index + 11)] = 0;
+                    MyParameter.BarcodeSetTable[MyParameter.LoadTableState,(Index == 198 ? Index + 11 - 3 : Index + 11)] = 0;
 
                 MyParameter.RunItem[I_Run] = true;
                 return 0;
@@ -3706,14 +3703,14 @@ namespace RALVINEX
             { return Send_Terminator(Mode); }
             else if (Index == 5)
             {
-                if (MyParameter.CheckRun_TAB_Type("010100"))
+                if (MyParameter.CheckRun_TAB_Type("011100"))
                 { return "{MC05" + Send_PrePost_NoRead(11, 17, Mode); } //DEA COM(Prefix) TS1000M
                 else
                 { return "{MC05" + Send_PrePost_NoRead(11, 6, Mode); }
             }
             else if (Index == 6)
             {
-                if (MyParameter.CheckRun_TAB_Type("010100"))
+                if (MyParameter.CheckRun_TAB_Type("011100"))
                 { return "{MC06" + Send_PrePost_NoRead(28, 17, Mode); }
                 else
                 { return "{MC06" + Send_PrePost_NoRead(28, 6, Mode); }
@@ -4223,8 +4220,9 @@ namespace RALVINEX
         {
             string T_Order;
             byte B_Max = 7;
-            // The eight-field form is used for "011100" models.
-            if (MyParameter.CheckRun_TAB_Type("011100"))
+            // The eight-field form is used for "010100" models, the ones whose MC10 reply is read
+            // with eight fields.
+            if (MyParameter.CheckRun_TAB_Type("010100"))
             { B_Max = 8; } //DEA COM (I/II)
 
             if (Mode == 0)

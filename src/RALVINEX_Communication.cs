@@ -315,14 +315,15 @@ namespace RALVINEX
             {
                 if (RS232Error)
                 {
-                    if (objRS232.BytesToRead > 0) objRS232.DiscardOutBuffer();
+                    if (objRS232.BytesToRead > 0) objRS232.DiscardInBuffer();
                     return 0;
                 }
                 int iCount = 0, iRow = 0;
                 int iEcho = DateTime.Now.Second;
 
                 // Assembles one "{...}" frame into CommandS. Any '{' restarts the frame at index
-                // 1, and bytes outside a frame keep overwriting CommandS[0].
+                // 1, and bytes outside a frame keep overwriting CommandS[0]. A frame that would
+                // outgrow CommandS is dropped.
                 while (rCount232 > r232Index)
                 {
                     CommandS[rTotalNum] = rBuf232[r232Index++];
@@ -342,7 +343,7 @@ namespace RALVINEX
                         }
                         break;
                     }
-                    else if (rTotalNum > 0) rTotalNum++;
+                    else if (rTotalNum > 0) rTotalNum = (rTotalNum < CommandS.Length - 2) ? rTotalNum + 1 : 0;
 
                     // At most about three wall-clock second changes are allowed while scanning.
                     // DoEvents keeps the UI and timer running in the meantime.
@@ -390,7 +391,7 @@ namespace RALVINEX
             {
                 if (RS232Error)
                 {
-                    if (objRS232.BytesToRead > 0) objRS232.DiscardOutBuffer();
+                    if (objRS232.BytesToRead > 0) objRS232.DiscardInBuffer();
                     return 0;
                 }
                 int iCount = 0;
@@ -544,12 +545,14 @@ namespace RALVINEX
             System.Text.Encoding oCoding = System.Text.Encoding.Default;
             string rOrder = "";
             WaitRun = 0;
-            while (Wait > WaitRun)
+            // The Tick handler copies a reply only on its eleventh tick after the first byte, so
+            // those ten ticks are added to Wait.
+            while (Wait + 10 > WaitRun)
             {
                 System.Windows.Forms.Application.DoEvents();
                 if (RS232Error)
                 {
-                    if (objRS232.BytesToRead > 0) objRS232.DiscardOutBuffer();
+                    if (objRS232.BytesToRead > 0) objRS232.DiscardInBuffer();
                     break;
                 }
 
@@ -604,6 +607,8 @@ namespace RALVINEX
             // Holds one extra slot past the real port count, so a null always follows the last
             // name. The scan below relies on that null to detect the end.
             string[] CommPort = new string[PortNames().Length + 1];
+            // The saved port and each port tried after it, sized for the ports there are now.
+            RunNamePort = new string[PortNames().Length + 1];
             TextBox sSendTB = new TextBox();
 
             MyParameter.bMatchLink = false;
@@ -851,13 +856,13 @@ namespace RALVINEX
             System.Text.Encoding oCoding = System.Text.Encoding.Default;
             string rOrder = "";
             WaitRun = 0;
-            // Wait is scaled by 10 into timer ticks, while CheckMC07 uses Wait as given.
+            // Wait is scaled by 10 into timer ticks, while CheckMC07 adds ten ticks to Wait.
             while (Wait * 10 > WaitRun)
             {
                 System.Windows.Forms.Application.DoEvents();
                 if (RS232Error)
                 {
-                    if (objRS232.BytesToRead > 0) objRS232.DiscardOutBuffer();
+                    if (objRS232.BytesToRead > 0) objRS232.DiscardInBuffer();
                     break;
                 }
                 iCount = PortRead();
@@ -1381,7 +1386,7 @@ namespace RALVINEX
                 System.Windows.Forms.Application.DoEvents();
                 if (RS232Error)
                 {
-                    if (objRS232.BytesToRead > 0) objRS232.DiscardOutBuffer();
+                    if (objRS232.BytesToRead > 0) objRS232.DiscardInBuffer();
                     break;
                 }
                 if (rCount232 > 0)
@@ -1581,22 +1586,23 @@ namespace RALVINEX
                     if (RS232Error)
                     {
                         CommonBase.myProgress.CloseProgress();
-                        if (objRS232.BytesToRead > 0) objRS232.DiscardOutBuffer();
+                        if (objRS232.BytesToRead > 0) objRS232.DiscardInBuffer();
                         MyParameter.LineMessage.Text = MyParameter.DelShortcut(MyParameter.LanguageCollectStr[18]) + " : " + MyParameter.LanguageCollectStr[266];
                         MessageBox.Show(MyParameter.LanguageCollectStr[266], MyParameter.DelShortcut(MyParameter.LanguageCollectStr[18]));
                         return false;
                     }
                 }
-                // Sends 0x04 again until mode 3 gets 0x06 or 0x06 0x43. This loop has no retry
-                // limit; it ends only when a reply arrives or RS232Error is set.
+                // Sends 0x04 again until mode 3 gets 0x06 or 0x06 0x43. Like a data block, it
+                // gives up with RS232Error after five unanswered tries.
                 do
                 {
                     wBuf[0] = 0x04;
                     PortWrite(wBuf, 1);
+                    if (++NumberError > 5) RS232Error = true;
                     if (RS232Error)
                     {
                         CommonBase.myProgress.CloseProgress();
-                        if (objRS232.BytesToRead > 0) objRS232.DiscardOutBuffer();
+                        if (objRS232.BytesToRead > 0) objRS232.DiscardInBuffer();
                         MyParameter.LineMessage.Text = MyParameter.DelShortcut(MyParameter.LanguageCollectStr[18]) + " : " + MyParameter.LanguageCollectStr[271];
                         MessageBox.Show(MyParameter.LanguageCollectStr[271], MyParameter.DelShortcut(MyParameter.LanguageCollectStr[18]));
                         return false;

@@ -125,6 +125,23 @@ namespace RALVINEX.Tests
             Assert.True(link.rLinkS());
             link.ClosePort();
             Assert.True(MyParameter.bMatchLink);
+            // A small reply delay still outlasts the ticks a reply takes to be copied.
+            Settings.Default.Sys_AutoDetection = false;
+            Settings.Default.Sys_rDelayRS232 = 3;
+            link = new RALVINEX_Communication();
+            Assert.True(link.rLinkS());
+            link.ClosePort();
+            // The saved port gone, and ports there that were not when the link object was made.
+            string folder = Environment.CurrentDirectory;
+            Environment.CurrentDirectory = Directory.CreateDirectory("NoPorts").FullName;
+            link = new RALVINEX_Communication();
+            Environment.CurrentDirectory = folder;
+            File.WriteAllText("COM54", "");
+            Settings.Default.Sys_rCommPort = "COM55";
+            Settings.Default.Sys_AutoDetection = true;
+            try { Assert.True(link.rLinkS()); }
+            finally { File.Delete("COM54"); }
+            link.ClosePort();
             Settings.Default.Sys_rCommPort = "COM55";
             Settings.Default.Sys_AutoDetection = false;
             Assert.False(new RALVINEX_Communication().rLinkS());

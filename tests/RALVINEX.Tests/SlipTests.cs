@@ -78,6 +78,45 @@ namespace RALVINEX.Tests
         }
 
         [Fact]
+        public void FamilyTwo_PrefixAndMC10SavedAsTheyAreRead()
+        {
+            Main_RALVINEX main = Ui.MainWindow();
+            MyParameter.Set_Tab_Type = 2;
+            MyParameter.IsNewMachine = true;
+            MyParameter.ScannerDefault();
+            for (int i = 0; i < 430; i++) MyParameter.BarcodeSetTable[ALL_TABLEState.Current, i] = MyParameter.BarcodeSetTable[ALL_TABLEState.Origin, i];
+            byte[] prefix = { 1, 65, 66, 67, 68, 69, 70, 71, 255 };
+            for (int i = 0; i < prefix.Length; i++) MyParameter.BarcodeSetTable[ALL_TABLEState.Current, 11 + i] = prefix[i];
+            for (int i = 0; i < 55; i++) MyParameter.RunItem[i] = i == 5 || i == 10;
+            MyParameter.RunOtherTotal = 0;
+            string[] saved = SaveAndLoad(main, Path.GetFullPath("FamilyTwo.ralvinex"));
+            Assert.Equal("{MC05,1,#65,#66,#67,#68,#69,#70,#71,#255}", saved[1]);
+            Assert.Equal("{MC10,0,1,1,1,60,0,#71}", saved[2]);
+            Assert.Equal(71, MyParameter.BarcodeSetTable[ALL_TABLEState.Current, 18]);
+            MyParameter.Set_Tab_Type = 0;
+        }
+
+        [Fact]
+        public void Replies_EmptyFieldKeepsItsColumn_ShortFrameIsNoCommand()
+        {
+            Ui.MainWindow();
+            MyParameter.Set_Tab_Type = 0;
+            MyParameter.LoadTableState = ALL_TABLEState.Log;
+            OrdersHandle orders = new OrdersHandle();
+            Assert.Equal(4, orders.CheckOrders("{OK}"));
+            MyParameter.BarcodeSetTable[ALL_TABLEState.Log, 66] = 9;
+            Assert.Equal(0, orders.CheckOrders("{MC10,0,,1,60,60,3,#32}"));
+            Assert.Equal(9, MyParameter.BarcodeSetTable[ALL_TABLEState.Log, 66]);
+            Assert.Equal(0, orders.CheckOrders("{MC14,4,,30,1}"));
+            // MB14's field 11 is column 206; 209 belongs to UPC-A.
+            MyParameter.BarcodeSetTable[ALL_TABLEState.Log, 206] = 255;
+            MyParameter.BarcodeSetTable[ALL_TABLEState.Log, 209] = 1;
+            Assert.Equal(0, orders.CheckOrders("{MB14,1,1,1,0,0,0,0,0,0,1,#65,}"));
+            Assert.Equal(0, MyParameter.BarcodeSetTable[ALL_TABLEState.Log, 206]);
+            Assert.Equal(1, MyParameter.BarcodeSetTable[ALL_TABLEState.Log, 209]);
+        }
+
+        [Fact]
         public void EditListThatShrinks_DoesNotThrow()
         {
             Main_RALVINEX main = Ui.MainWindow();
