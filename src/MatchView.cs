@@ -1745,7 +1745,7 @@ namespace RALVINEX
 						}
 					}
 				}
-				if ((RunUpdate[34]) || (MyParameter.RunItem[48])) {
+				if ((RunUpdate[34]) || (RunUpdate[48])) {
 					richTextBoxPrintCtrl1.SelectedText = "\r\n";
 				}
 			}

@@ -1960,8 +1960,8 @@ namespace RALVINEX
                             BufByte = 0xFF;
                         else if (StrShow.Substring(0, 2) != "0x")
                             BufByte = 0xFF;
-                        else
-                            BufByte = System.Convert.ToByte(StrShow.Substring(2, 2), 16);
+                        else if (!byte.TryParse(StrShow.Substring(2, 2), System.Globalization.NumberStyles.HexNumber, null, out BufByte))
+                            BufByte = 0xFF;
                     }
                     else
                     {
@@ -1985,10 +1985,10 @@ namespace RALVINEX
             if (C_Place == P_C10_X3)
             {
                 if (MachineVersion == null)
-                    return false;
+                    return Set_Tab_Type == S_Tab_1D_n_;
 
                 if (MachineVersion.Length < 6)
-                    return false;
+                    return Set_Tab_Type == S_Tab_1D_n_;
 
                 string StrSwap = MachineVersion.Substring(0, 6); 
                 if (StrSwap == "SM3-e-")

@@ -113,6 +113,7 @@ namespace RALVINEX
 					// ShowDialog blocks until the keyboard closes, so the list is rebuilt only
 					// after that dialog has written its value.
 					specialKeyboard.ShowDialog();
+					specialKeyboard.Dispose();
 					// Needs a focused item in the list. The item the user clicked to start this
 					// edit provides it.
 					this.LVI_Place(this.ObjListView.FocusedItem.Index);
@@ -126,6 +127,7 @@ namespace RALVINEX
 					winKeyboard.sTab_Place = this.CheckTab_Place;
 					MyParameter.bRunType = 0;
 					winKeyboard.ShowDialog();
+					winKeyboard.Dispose();
 					this.LVI_Place(this.ObjListView.FocusedItem.Index);
 				}
 			}
@@ -298,8 +300,8 @@ namespace RALVINEX
 			MyParameter.ObjComboBox.DropDownClosed += new EventHandler(this.ObjComboBox_DropDownClosed);
 			MyParameter.ObjComboBox.MouseClick += new MouseEventHandler(this.ObjComboBox_MouseClick);
 			// Seeds the index with the current value, so committing without choosing writes back
-			// what was already there.
-			this.InputIndex = MyParameter.BarcodeSetTable[3, (int)this.CheckTab_Place];
+			// what was already there. The sensitivity list on column 81 starts at 1.
+			this.InputIndex = (byte)(MyParameter.BarcodeSetTable[3, (int)this.CheckTab_Place] - ((this.CheckTab_Place == 81 && MyParameter.CheckRun_TAB_Type("010100")) ? 1 : 0));
 		}
 
 		/// <summary>
@@ -501,6 +503,11 @@ namespace RALVINEX
 				{
 					b = 0;
 				}
+				else if (MyParameter.ObjComboBox.Text.Length == 0)
+				{
+					// Empty text leaves the value unchanged, as in the four-digit case.
+					return;
+				}
 				else if (MyParameter.ObjComboBox.Text.Substring(0, 1) == "*")
 				{
 					b = byte.Parse(MyParameter.ObjComboBox.Text.Substring(1, MyParameter.ObjComboBox.Text.Length - 1));
@@ -514,7 +521,7 @@ namespace RALVINEX
 			{
 				b = this.Return_Scanner(MyParameter.ObjComboBox.Text);
 			}
-			else if (this.CheckTab_Place == 81)
+			else if (this.CheckTab_Place == 81 && MyParameter.CheckRun_TAB_Type("010100"))
 			{
 				b = (byte)(this.InputIndex + 1);
 			}

@@ -454,7 +454,8 @@ namespace RALVINEX
             string StrDataShow = "";
             byte ucValue;
 
-            for (byte i = 0; i < StrLen; i++)
+            // A list holds at most 20 bytes, whatever the count byte says.
+            for (byte i = 0; i < StrLen && i < 20; i++)
             {
                 ucValue = MyParameter.BarcodeSetTable[3, TabS + i];
                 StrDataShow += "{" + MyParameter.CharSwapASCII(ucValue) + "}";
@@ -629,7 +630,7 @@ namespace RALVINEX
         /// </summary>
         private bool Check_Run_Scan(string ReadMode, string RunType)
         {
-            if (MyParameter.BarcodeSetTable[3, 1] > ReadMode.Length)
+            if (MyParameter.BarcodeSetTable[3, 1] >= ReadMode.Length)
             {
                 return false;
             }

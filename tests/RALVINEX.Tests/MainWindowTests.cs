@@ -56,6 +56,41 @@ namespace RALVINEX.Tests
             Assert.True(MyParameter.blSaveFile);
         }
 
+        private static void PressEnter(ComboBox box)
+        {
+            typeof(Control).GetMethod("OnKeyPress", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
+                .Invoke(box, new object[] { new KeyPressEventArgs('\r') });
+        }
+
+        [Fact]
+        public void EditInPlace_Column81ListsKeepTheirValues_EmptiedTypedValueIsLeft()
+        {
+            Main_RALVINEX main = Ui.MainWindow();
+            // Auto sensing in family 0: the light list's index is its value.
+            MyParameter.IsRunAutoSensing = true;
+            MyParameter.BarcodeSetTable[ALL_TABLEState.Current, 1] = 7;
+            MyParameter.BarcodeSetTable[ALL_TABLEState.Current, 81] = 0;
+            MyParameter.BarcodeSetTable[ALL_TABLEState.Current, 82] = 9;
+            ListView list = ShowPage(main, 0);
+            Ui.Call(main, "Run_LV_ItemEnter", Row(list, 325));
+            MyParameter.ObjComboBox.SelectedIndex = 2;
+            Assert.Equal(2, MyParameter.BarcodeSetTable[ALL_TABLEState.Current, 81]);
+            Ui.Call(main, "Run_LV_ItemEnter", Row(list, 326));
+            MyParameter.ObjComboBox.Text = "";
+            PressEnter(MyParameter.ObjComboBox);
+            Assert.Equal(9, MyParameter.BarcodeSetTable[ALL_TABLEState.Current, 82]);
+            // Families 1 and 3: the sensitivity list starts at 1; Enter without a pick keeps it.
+            MyParameter.Set_Tab_Type = 1;
+            MyParameter.BarcodeSetTable[ALL_TABLEState.Current, 1] = 8;
+            MyParameter.BarcodeSetTable[ALL_TABLEState.Current, 81] = 5;
+            ShowPage(main, 1);
+            list = ShowPage(main, 0);
+            Ui.Call(main, "Run_LV_ItemEnter", Row(list, 340));
+            PressEnter(MyParameter.ObjComboBox);
+            Assert.Equal(5, MyParameter.BarcodeSetTable[ALL_TABLEState.Current, 81]);
+            MyParameter.Set_Tab_Type = 0;
+        }
+
         [Fact]
         public void EditInPlace_SpecialKeyboardSavesPreambleCodesPaddedWithFF()
         {
