@@ -632,7 +632,7 @@ namespace RALVINEX
           Settings.Default.LastRunFileRALVINEX = sFilePath;
           MyParameter.blSaveFile = false;
           this.tssl_PathState.Text = Settings.Default.LastRunFileRALVINEX;
-          this.Text = "Utility (" + this.tssl_PathState.Text + ")";
+          this.Text = "RALVINEX (" + this.tssl_PathState.Text + ")";
         }
         else if (MyParameter.bRunType == 0x02)
         {
@@ -1148,6 +1148,7 @@ namespace RALVINEX
                       MyParameter.DelShortcut(MyParameter.LanguageCollectStr[(int)STR_Running.Retrieve]),
                       MessageBoxButtons.YesNo, MessageBoxIcon.Asterisk) != DialogResult.Yes)
       {
+        this.CheckTransmission(sender, e, bRun);
         return;
       }
       // ShowIndex picks the language string for titles and status: Retrieve here, Reset when
@@ -1262,6 +1263,7 @@ namespace RALVINEX
                       MyParameter.DelShortcut(MyParameter.LanguageCollectStr[(int)STR_Running.Update]),
                       MessageBoxButtons.YesNo, MessageBoxIcon.Asterisk) != DialogResult.Yes)
       {
+        this.CheckTransmission(sender, e, bRun);
         return;
       }
       this.EnabledFormObj(false);
@@ -1329,6 +1331,7 @@ namespace RALVINEX
         }
       }
       this.EnabledFormObj(true);
+      this.CheckTransmission(sender, e, bRun);
     }
 
     private void tsb_Print_Click(object sender, EventArgs e)

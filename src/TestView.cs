@@ -663,6 +663,7 @@ namespace RALVINEX
                     g2.Clear(System.Drawing.Color.White);
                 this.tsb_CntrolRTS.Image = Result;
             }
+            g2.Dispose();
         }
 
 		private void TestView_Load(object sender, System.EventArgs e)
@@ -1055,6 +1056,7 @@ namespace RALVINEX
         private void tsb_Trigger_Click(object sender, EventArgs e)
         {
             byte[] Send_Bytes = new byte[3];
+            richTextBox1.SelectionStart = richTextBox1.TextLength;
             richTextBox1.SelectionFont = Properties.Settings.Default.TestShowFontSend;
             richTextBox1.SelectionColor = Properties.Settings.Default.TestShowForeSend;
             richTextBox1.AppendText(tsb_Trigger.Text + "\r\n");
@@ -1388,7 +1390,8 @@ namespace RALVINEX
             {
                 // Only CTS has an indicator. Other pin changes are ignored.
                 case System.IO.Ports.SerialPinChange.CtsChanged:
-                    DrawColor(4);
+                    // Raised off the UI thread, so the indicator is drawn on the UI thread.
+                    this.BeginInvoke(new Action<byte>(DrawColor), (byte)4);
                     break;
                 case System.IO.Ports.SerialPinChange.DsrChanged:
                     break;
@@ -1645,6 +1648,7 @@ namespace RALVINEX
                     if (P_ReadNum < j2) break;
                 }
                 g2.DrawImage(Result, Result.Width, 0, Result.Width, Result.Height);
+                g2.Dispose();
                 PictureX.Image = (Image)Result;
 
 

@@ -199,10 +199,15 @@ namespace RALVINEX
 			BitBlt(dc2, 0, 0, 37, 15, dc1, Axis_X, Axis_Y, 0x330008);
 			MyGraphics.ReleaseHdc(dc1);
 			g.ReleaseHdc(dc2);
+			MyGraphics.Dispose();
+			g.Dispose();
 
-			// Dispose the previous overlay so only one pressed key is ever shown.
+			// Dispose the previous overlay and its bitmap so only one pressed key is ever shown.
 			if (ObjPicture!= null)
+			{
+				ObjPicture.Image.Dispose();
 				ObjPicture.Dispose();
+			}
 			ObjPicture = new PictureBox();
 			ObjPicture.Location = new Point(Axis_X, Axis_Y);
 			ObjPicture.Size = new Size(37, 15);
@@ -397,7 +402,10 @@ namespace RALVINEX
 			
 			
 			if (ObjPicture!= null)
+			{
+				ObjPicture.Image.Dispose();
 				ObjPicture.Dispose();
+			}
 		}
 
 		private void btn_Clear_Click(object sender, System.EventArgs e)
