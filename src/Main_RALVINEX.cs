@@ -136,9 +136,9 @@ namespace RALVINEX
         // Every Read slot starts at 0xFF until a scanner read fills it. Current and Log start as
         // copies of Origin. ScannerDefault runs first, so these copies take what it leaves there.
         // The bound 430 is the same in every whole-table copy in this file.
-        MyParameter.BarcodeSetTable[(int)ALL_TABLEState.Read, i] = 0xFF;
-        MyParameter.BarcodeSetTable[(int)ALL_TABLEState.Current, i] = MyParameter.BarcodeSetTable[(int)ALL_TABLEState.Origin, i];
-        MyParameter.BarcodeSetTable[(int)ALL_TABLEState.Log, i] = MyParameter.BarcodeSetTable[(int)ALL_TABLEState.Origin, i];
+        MyParameter.BarcodeSetTable[ALL_TABLEState.Read, i] = 0xFF;
+        MyParameter.BarcodeSetTable[ALL_TABLEState.Current, i] = MyParameter.BarcodeSetTable[ALL_TABLEState.Origin, i];
+        MyParameter.BarcodeSetTable[ALL_TABLEState.Log, i] = MyParameter.BarcodeSetTable[ALL_TABLEState.Origin, i];
       }
 
       // 執行表初使化
@@ -358,7 +358,7 @@ namespace RALVINEX
           //BARCODE_Set Table = Log Table
           for (int i = 0; i < 430; i += 1)
           {
-            MyParameter.BarcodeSetTable[(int)ALL_TABLEState.Current, i] = MyParameter.BarcodeSetTable[(int)ALL_TABLEState.Log, i];
+            MyParameter.BarcodeSetTable[ALL_TABLEState.Current, i] = MyParameter.BarcodeSetTable[ALL_TABLEState.Log, i];
           }
         }
       }
@@ -591,7 +591,7 @@ namespace RALVINEX
       {
         if (MyParameter.RunItem[i])
         {
-          FileData[++iMark] = ObjOH.SendOrders(i, (byte)ALL_TABLEState.Log);
+          FileData[++iMark] = ObjOH.SendOrders(i, ALL_TABLEState.Log);
         }
       }
       // Written in the system ANSI code page.
@@ -714,7 +714,7 @@ namespace RALVINEX
       // Yes forces bRunType 1, so the .ralvinex dialog opens and no message box follows.
       if (MyParameter.blSaveFile)
       {
-        if (MyParameter.TableMatchDiversity((int)ALL_TABLEState.Current, MyParameter.eMatchTableState))
+        if (MyParameter.TableMatchDiversity(ALL_TABLEState.Current, MyParameter.eMatchTableState))
         {
           if (MessageBox.Show(MyParameter.LanguageCollectStr[(int)STR_Running.CheckDataDifference] + "\r\n"
                            + MyParameter.LanguageCollectStr[(int)STR_GetorSend.IsContinue],
@@ -1055,7 +1055,7 @@ namespace RALVINEX
           // Forces the .ralvinex save path. Cancelling the save dialog does not stop the close.
           MyParameter.bRunType = 0x01;
           MyParameter.CheckTablePurpose = ALL_TABLEState.Current;
-          if (MyParameter.blSaveFile && MyParameter.TableMatchDiversity((int)ALL_TABLEState.Current, MyParameter.eMatchTableState))
+          if (MyParameter.blSaveFile && MyParameter.TableMatchDiversity(ALL_TABLEState.Current, MyParameter.eMatchTableState))
           {
             this.SaveFileParameter(false);
           }
@@ -1161,7 +1161,7 @@ namespace RALVINEX
     {
       this.EnabledFormObj(false);
 
-      MyParameter.LoadTableState = (byte)ALL_TABLEState.Read;
+      MyParameter.LoadTableState = ALL_TABLEState.Read;
 
       RALVINEX_Communication ObjBC = new RALVINEX_Communication();
 
@@ -1191,12 +1191,12 @@ namespace RALVINEX
                 // After a full read, Current is a copy of the scanner's values and
                 // eMatchTableState points at Read. Later Default, Reset and unsaved-change checks
                 // then compare against the scanner rather than a file.
-                MyParameter.BarcodeSetTable[(int)ALL_TABLEState.Current, i] = MyParameter.BarcodeSetTable[(int)ALL_TABLEState.Read, i];
+                MyParameter.BarcodeSetTable[ALL_TABLEState.Current, i] = MyParameter.BarcodeSetTable[ALL_TABLEState.Read, i];
               }
               if (ShowMsg)
               {
                 MessageBox.Show(MyParameter.LanguageCollectStr[(int)STR_Running.Running_OK],
-                            MyParameter.DelShortcut(MyParameter.LanguageCollectStr[(int)(ShowIndex)]));
+                            MyParameter.DelShortcut(MyParameter.LanguageCollectStr[ShowIndex]));
               }
               T_L_ViewObj ObjTL_VO = new T_L_ViewObj();
               ObjTL_VO.TreeShowListView(this.listView1, MyParameter.TreeItemName);
@@ -1204,30 +1204,30 @@ namespace RALVINEX
               MyParameter.eMatchTableState = ALL_TABLEState.Read;
               this.ShowTreeView();
               this.treeView1.Focus();
-              MyParameter.LineMessage.Text = MyParameter.DelShortcut(MyParameter.LanguageCollectStr[(int)(ShowIndex)]) + " : "
+              MyParameter.LineMessage.Text = MyParameter.DelShortcut(MyParameter.LanguageCollectStr[ShowIndex]) + " : "
                                            + MyParameter.LanguageCollectStr[(int)STR_Running.Running_OK];
               // LastRunFileRALVINEX is left unchanged, so the next Load still offers the last file.
               this.tssl_PathState.Text = "Scanner : " + MyParameter.MachineVersion;
             }
             else
             {
-              MyParameter.LineMessage.Text = MyParameter.DelShortcut(MyParameter.LanguageCollectStr[(int)(ShowIndex)]) + " : "
+              MyParameter.LineMessage.Text = MyParameter.DelShortcut(MyParameter.LanguageCollectStr[ShowIndex]) + " : "
                                            + MyParameter.LanguageCollectStr[(int)STR_GetorSend.Geter_fail];
               if (ShowMsg)
               {
                 MessageBox.Show(MyParameter.LanguageCollectStr[(int)STR_GetorSend.Geter_fail],
-                                MyParameter.DelShortcut(MyParameter.LanguageCollectStr[(int)(ShowIndex)]), MessageBoxButtons.OK, MessageBoxIcon.Error);
+                                MyParameter.DelShortcut(MyParameter.LanguageCollectStr[ShowIndex]), MessageBoxButtons.OK, MessageBoxIcon.Error);
               }
             }
           }
           else
           {
-            MyParameter.LineMessage.Text = MyParameter.DelShortcut(MyParameter.LanguageCollectStr[(int)(ShowIndex)]) + " : "
+            MyParameter.LineMessage.Text = MyParameter.DelShortcut(MyParameter.LanguageCollectStr[ShowIndex]) + " : "
                                          + MyParameter.LanguageCollectStr[(int)STR_GetorSend.CheckVersion_fail];
             // 這不是 RALVINEX 能動的機器
             if (ShowMsg)
             {
-              MessageBox.Show(MyParameter.LanguageCollectStr[(int)STR_GetorSend.CheckVersion_fail], MyParameter.DelShortcut(MyParameter.LanguageCollectStr[(int)(ShowIndex)]), MessageBoxButtons.OK, MessageBoxIcon.Error);
+              MessageBox.Show(MyParameter.LanguageCollectStr[(int)STR_GetorSend.CheckVersion_fail], MyParameter.DelShortcut(MyParameter.LanguageCollectStr[ShowIndex]), MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
           }
           // 關閉 Scaner
@@ -1235,13 +1235,13 @@ namespace RALVINEX
         }
         else
         {
-          MyParameter.LineMessage.Text = MyParameter.DelShortcut(MyParameter.LanguageCollectStr[(int)(ShowIndex)]) + " : "
+          MyParameter.LineMessage.Text = MyParameter.DelShortcut(MyParameter.LanguageCollectStr[ShowIndex]) + " : "
                                        + MyParameter.LanguageCollectStr[(int)STR_GetorSend.Link_fail];
 
           if (ShowMsg)
           {
             MessageBox.Show(MyParameter.LanguageCollectStr[(int)STR_GetorSend.Link_fail],
-                          MyParameter.DelShortcut(MyParameter.LanguageCollectStr[(int)(ShowIndex)]), MessageBoxButtons.OK, MessageBoxIcon.Error);
+                          MyParameter.DelShortcut(MyParameter.LanguageCollectStr[ShowIndex]), MessageBoxButtons.OK, MessageBoxIcon.Error);
           }
         }
       }
@@ -1267,7 +1267,7 @@ namespace RALVINEX
         return;
       }
       this.EnabledFormObj(false);
-      MyParameter.LoadTableState = (byte)ALL_TABLEState.Read;
+      MyParameter.LoadTableState = ALL_TABLEState.Read;
 
       RALVINEX_Communication ObjBC = new RALVINEX_Communication();
 
@@ -1387,7 +1387,7 @@ namespace RALVINEX
         }
         for (int i = 0; i < 430; i += 1)
         {
-          MyParameter.BarcodeSetTable[(int)ALL_TABLEState.Current, i] = MyParameter.BarcodeSetTable[(int)(MyParameter.eMatchTableState), i];
+          MyParameter.BarcodeSetTable[ALL_TABLEState.Current, i] = MyParameter.BarcodeSetTable[MyParameter.eMatchTableState, i];
         }
         MyParameter.LineMessage.Text = MyParameter.DelShortcut(MyParameter.LanguageCollectStr[(int)STR_Running.Reset]) + " : "
                                      + MyParameter.LanguageCollectStr[(int)STR_Running.Running_OK];
@@ -1411,7 +1411,7 @@ namespace RALVINEX
         }
         this.EnabledFormObj(false);
 
-        MyParameter.LoadTableState = (byte)ALL_TABLEState.Read;
+        MyParameter.LoadTableState = ALL_TABLEState.Read;
 
         RALVINEX_Communication ObjBC = new RALVINEX_Communication();
 
@@ -1649,7 +1649,7 @@ namespace RALVINEX
         {
           // Copies from the table eMatchTableState names: the last loaded file, the last scanner
           // read, or Origin after a reset to defaults.
-          MyParameter.BarcodeSetTable[(int)ALL_TABLEState.Current, i] = MyParameter.BarcodeSetTable[(int)MyParameter.eMatchTableState, i];
+          MyParameter.BarcodeSetTable[ALL_TABLEState.Current, i] = MyParameter.BarcodeSetTable[MyParameter.eMatchTableState, i];
         }
 
         // 因 141~145 的默認值為高電 (除了MultiOP01和01HD)
@@ -1657,14 +1657,14 @@ namespace RALVINEX
         if (MyParameter.TreeItemNumber == 1)
         {
           // Item 1 also restores slot 1, slots 81 to 84 and slot 64.
-          MyParameter.BarcodeSetTable[(int)ALL_TABLEState.Current, 01] = MyParameter.BarcodeSetTable[(int)MyParameter.eMatchTableState, 01];
+          MyParameter.BarcodeSetTable[ALL_TABLEState.Current, 01] = MyParameter.BarcodeSetTable[MyParameter.eMatchTableState, 01];
 
           // 5080 機種 Sound 為 81~84，故若修改 Default 時應連其風格一起改
           for (short i = 81; i < 85; i++)
           {
-            MyParameter.BarcodeSetTable[(int)ALL_TABLEState.Current, i] = MyParameter.BarcodeSetTable[(int)MyParameter.eMatchTableState, i];
+            MyParameter.BarcodeSetTable[ALL_TABLEState.Current, i] = MyParameter.BarcodeSetTable[MyParameter.eMatchTableState, i];
           }
-          MyParameter.BarcodeSetTable[(int)ALL_TABLEState.Current, 64] = MyParameter.BarcodeSetTable[(int)MyParameter.eMatchTableState, 64];
+          MyParameter.BarcodeSetTable[ALL_TABLEState.Current, 64] = MyParameter.BarcodeSetTable[MyParameter.eMatchTableState, 64];
         }
         else if (MyParameter.TreeItemNumber == 4)
         {
@@ -1672,23 +1672,23 @@ namespace RALVINEX
           for (short i = 73; i < 76; i++)
           {
             // Item 4 also restores slots 73 to 75, 85 to 87, 0 and 103.
-            MyParameter.BarcodeSetTable[(int)ALL_TABLEState.Current, i] = MyParameter.BarcodeSetTable[(int)MyParameter.eMatchTableState, i];
+            MyParameter.BarcodeSetTable[ALL_TABLEState.Current, i] = MyParameter.BarcodeSetTable[MyParameter.eMatchTableState, i];
           }
           for (short i = 85; i < 88; i++)
           {
-            MyParameter.BarcodeSetTable[(int)ALL_TABLEState.Current, i] = MyParameter.BarcodeSetTable[(int)MyParameter.eMatchTableState, i];
+            MyParameter.BarcodeSetTable[ALL_TABLEState.Current, i] = MyParameter.BarcodeSetTable[MyParameter.eMatchTableState, i];
           }
 
           // 出力先 1=USB 2=RS232 3=Keyboard
-          MyParameter.BarcodeSetTable[(int)ALL_TABLEState.Current, 00] = MyParameter.BarcodeSetTable[(int)MyParameter.eMatchTableState, 00];
-          MyParameter.BarcodeSetTable[(int)ALL_TABLEState.Current, 103] = MyParameter.BarcodeSetTable[(int)MyParameter.eMatchTableState, 103];
+          MyParameter.BarcodeSetTable[ALL_TABLEState.Current, 00] = MyParameter.BarcodeSetTable[MyParameter.eMatchTableState, 00];
+          MyParameter.BarcodeSetTable[ALL_TABLEState.Current, 103] = MyParameter.BarcodeSetTable[MyParameter.eMatchTableState, 103];
         }
         else if (MyParameter.TreeItemNumber == 7)
         {
           // Item 7 also restores slots 277 to 281.
           for (short i = 277; i < 282; i++)
           {
-            MyParameter.BarcodeSetTable[(int)ALL_TABLEState.Current, i] = MyParameter.BarcodeSetTable[(int)MyParameter.eMatchTableState, i];
+            MyParameter.BarcodeSetTable[ALL_TABLEState.Current, i] = MyParameter.BarcodeSetTable[MyParameter.eMatchTableState, i];
           }
         }
         else if (MyParameter.TreeItemNumber == 14)
@@ -1696,7 +1696,7 @@ namespace RALVINEX
           // Item 14 also restores slots 282 to 285.
           for (short i = 282; i < 286; i++)
           {
-            MyParameter.BarcodeSetTable[(int)ALL_TABLEState.Current, i] = MyParameter.BarcodeSetTable[(int)MyParameter.eMatchTableState, i];
+            MyParameter.BarcodeSetTable[ALL_TABLEState.Current, i] = MyParameter.BarcodeSetTable[MyParameter.eMatchTableState, i];
           }
         }
         MyParameter.LineMessage.Text = MyParameter.DelShortcut(MyParameter.LanguageCollectStr[(int)STR_Running.Default]) + " : "
@@ -1719,7 +1719,7 @@ namespace RALVINEX
 
         this.EnabledFormObj(false);
 
-        MyParameter.LoadTableState = (byte)ALL_TABLEState.Read;
+        MyParameter.LoadTableState = ALL_TABLEState.Read;
         RALVINEX_Communication ObjBC = new RALVINEX_Communication();
 
         if (Settings.Default.Sys_rInterface == 0x00)
@@ -1965,7 +1965,7 @@ namespace RALVINEX
 
         this.EnabledFormObj(false);
 
-        MyParameter.LoadTableState = (byte)ALL_TABLEState.Read;
+        MyParameter.LoadTableState = ALL_TABLEState.Read;
 
         RALVINEX_Communication ObjBC = new RALVINEX_Communication();
 
@@ -2005,7 +2005,7 @@ namespace RALVINEX
                 // 設定範圍限制
                 for (short i = (short)se.iStart; i < se.iEnd; i++)
                 {
-                  MyParameter.BarcodeSetTable[(int)ALL_TABLEState.Current, i] = MyParameter.BarcodeSetTable[(int)ALL_TABLEState.Read, i];
+                  MyParameter.BarcodeSetTable[ALL_TABLEState.Current, i] = MyParameter.BarcodeSetTable[ALL_TABLEState.Read, i];
                 }
 
                 // 因 141~145 的默認值為高電 (除了MultiOP01和01HD)
@@ -2013,30 +2013,30 @@ namespace RALVINEX
                 if (MyParameter.TreeItemNumber == 1)
                 {
                   // Item 1 takes the same extra slots as Default: 1, 81 to 84 and 64.
-                  MyParameter.BarcodeSetTable[(int)ALL_TABLEState.Current, 01] = MyParameter.BarcodeSetTable[(int)ALL_TABLEState.Read, 01];
+                  MyParameter.BarcodeSetTable[ALL_TABLEState.Current, 01] = MyParameter.BarcodeSetTable[ALL_TABLEState.Read, 01];
 
                   // 5080 機種 Sound 為 81~84，故若修改 Default 時連其風格一起改
                   for (short i = 81; i < 85; i++)
                   {
-                    MyParameter.BarcodeSetTable[(int)ALL_TABLEState.Current, i] = MyParameter.BarcodeSetTable[(int)ALL_TABLEState.Read, i];
+                    MyParameter.BarcodeSetTable[ALL_TABLEState.Current, i] = MyParameter.BarcodeSetTable[ALL_TABLEState.Read, i];
                   }
-                  MyParameter.BarcodeSetTable[(int)ALL_TABLEState.Current, 64] = MyParameter.BarcodeSetTable[(int)ALL_TABLEState.Read, 64];
+                  MyParameter.BarcodeSetTable[ALL_TABLEState.Current, 64] = MyParameter.BarcodeSetTable[ALL_TABLEState.Read, 64];
                 }
                 else if (MyParameter.TreeItemNumber == 4)
                 {
                   for (short i = 73; i < 76; i++)
                   {
-                    MyParameter.BarcodeSetTable[(int)ALL_TABLEState.Current, i] = MyParameter.BarcodeSetTable[(int)ALL_TABLEState.Read, i];
+                    MyParameter.BarcodeSetTable[ALL_TABLEState.Current, i] = MyParameter.BarcodeSetTable[ALL_TABLEState.Read, i];
                   }
                   for (short i = 85; i < 88; i++)
                   {
-                    MyParameter.BarcodeSetTable[(int)ALL_TABLEState.Current, i] = MyParameter.BarcodeSetTable[(int)ALL_TABLEState.Read, i];
+                    MyParameter.BarcodeSetTable[ALL_TABLEState.Current, i] = MyParameter.BarcodeSetTable[ALL_TABLEState.Read, i];
                   }
                   // 5080 機種 Beeper 為 73~76 與 85~87，故若修改 Interface Default 時連其 Beeper 一起改
-                  MyParameter.BarcodeSetTable[(int)ALL_TABLEState.Current, 103] = MyParameter.BarcodeSetTable[(int)ALL_TABLEState.Read, 103];
+                  MyParameter.BarcodeSetTable[ALL_TABLEState.Current, 103] = MyParameter.BarcodeSetTable[ALL_TABLEState.Read, 103];
 
                   // 出力先 1=USB 2=RS232 3=Keyboard
-                  MyParameter.BarcodeSetTable[(int)ALL_TABLEState.Current, 00] = MyParameter.BarcodeSetTable[(int)ALL_TABLEState.Read, 00];
+                  MyParameter.BarcodeSetTable[ALL_TABLEState.Current, 00] = MyParameter.BarcodeSetTable[ALL_TABLEState.Read, 00];
 
                   // 5030系列機型Interface Default時部分參數連動
                   if (MyParameter.CheckRun_TAB_Type("011110") && MyParameter.RunCommandTotal >= 41)
@@ -2045,7 +2045,7 @@ namespace RALVINEX
                     // follow as well.
                     for (short i = 334; i < 430; i++)
                     {
-                      MyParameter.BarcodeSetTable[(int)ALL_TABLEState.Current, i] = MyParameter.BarcodeSetTable[(int)ALL_TABLEState.Read, i];
+                      MyParameter.BarcodeSetTable[ALL_TABLEState.Current, i] = MyParameter.BarcodeSetTable[ALL_TABLEState.Read, i];
                     }
                   }
                 }
@@ -2055,7 +2055,7 @@ namespace RALVINEX
                   // Unlike Default, these slots are copied only for type "010100".
                   for (short i = 277; i < 282; i++)
                   {
-                    MyParameter.BarcodeSetTable[(int)ALL_TABLEState.Current, i] = MyParameter.BarcodeSetTable[(int)ALL_TABLEState.Read, i];
+                    MyParameter.BarcodeSetTable[ALL_TABLEState.Current, i] = MyParameter.BarcodeSetTable[ALL_TABLEState.Read, i];
                   }
                 }
                 else if (MyParameter.TreeItemNumber == 14 && MyParameter.CheckRun_TAB_Type("010100"))
@@ -2063,7 +2063,7 @@ namespace RALVINEX
                 {
                   for (short i = 282; i < 286; i++)
                   {
-                    MyParameter.BarcodeSetTable[(int)ALL_TABLEState.Current, i] = MyParameter.BarcodeSetTable[(int)ALL_TABLEState.Read, i];
+                    MyParameter.BarcodeSetTable[ALL_TABLEState.Current, i] = MyParameter.BarcodeSetTable[ALL_TABLEState.Read, i];
                   }
                 }
                 else if (MyParameter.TreeItemNumber == 20 && MyParameter.RunItem[(int)STR_RunItem.Imager])
@@ -2072,7 +2072,7 @@ namespace RALVINEX
                   // Slots 422 to 428 follow only when the Imager item is on.
                   for (short i = 422; i < 429; i++)
                   {
-                    MyParameter.BarcodeSetTable[(int)ALL_TABLEState.Current, i] = MyParameter.BarcodeSetTable[(int)ALL_TABLEState.Read, i];
+                    MyParameter.BarcodeSetTable[ALL_TABLEState.Current, i] = MyParameter.BarcodeSetTable[ALL_TABLEState.Read, i];
                   }
                 }
 

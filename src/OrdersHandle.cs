@@ -543,7 +543,7 @@ namespace RALVINEX
                 for (i = 0; i < B_Max; i++)
                 {
                     if (OKTF[i])
-                    { MyParameter.BarcodeSetTable[MyParameter.LoadTableState, (int)(2 + i)] = Checks[i]; }
+                    { MyParameter.BarcodeSetTable[MyParameter.LoadTableState, 2 + i] = Checks[i]; }
                 }
                 MyParameter.RunItem[2] = true;
                 return 0;
@@ -616,7 +616,7 @@ namespace RALVINEX
                 for (i = 0; i < B_Max; i++)
                 {
                     if (OKTF[i])
-                    { MyParameter.BarcodeSetTable[MyParameter.LoadTableState, (int)(6 + i)] = Checks[i]; }
+                    { MyParameter.BarcodeSetTable[MyParameter.LoadTableState, 6 + i] = Checks[i]; }
                 }
                 MyParameter.RunItem[3] = true;
                 return 0;
@@ -688,7 +688,7 @@ namespace RALVINEX
                 return 2; //指令不完全
 
             for (i = 0; i < 2; i++)
-            { MyParameter.BarcodeSetTable[MyParameter.LoadTableState, (int)(9 + i)] = Checks[i]; }
+            { MyParameter.BarcodeSetTable[MyParameter.LoadTableState, 9 + i] = Checks[i]; }
 
             MyParameter.RunItem[4] = true;
             return 0;
@@ -777,7 +777,7 @@ namespace RALVINEX
             // All B_MaxCheck columns are written. Slots that were not sent hold 0 from array
             // initialisation, which clears any old prefix or suffix bytes.
             for (i = 0; i < B_MaxCheck; i++)
-            { MyParameter.BarcodeSetTable[MyParameter.LoadTableState, (int)(Index + i)] = Checks[i]; }
+            { MyParameter.BarcodeSetTable[MyParameter.LoadTableState,Index + i] = Checks[i]; }
 
             // Index 11 is the prefix (MC05, RunItem 5) and index 28 is the suffix (MC06, RunItem
             // 6). Any other Index stores data without setting a flag.
@@ -849,7 +849,7 @@ namespace RALVINEX
                 for (i = 0; i < B_Max; i++)
                 {
                     if (OKTF[i])
-                    { MyParameter.BarcodeSetTable[MyParameter.LoadTableState, (int)(45 + i)] = Checks[i]; }
+                    { MyParameter.BarcodeSetTable[MyParameter.LoadTableState, 45 + i] = Checks[i]; }
                 }
                 MyParameter.RunItem[7] = true;
                 return 0;
@@ -922,7 +922,7 @@ namespace RALVINEX
                 for (i = 0; i < B_Max; i++)
                 {
                     if (OKTF[i])
-                    { MyParameter.BarcodeSetTable[MyParameter.LoadTableState, (int)(49 + i)] = Checks[i]; }
+                    { MyParameter.BarcodeSetTable[MyParameter.LoadTableState, 49 + i] = Checks[i]; }
                 }
                 MyParameter.RunItem[8] = true;
                 return 0;
@@ -1047,7 +1047,7 @@ namespace RALVINEX
             // Writes all B_Max columns from 53. For example, ML1000M writes 53 to 63, which stops
             // short of MNTS at column 64.
             for (i = 0; i < B_Max; i++)
-            { MyParameter.BarcodeSetTable[MyParameter.LoadTableState, (int)(53 + i)] = Checks[i]; }
+            { MyParameter.BarcodeSetTable[MyParameter.LoadTableState, 53 + i] = Checks[i]; }
 
             MyParameter.RunItem[9] = true;
             return 0;
@@ -1182,7 +1182,7 @@ namespace RALVINEX
                 for (i = 0; i < B_MaxCheck; i++)
                 {
                     if (OKTFs[i])
-                    { MyParameter.BarcodeSetTable[MyParameter.LoadTableState, (int)(65 + i)] = Checks[i]; }
+                    { MyParameter.BarcodeSetTable[MyParameter.LoadTableState, 65 + i] = Checks[i]; }
                 }
 
                 MyParameter.RunItem[10] = true;
@@ -3656,7 +3656,7 @@ namespace RALVINEX
 
             // Writes all 21 columns. Values that were not received become 0.
             for (i = 0; i < B_Max; i++)
-            { MyParameter.BarcodeSetTable[MyParameter.LoadTableState,(int)(Index + i)] = Checks[i]; }
+            { MyParameter.BarcodeSetTable[MyParameter.LoadTableState,Index + i] = Checks[i]; }
 
             if (Index == 336) {  MyParameter.RunItem[50] = true; }
             else if (Index == 357) { MyParameter.RunItem[51] = true; }
@@ -3834,13 +3834,13 @@ namespace RALVINEX
 
             // Single-option settings send 0 when the stored value is above 1. Columns 1 (MC01) and
             // 76 (MC12) hold multi-valued modes and are sent as they are.
-            if (Index != 1 && Index != (short)76 && (MyParameter.BarcodeSetTable[MyParameter.CheckTablePurpose,(int)Index]) > 1)
+            if (Index != 1 && Index != 76 && (MyParameter.BarcodeSetTable[MyParameter.CheckTablePurpose,Index]) > 1)
             {//不是1 / SPP
                 T_Order += "0}";
             }
             else
             {
-                T_Order += MyParameter.BarcodeSetTable[MyParameter.CheckTablePurpose,(int)Index].ToString() + "}";
+                T_Order += MyParameter.BarcodeSetTable[MyParameter.CheckTablePurpose,Index].ToString() + "}";
             }
 
             return T_Order;
@@ -3865,7 +3865,7 @@ namespace RALVINEX
             else
             { T_Order = ","; }
 
-            T_Order += MyParameter.BarcodeSetTable[MyParameter.CheckTablePurpose,(int)Index].ToString();
+            T_Order += MyParameter.BarcodeSetTable[MyParameter.CheckTablePurpose,Index].ToString();
             // Values are joined with plain commas and no '#'. The Max argument must equal the
             // field count that the matching Load_ method requires.
             for (i = 1; i < Max; i++)
@@ -4365,11 +4365,11 @@ namespace RALVINEX
             else
             { T_Order = ","; }
 
-            T_Order += MyParameter.BarcodeSetTable[MyParameter.CheckTablePurpose,(int)Index].ToString();
+            T_Order += MyParameter.BarcodeSetTable[MyParameter.CheckTablePurpose,Index].ToString();
 
             // The first column is the count of values that follow. A count of 0 still sends one
             // "#0" so the reply is not empty.
-            if (MyParameter.BarcodeSetTable[MyParameter.CheckTablePurpose,(int)Index] == 0) //MainData = 0
+            if (MyParameter.BarcodeSetTable[MyParameter.CheckTablePurpose,Index] == 0) //MainData = 0
             { T_Order += ",#0}"; } //Only for one output (MainData =0)
             else
             {

@@ -301,7 +301,7 @@ namespace RALVINEX
 			MyParameter.ObjComboBox.MouseClick += new MouseEventHandler(this.ObjComboBox_MouseClick);
 			// Seeds the index with the current value, so committing without choosing writes back
 			// what was already there. The sensitivity list on column 81 starts at 1.
-			this.InputIndex = (byte)(MyParameter.BarcodeSetTable[3, (int)this.CheckTab_Place] - ((this.CheckTab_Place == 81 && MyParameter.CheckRun_TAB_Type("010100")) ? 1 : 0));
+			this.InputIndex = (byte)(MyParameter.BarcodeSetTable[3, this.CheckTab_Place] - ((this.CheckTab_Place == 81 && MyParameter.CheckRun_TAB_Type("010100")) ? 1 : 0));
 		}
 
 		/// <summary>
@@ -432,7 +432,7 @@ namespace RALVINEX
 		/// </summary>
 		private void ObjComboBox_MouseClick(object sender, MouseEventArgs e)
 		{
-			this.MouseType = (byte)((int)this.MouseType + 1);
+			this.MouseType = (byte)(this.MouseType + 1);
 			if (this.MouseType == 2)
 			{
 				this.WriteObjComboBox();
@@ -490,8 +490,8 @@ namespace RALVINEX
 				{
 					short value = Convert.ToInt16(MyParameter.ObjComboBox.Text, 10);
 					string value2 = Convert.ToString(value, 16).PadLeft(4, '0').ToUpper();
-					MyParameter.BarcodeSetTable[3, (int)this.CheckTab_Place] = Convert.ToByte(value2.Substring(0, 2), 16);
-					MyParameter.BarcodeSetTable[3, (int)(this.CheckTab_Place + 1)] = Convert.ToByte(value2.Substring(2, 2), 16);
+					MyParameter.BarcodeSetTable[3, this.CheckTab_Place] = Convert.ToByte(value2.Substring(0, 2), 16);
+					MyParameter.BarcodeSetTable[3, this.CheckTab_Place + 1] = Convert.ToByte(value2.Substring(2, 2), 16);
 				}
 				return;
 			}
@@ -529,7 +529,7 @@ namespace RALVINEX
 			{
 				b = this.InputIndex;
 			}
-			MyParameter.BarcodeSetTable[3, (int)this.CheckTab_Place] = b;
+			MyParameter.BarcodeSetTable[3, this.CheckTab_Place] = b;
 		}
 
 		/// <summary>
@@ -555,7 +555,7 @@ namespace RALVINEX
 		private bool CheckParameter()
 		{
 			bool result;
-			if (MyParameter.BarcodeSetTable[3, (int)this.CheckTab_Place] == MyParameter.BarcodeSetTable[0, (int)this.CheckTab_Place])
+			if (MyParameter.BarcodeSetTable[3, this.CheckTab_Place] == MyParameter.BarcodeSetTable[0, this.CheckTab_Place])
 			{
 				result = true;
 			}
@@ -572,7 +572,7 @@ namespace RALVINEX
 		/// </summary>
 		private void Add_FixedTxt(byte Mode)
 		{
-			if (MyParameter.BarcodeSetTable[0, (int)this.CheckTab_Place] == 0)
+			if (MyParameter.BarcodeSetTable[0, this.CheckTab_Place] == 0)
 			{
 				if (Mode == 1)
 				{
@@ -641,7 +641,7 @@ namespace RALVINEX
 				{
 					this.ComboBoxAddTxt(MyParameter.LanguageCollectStr[355]);
 				}
-				else if (MyParameter.BarcodeSetTable[0, (int)this.CheckTab_Place] == b)
+				else if (MyParameter.BarcodeSetTable[0, this.CheckTab_Place] == b)
 				{
 					this.ComboBoxAddTxt("*" + b.ToString());
 				}
@@ -681,13 +681,13 @@ namespace RALVINEX
 			}
 			// Rebuilds the default from two bytes, high byte first. For example, 0x0F and 0xA0
 			// give 4000. The "*" then goes on that number.
-			short num2 = Convert.ToInt16(MyParameter.BarcodeSetTable[0, (int)this.CheckTab_Place].ToString(), 10);
+			short num2 = Convert.ToInt16(MyParameter.BarcodeSetTable[0, this.CheckTab_Place].ToString(), 10);
 			num2 <<= 8;
-			num2 |= (short)Convert.ToInt16(MyParameter.BarcodeSetTable[0, (int)(this.CheckTab_Place) + 1].ToString(), 10);
+			num2 |= Convert.ToInt16(MyParameter.BarcodeSetTable[0, this.CheckTab_Place + 1].ToString(), 10);
 			// Adds up to 4000 entries, so the list for these columns is long.
 			for (short num3 = 1; num3 <= num; num3++)
 			{
-				if ((int)num2 == (int)num3)
+				if (num2 == num3)
 				{
 					this.ComboBoxAddTxt("*" + num3.ToString());
 				}
@@ -1006,7 +1006,7 @@ namespace RALVINEX
 			{
 				MyParameter.ObjTextBox.Text = this.Swap_Text(this.KeyInputLen);
 			}
-			MyParameter.ObjTextBox.MaxLength = (int)this.KeyInputLen;
+			MyParameter.ObjTextBox.MaxLength = this.KeyInputLen;
 			this.ObjListView.Controls.Add(MyParameter.ObjTextBox);
 			MyParameter.ObjTextBox.Focus();
 			MyParameter.ObjTextBox.Leave += new EventHandler(this.ObjTextBox_Leave);
@@ -1019,20 +1019,20 @@ namespace RALVINEX
 		/// </summary>
 		private string Swap_Text(byte sLen)
 		{
-			byte[] array = new byte[(int)sLen];
+			byte[] array = new byte[sLen];
 			// Two-byte fields use 255 to mean empty. These are turned into 0 here, so they are
 			// trimmed away. For example, 0x41, 0xFF shows as one character.
 			if (sLen > 2)
 			{
 				for (byte b = 0; b < sLen; b += 1)
 				{
-					array[(int)b] = MyParameter.BarcodeSetTable[3, (int)(this.CheckTab_Place + (short)b)];
+					array[b] = MyParameter.BarcodeSetTable[3, this.CheckTab_Place + b];
 				}
 			}
 			else
 			{
-				array[0] = MyParameter.BarcodeSetTable[3, (int)this.CheckTab_Place];
-				array[1] = MyParameter.BarcodeSetTable[3, (int)(this.CheckTab_Place + 1)];
+				array[0] = MyParameter.BarcodeSetTable[3, this.CheckTab_Place];
+				array[1] = MyParameter.BarcodeSetTable[3, this.CheckTab_Place + 1];
 				if (array[0] == 255)
 				{
 					array[0] = 0;
@@ -1108,17 +1108,17 @@ namespace RALVINEX
 				{
 					byte[] bytes = ASCIIEncoding.Default.GetBytes(MyParameter.ObjTextBox.Text);
 					byte b = 0;
-					while ((int)b < bytes.Length) {
+					while (b < bytes.Length) {
 						// MaxLength limits characters, not bytes. A multi-byte code page could
 						// produce more bytes than KeyInputLen.
-						MyParameter.BarcodeSetTable[3, this.CheckTab_Place + b] = bytes[(int)b];
+						MyParameter.BarcodeSetTable[3, this.CheckTab_Place + b] = bytes[b];
 						b += 1;
 					}
 					if (b < this.KeyInputLen)
 					{
 						while (b < this.KeyInputLen)
 						{
-							MyParameter.BarcodeSetTable[3, (int)(this.CheckTab_Place + b)] = 0;
+							MyParameter.BarcodeSetTable[3, this.CheckTab_Place + b] = 0;
 							b += 1;
 						}
 					}
@@ -1131,19 +1131,19 @@ namespace RALVINEX
 					// stores 255 in both bytes. Swap_Text treats 255 as no character.
 					if (bytes2.Length > 1)
 					{
-						MyParameter.BarcodeSetTable[3, (int)this.CheckTab_Place] = bytes2[0];
-						MyParameter.BarcodeSetTable[3, (int)(this.CheckTab_Place + 1)] = bytes2[1];
+						MyParameter.BarcodeSetTable[3, this.CheckTab_Place] = bytes2[0];
+						MyParameter.BarcodeSetTable[3, this.CheckTab_Place + 1] = bytes2[1];
 						return;
 					}
-					MyParameter.BarcodeSetTable[3, (int)this.CheckTab_Place] = bytes2[0];
-					MyParameter.BarcodeSetTable[3, (int)this.CheckTab_Place + 1] = 255;
+					MyParameter.BarcodeSetTable[3, this.CheckTab_Place] = bytes2[0];
+					MyParameter.BarcodeSetTable[3, this.CheckTab_Place + 1] = 255;
 					return;
 				}
 				else
 				{
 					for (int i = 0; i < 2; i++)
 					{
-						MyParameter.BarcodeSetTable[3, (int)this.CheckTab_Place + i] = 255;
+						MyParameter.BarcodeSetTable[3, this.CheckTab_Place + i] = 255;
 					}
 				}
 			}
@@ -1203,7 +1203,7 @@ namespace RALVINEX
 			MyParameter.Obj_NUD_Sec.ForeColor = Color.MediumBlue;
 			// A stored second above 59 (or a minute above 60) is rejected by NumericUpDown.Value,
 			// which throws.
-			MyParameter.Obj_NUD_Sec.Value = (decimal)MyParameter.BarcodeSetTable[3, 75];
+			MyParameter.Obj_NUD_Sec.Value = MyParameter.BarcodeSetTable[3, 75];
 			this.ObjListView.Controls.Add(MyParameter.Obj_NUD_Sec);
 			MyParameter.Obj_LabelShow = new Label();
 			MyParameter.Obj_LabelShow.Text = ":";
@@ -1218,7 +1218,7 @@ namespace RALVINEX
 			MyParameter.Obj_NUD_Minute.Maximum = 60m;
 			MyParameter.Obj_NUD_Minute.Size = new Size(50, ObjLVI.SubItems[1].Bounds.Height);
 			MyParameter.Obj_NUD_Minute.ForeColor = Color.MediumBlue;
-			MyParameter.Obj_NUD_Minute.Value = (decimal)MyParameter.BarcodeSetTable[3, 74];
+			MyParameter.Obj_NUD_Minute.Value = MyParameter.BarcodeSetTable[3, 74];
 			MyParameter.Obj_NUD_Minute.RightToLeft = RightToLeft.Yes;
 			this.ObjListView.Controls.Add(MyParameter.Obj_NUD_Minute);
 			MyParameter.Obj_ButtonExit.Click += new EventHandler(this.Obj_ButtonExit_Click);
@@ -2005,21 +2005,21 @@ namespace RALVINEX
 			}
 			byte b = 0;
 			byte b2 = 0;
-			while ((int)b < 3)
+			while (b < 3)
 			{
 				// Three groups of three columns, 132..140. Group b starts at 132 + 3b, with each
 				// group laid out as enable, list 3, and keyboard 151.
-				item = MyParameter.LanguageCollectStr[(int)(153 + b)] + MyParameter.LanguageCollectStr[144];
+				item = MyParameter.LanguageCollectStr[153 + b] + MyParameter.LanguageCollectStr[144];
 				if (TxtStr == item) {
 					this.CheckTab_Place = (short)(132 + b2);
 					return 1;
 				}
-				item = MyParameter.LanguageCollectStr[(int)(153 + b)] + MyParameter.LanguageCollectStr[159];
+				item = MyParameter.LanguageCollectStr[153 + b] + MyParameter.LanguageCollectStr[159];
 				if (TxtStr == item) {
 					this.CheckTab_Place = (short)(133 + b2);
 					return 3;
 				}
-				item = MyParameter.LanguageCollectStr[(int)(153 + b)] + MyParameter.LanguageCollectStr[160];
+				item = MyParameter.LanguageCollectStr[153 + b] + MyParameter.LanguageCollectStr[160];
 				if (TxtStr == item) {
 					this.CheckTab_Place = (short)(134 + b2);
 					return 151;
@@ -2163,7 +2163,7 @@ namespace RALVINEX
 				b = 103;
 				num = 163;
 			}
-			item = MyParameter.LanguageCollectStr[(int)b] + MyParameter.LanguageCollectStr[144];
+			item = MyParameter.LanguageCollectStr[b] + MyParameter.LanguageCollectStr[144];
 			byte result;
 			if (TxtStr == item)
 			{
@@ -2171,21 +2171,21 @@ namespace RALVINEX
 				result = 1;
 				return result;
 			}
-			item = MyParameter.LanguageCollectStr[145] + "(" + MyParameter.LanguageCollectStr[(int)b] + ")";
+			item = MyParameter.LanguageCollectStr[145] + "(" + MyParameter.LanguageCollectStr[b] + ")";
 			if (TxtStr == item)
 			{
 				this.CheckTab_Place = (short)(num + 1);
 				result = 3;
 				return result;
 			}
-			item = MyParameter.LanguageCollectStr[146] + "(" + MyParameter.LanguageCollectStr[(int)b] + ")";
+			item = MyParameter.LanguageCollectStr[146] + "(" + MyParameter.LanguageCollectStr[b] + ")";
 			if (TxtStr == item)
 			{
 				this.CheckTab_Place = (short)(num + 2);
 				result = 4;
 				return result;
 			}
-			item = MyParameter.LanguageCollectStr[148] + "(" + MyParameter.LanguageCollectStr[(int)b] + ")";
+			item = MyParameter.LanguageCollectStr[148] + "(" + MyParameter.LanguageCollectStr[b] + ")";
 			if (TxtStr == item)
 			{
 				this.CheckTab_Place = (short)(num + 3);
@@ -2200,7 +2200,7 @@ namespace RALVINEX
 				}
 				return result;
 			}
-			item = MyParameter.LanguageCollectStr[149] + "(" + MyParameter.LanguageCollectStr[(int)b] + ")";
+			item = MyParameter.LanguageCollectStr[149] + "(" + MyParameter.LanguageCollectStr[b] + ")";
 			if (TxtStr == item)
 			{
 				this.CheckTab_Place = (short)(num + 4);
@@ -2215,7 +2215,7 @@ namespace RALVINEX
 				}
 				return result;
 			}
-			item = MyParameter.LanguageCollectStr[150] + "(" + MyParameter.LanguageCollectStr[(int)b] + ")";
+			item = MyParameter.LanguageCollectStr[150] + "(" + MyParameter.LanguageCollectStr[b] + ")";
 			if (TxtStr == item)
 			{
 				this.CheckTab_Place = (short)(num + 5);

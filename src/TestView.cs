@@ -1649,7 +1649,7 @@ namespace RALVINEX
                 }
                 g2.DrawImage(Result, Result.Width, 0, Result.Width, Result.Height);
                 g2.Dispose();
-                PictureX.Image = (Image)Result;
+                PictureX.Image = Result;
 
 
                 System.Threading.Thread.Sleep(300);

@@ -38,7 +38,7 @@ namespace RALVINEX
 			for(byte j=0;j<StrLen;j++)
 			{
 				//取出資料
-				Cmy=(byte)MyParameter.BarcodeSetTable[3,TabS+j];
+				Cmy=MyParameter.BarcodeSetTable[3,TabS+j];
 				//轉換成Ascii
 				strS=strS+"["+MyParameter.CharSwapASCII(Cmy)+"]";
 			}

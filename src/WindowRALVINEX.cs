@@ -183,7 +183,7 @@ namespace RALVINEX
           Settings.Default.MatchFilePath = this.txt_File.Text;
         }
         byte bItem = (byte)(this.rdb_Item1.Checked ? 1 : this.rdb_Item2.Checked ? 2 : 3);
-        MyParameter.CheckTableOrigin = (byte)(bType == 1 ? ALL_TABLEOrigin.Reader : ALL_TABLEState.Current);
+        MyParameter.CheckTableOrigin = bType == 1 ? ALL_TABLEOrigin.Reader : ALL_TABLEState.Current;
         bType = bItem;
       }
       MyParameter.bRunType = bType;
