@@ -2262,135 +2262,135 @@ namespace RALVINEX
       // refreshed.
       if (MyParameter.RunItem[21])
       {
-        MyParameter.BarcodeSetTable[3, 105] = ByteCTSMI;
-        MyParameter.BarcodeSetTable[3, 113] = ByteCTSMI;
+        MyParameter.BarcodeSetTable[ALL_TABLEState.Current, 105] = ByteCTSMI;
+        MyParameter.BarcodeSetTable[ALL_TABLEState.Current, 113] = ByteCTSMI;
       }
 
       if (MyParameter.RunItem[22])
       {
-        MyParameter.BarcodeSetTable[3, 116] = ByteCTSMI;
+        MyParameter.BarcodeSetTable[ALL_TABLEState.Current, 116] = ByteCTSMI;
       }
 
       if (MyParameter.RunItem[23])
       {
-        MyParameter.BarcodeSetTable[3, 121] = ByteCTSMI;
+        MyParameter.BarcodeSetTable[ALL_TABLEState.Current, 121] = ByteCTSMI;
       }
 
       if (MyParameter.RunItem[25])
       {
-        MyParameter.BarcodeSetTable[3, 141] = ByteCTSMI;
+        MyParameter.BarcodeSetTable[ALL_TABLEState.Current, 141] = ByteCTSMI;
       }
 
       if (MyParameter.RunItem[26])
       {
-        MyParameter.BarcodeSetTable[3, 326] = ByteCTSMI;
+        MyParameter.BarcodeSetTable[ALL_TABLEState.Current, 326] = ByteCTSMI;
       }
 
       if (MyParameter.RunItem[27])
       {
-        MyParameter.BarcodeSetTable[3, 149] = ByteCTSMI;
+        MyParameter.BarcodeSetTable[ALL_TABLEState.Current, 149] = ByteCTSMI;
       }
 
       if (MyParameter.RunItem[28])
       {
-        MyParameter.BarcodeSetTable[3, 156] = ByteCTSMI;
+        MyParameter.BarcodeSetTable[ALL_TABLEState.Current, 156] = ByteCTSMI;
       }
 
       if (MyParameter.RunItem[29])
       {
-        MyParameter.BarcodeSetTable[3, 163] = ByteCTSMI;
+        MyParameter.BarcodeSetTable[ALL_TABLEState.Current, 163] = ByteCTSMI;
       }
 
       if (MyParameter.RunItem[30])
       {
-        MyParameter.BarcodeSetTable[3, 170] = ByteCTSMI;
+        MyParameter.BarcodeSetTable[ALL_TABLEState.Current, 170] = ByteCTSMI;
       }
 
       if (MyParameter.RunItem[31])
       {
-        MyParameter.BarcodeSetTable[3, 178] = ByteCTSMI;
+        MyParameter.BarcodeSetTable[ALL_TABLEState.Current, 178] = ByteCTSMI;
       }
 
       if (MyParameter.RunItem[32])
       {
-        MyParameter.BarcodeSetTable[3, 185] = ByteCTSMI;
+        MyParameter.BarcodeSetTable[ALL_TABLEState.Current, 185] = ByteCTSMI;
       }
 
       if (MyParameter.RunItem[33])
       {
-        MyParameter.BarcodeSetTable[3, 192] = ByteCTSMI;
+        MyParameter.BarcodeSetTable[ALL_TABLEState.Current, 192] = ByteCTSMI;
       }
 
       if (MyParameter.RunItem[34])
       {
-        MyParameter.BarcodeSetTable[3, 198] = ByteCTSMI;
+        MyParameter.BarcodeSetTable[ALL_TABLEState.Current, 198] = ByteCTSMI;
       }
 
       if (MyParameter.RunItem[35])
       {
-        MyParameter.BarcodeSetTable[3, 207] = ByteCTSMI;
+        MyParameter.BarcodeSetTable[ALL_TABLEState.Current, 207] = ByteCTSMI;
       }
 
       if (MyParameter.RunItem[36])
       {
-        MyParameter.BarcodeSetTable[3, 217] = ByteCTSMI;
+        MyParameter.BarcodeSetTable[ALL_TABLEState.Current, 217] = ByteCTSMI;
       }
 
       if (MyParameter.RunItem[37])
       {
-        MyParameter.BarcodeSetTable[3, 227] = ByteCTSMI;
+        MyParameter.BarcodeSetTable[ALL_TABLEState.Current, 227] = ByteCTSMI;
       }
 
       if (MyParameter.RunItem[38])
       {
-        MyParameter.BarcodeSetTable[3, 239] = ByteCTSMI;
+        MyParameter.BarcodeSetTable[ALL_TABLEState.Current, 239] = ByteCTSMI;
       }
 
       if (MyParameter.RunItem[39])
       {
-        MyParameter.BarcodeSetTable[3, 245] = ByteCTSMI;
+        MyParameter.BarcodeSetTable[ALL_TABLEState.Current, 245] = ByteCTSMI;
       }
 
       if (MyParameter.RunItem[40])
       {
-        MyParameter.BarcodeSetTable[3, 250] = ByteCTSMI;
+        MyParameter.BarcodeSetTable[ALL_TABLEState.Current, 250] = ByteCTSMI;
       }
 
       if (MyParameter.RunItem[41])
       {
-        MyParameter.BarcodeSetTable[3, 258] = ByteCTSMI;
+        MyParameter.BarcodeSetTable[ALL_TABLEState.Current, 258] = ByteCTSMI;
       }
 
       if (MyParameter.RunItem[42])
       {
-        MyParameter.BarcodeSetTable[3, 266] = ByteCTSMI;
+        MyParameter.BarcodeSetTable[ALL_TABLEState.Current, 266] = ByteCTSMI;
       }
 
       if (MyParameter.RunItem[43])
       {
-        MyParameter.BarcodeSetTable[3, 271] = ByteCTSMI;
+        MyParameter.BarcodeSetTable[ALL_TABLEState.Current, 271] = ByteCTSMI;
       }
 
       if (MyParameter.RunItem[44])
       {
-        MyParameter.BarcodeSetTable[3, 304] = ByteCTSMI;
+        MyParameter.BarcodeSetTable[ALL_TABLEState.Current, 304] = ByteCTSMI;
       }
 
       if (MyParameter.RunItem[45])
       {
         // Item 45 sets two slots, 311 and 318.
-        MyParameter.BarcodeSetTable[3, 311] = ByteCTSMI;
-        MyParameter.BarcodeSetTable[3, 318] = ByteCTSMI;
+        MyParameter.BarcodeSetTable[ALL_TABLEState.Current, 311] = ByteCTSMI;
+        MyParameter.BarcodeSetTable[ALL_TABLEState.Current, 318] = ByteCTSMI;
       }
 
       if (MyParameter.RunItem[46])
       {
-        MyParameter.BarcodeSetTable[3, 319] = ByteCTSMI;
+        MyParameter.BarcodeSetTable[ALL_TABLEState.Current, 319] = ByteCTSMI;
       }
 
       if (MyParameter.RunItem[(int)STR_RunItem.Imager])
       {
-        MyParameter.BarcodeSetTable[3, 422] = ByteCTSMI;
+        MyParameter.BarcodeSetTable[ALL_TABLEState.Current, 422] = ByteCTSMI;
       }
 
       T_L_ViewObj ObjTL_VO = new T_L_ViewObj();

@@ -143,38 +143,38 @@ namespace RALVINEX
 					// this read. Baud codes 0 to 3 and 5 to 7 are translated. Any other code, 4
 					// included, leaves 9600.
 					int SetBaudrate = 9600;
-					if (MyParameter.BarcodeSetTable[1, 45] == 0) {
+					if (MyParameter.BarcodeSetTable[ALL_TABLEState.Read, 45] == 0) {
 						SetBaudrate = 600;
-					} else if (MyParameter.BarcodeSetTable[1, 45] == 1) {
+					} else if (MyParameter.BarcodeSetTable[ALL_TABLEState.Read, 45] == 1) {
 						SetBaudrate = 1200;
-					} else if (MyParameter.BarcodeSetTable[1, 45] == 2) {
+					} else if (MyParameter.BarcodeSetTable[ALL_TABLEState.Read, 45] == 2) {
 						SetBaudrate = 2400;
-					} else if (MyParameter.BarcodeSetTable[1, 45] == 3) {
+					} else if (MyParameter.BarcodeSetTable[ALL_TABLEState.Read, 45] == 3) {
 						SetBaudrate = 4800;
-					} else if (MyParameter.BarcodeSetTable[1, 45] == 5) {
+					} else if (MyParameter.BarcodeSetTable[ALL_TABLEState.Read, 45] == 5) {
 						SetBaudrate = 19200;
-					} else if (MyParameter.BarcodeSetTable[1, 45] == 6) {
+					} else if (MyParameter.BarcodeSetTable[ALL_TABLEState.Read, 45] == 6) {
 						SetBaudrate = 38400;
-					} else if (MyParameter.BarcodeSetTable[1, 45] == 7) {
+					} else if (MyParameter.BarcodeSetTable[ALL_TABLEState.Read, 45] == 7) {
 						SetBaudrate = 300;
 					}
 					RALVINEX.Properties.Settings.Default.Sys_rBaudrate = SetBaudrate;
 					// Data bits and stop bits are stored as the table codes themselves, while baud
 					// rate and parity are translated into values.
-					RALVINEX.Properties.Settings.Default.Sys_rDataBit = MyParameter.BarcodeSetTable[1, 46];
+					RALVINEX.Properties.Settings.Default.Sys_rDataBit = MyParameter.BarcodeSetTable[ALL_TABLEState.Read, 46];
 					// A parity code of 0, or any code outside 1 to 4, leaves "None".
 					string SetParity = "None";
-					if (MyParameter.BarcodeSetTable[1, 47] == 1) {
+					if (MyParameter.BarcodeSetTable[ALL_TABLEState.Read, 47] == 1) {
 						SetParity = "Even";
-					} else if (MyParameter.BarcodeSetTable[1, 47] == 2) {
+					} else if (MyParameter.BarcodeSetTable[ALL_TABLEState.Read, 47] == 2) {
 						SetParity = "Odd";
-					} else if (MyParameter.BarcodeSetTable[1, 47] == 3) {
+					} else if (MyParameter.BarcodeSetTable[ALL_TABLEState.Read, 47] == 3) {
 						SetParity = "Space";
-					} else if (MyParameter.BarcodeSetTable[1, 47] == 4) {
+					} else if (MyParameter.BarcodeSetTable[ALL_TABLEState.Read, 47] == 4) {
 						SetParity = "Mark";
 					}
 					RALVINEX.Properties.Settings.Default.Sys_rParity = SetParity;
-					RALVINEX.Properties.Settings.Default.Sys_rStopBit = MyParameter.BarcodeSetTable[1, 48];
+					RALVINEX.Properties.Settings.Default.Sys_rStopBit = MyParameter.BarcodeSetTable[ALL_TABLEState.Read, 48];
 					if (RetBarcode.rVersion()) {
 						if (RetBarcode.ReadAll(false)) {
 							CheckOut = true;

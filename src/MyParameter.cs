@@ -1121,263 +1121,263 @@ namespace RALVINEX
         public static void Default_ScanApplication()
         {
             if (CheckRun_TAB_Type("100011"))
-                BarcodeSetTable[0, P_C01] = 1;
+                BarcodeSetTable[ALL_TABLEState.Origin, P_C01] = 1;
             else
-                BarcodeSetTable[0, P_C01] = 7;
-            BarcodeSetTable[0, P_C09] = 0;
-            BarcodeSetTable[0, P_C09_Str + 0] = 78; // N
-            BarcodeSetTable[0, P_C09_Str + 1] = 111;// o
-            BarcodeSetTable[0, P_C09_Str + 2] = 32;//  space
-            BarcodeSetTable[0, P_C09_Str + 3] = 82;    // R
-            BarcodeSetTable[0, P_C09_Str + 4] = 101;    // e
-            BarcodeSetTable[0, P_C09_Str + 5] = 97;    // a
-            BarcodeSetTable[0, P_C09_Str + 6] = 100;   // d
+                BarcodeSetTable[ALL_TABLEState.Origin, P_C01] = 7;
+            BarcodeSetTable[ALL_TABLEState.Origin, P_C09] = 0;
+            BarcodeSetTable[ALL_TABLEState.Origin, P_C09_Str + 0] = 78; // N
+            BarcodeSetTable[ALL_TABLEState.Origin, P_C09_Str + 1] = 111;// o
+            BarcodeSetTable[ALL_TABLEState.Origin, P_C09_Str + 2] = 32;//  space
+            BarcodeSetTable[ALL_TABLEState.Origin, P_C09_Str + 3] = 82;    // R
+            BarcodeSetTable[ALL_TABLEState.Origin, P_C09_Str + 4] = 101;    // e
+            BarcodeSetTable[ALL_TABLEState.Origin, P_C09_Str + 5] = 97;    // a
+            BarcodeSetTable[ALL_TABLEState.Origin, P_C09_Str + 6] = 100;   // d
 
             // P_NTS is written only for S_Tab_new_NL. Other families keep the fill value from
             // ScannerDefault.
             if (Set_Tab_Type == S_Tab_new_NL)
-                BarcodeSetTable[0, P_NTS] = 0;
+                BarcodeSetTable[ALL_TABLEState.Origin, P_NTS] = 0;
 
             if (CheckRun_TAB_Type("100011"))
             {
-                BarcodeSetTable[0, P_C10_X1] = 0;
-                BarcodeSetTable[0, P_C10_X2] = 0;
-                BarcodeSetTable[0, P_C10_X3] = 1;
+                BarcodeSetTable[ALL_TABLEState.Origin, P_C10_X1] = 0;
+                BarcodeSetTable[ALL_TABLEState.Origin, P_C10_X2] = 0;
+                BarcodeSetTable[ALL_TABLEState.Origin, P_C10_X3] = 1;
                 // The two branches give P_C10 and P_C14 different layouts: the masked families
                 // leave P_C10_X8 at the fill value.
-                BarcodeSetTable[0, P_C10_X4] = 0x3C;
-                BarcodeSetTable[0, P_C10_X5] = 0x3C;
-                BarcodeSetTable[0, P_C10_X6] = 0x03;
-                BarcodeSetTable[0, P_C10_X7] = 0x20;
-                BarcodeSetTable[0, P_C14_X1] = 4;
-                BarcodeSetTable[0, P_C14_X2] = 3;
-                BarcodeSetTable[0, P_C14_X3] = 0x1E;
-                BarcodeSetTable[0, P_C14_X4] = 1;
+                BarcodeSetTable[ALL_TABLEState.Origin, P_C10_X4] = 0x3C;
+                BarcodeSetTable[ALL_TABLEState.Origin, P_C10_X5] = 0x3C;
+                BarcodeSetTable[ALL_TABLEState.Origin, P_C10_X6] = 0x03;
+                BarcodeSetTable[ALL_TABLEState.Origin, P_C10_X7] = 0x20;
+                BarcodeSetTable[ALL_TABLEState.Origin, P_C14_X1] = 4;
+                BarcodeSetTable[ALL_TABLEState.Origin, P_C14_X2] = 3;
+                BarcodeSetTable[ALL_TABLEState.Origin, P_C14_X3] = 0x1E;
+                BarcodeSetTable[ALL_TABLEState.Origin, P_C14_X4] = 1;
             }
             else
             {
-                BarcodeSetTable[0, P_C10_X1] = 0;
-                BarcodeSetTable[0, P_C10_X2] = 1;
-                BarcodeSetTable[0, P_C10_X3] = 1;
-                BarcodeSetTable[0, P_C10_X4] = 1;
-                BarcodeSetTable[0, P_C10_X5] = 0x3C;
-                BarcodeSetTable[0, P_C10_X6] = 0;
-                BarcodeSetTable[0, P_C10_X7] = 0x47;
-                BarcodeSetTable[0, P_C10_X8] = 0x53;
-                BarcodeSetTable[0, P_C14_X1] = 10;
-                BarcodeSetTable[0, P_C14_X2] = 0;
-                BarcodeSetTable[0, P_C14_X3] = 0;
-                BarcodeSetTable[0, P_C14_X4] = 1;
+                BarcodeSetTable[ALL_TABLEState.Origin, P_C10_X1] = 0;
+                BarcodeSetTable[ALL_TABLEState.Origin, P_C10_X2] = 1;
+                BarcodeSetTable[ALL_TABLEState.Origin, P_C10_X3] = 1;
+                BarcodeSetTable[ALL_TABLEState.Origin, P_C10_X4] = 1;
+                BarcodeSetTable[ALL_TABLEState.Origin, P_C10_X5] = 0x3C;
+                BarcodeSetTable[ALL_TABLEState.Origin, P_C10_X6] = 0;
+                BarcodeSetTable[ALL_TABLEState.Origin, P_C10_X7] = 0x47;
+                BarcodeSetTable[ALL_TABLEState.Origin, P_C10_X8] = 0x53;
+                BarcodeSetTable[ALL_TABLEState.Origin, P_C14_X1] = 10;
+                BarcodeSetTable[ALL_TABLEState.Origin, P_C14_X2] = 0;
+                BarcodeSetTable[ALL_TABLEState.Origin, P_C14_X3] = 0;
+                BarcodeSetTable[ALL_TABLEState.Origin, P_C14_X4] = 1;
             }
         }
 
         public static void Default_Usualness()
         {
-            BarcodeSetTable[0, P_C02_X1] = 0;
-            BarcodeSetTable[0, P_C02_X2] = 0;
-            BarcodeSetTable[0, P_C02_X3] = 0;
-            BarcodeSetTable[0, P_C02_X4] = 0;
-            BarcodeSetTable[0, P_C03_X1] = 0;
-            BarcodeSetTable[0, P_C03_X2] = 0;
-            BarcodeSetTable[0, P_C03_X3] = 0;
+            BarcodeSetTable[ALL_TABLEState.Origin, P_C02_X1] = 0;
+            BarcodeSetTable[ALL_TABLEState.Origin, P_C02_X2] = 0;
+            BarcodeSetTable[ALL_TABLEState.Origin, P_C02_X3] = 0;
+            BarcodeSetTable[ALL_TABLEState.Origin, P_C02_X4] = 0;
+            BarcodeSetTable[ALL_TABLEState.Origin, P_C03_X1] = 0;
+            BarcodeSetTable[ALL_TABLEState.Origin, P_C03_X2] = 0;
+            BarcodeSetTable[ALL_TABLEState.Origin, P_C03_X3] = 0;
             // Two-byte terminator, 13 then 10, which is CR LF.
-            BarcodeSetTable[0, P_C04] = 13;
-            BarcodeSetTable[0, P_C04 + 1] = 10;
-            BarcodeSetTable[0, P_C05] = 0;
+            BarcodeSetTable[ALL_TABLEState.Origin, P_C04] = 13;
+            BarcodeSetTable[ALL_TABLEState.Origin, P_C04 + 1] = 10;
+            BarcodeSetTable[ALL_TABLEState.Origin, P_C05] = 0;
             // Fills the string areas after P_C05 and P_C06 with 255 up to the next parameter. The
             // loop bounds come from the next constant, so moving P_C06 or P_C07_X1 changes the
             // string length.
             for (byte bIndex = P_C05 + 1; bIndex < P_C06; bIndex++)
-                BarcodeSetTable[0, bIndex] = 255;
-            BarcodeSetTable[0, P_C06] = 0;
+                BarcodeSetTable[ALL_TABLEState.Origin, bIndex] = 255;
+            BarcodeSetTable[ALL_TABLEState.Origin, P_C06] = 0;
             for (byte bIndex = P_C06 + 1; bIndex < P_C07_X1; bIndex++)
-                BarcodeSetTable[0, bIndex] = 255;
+                BarcodeSetTable[ALL_TABLEState.Origin, bIndex] = 255;
         }
 
         public static void Default_RS232Protocol()
         {
             // Code 4 is the one baud code that rSetInterface leaves at its 9600 fallback.
-            BarcodeSetTable[0, P_C07_X1] = 0x04;
-            BarcodeSetTable[0, P_C07_X2] = 0x01;
-            BarcodeSetTable[0, P_C07_X3] = 0;
-            BarcodeSetTable[0, P_C07_X4] = 0;
-            BarcodeSetTable[0, P_C08_X1] = 0;
-            BarcodeSetTable[0, P_C08_X2] = 0;
-            BarcodeSetTable[0, P_C08_X3] = 0x01;
-            BarcodeSetTable[0, P_C08_X4] = 0;
-            BarcodeSetTable[0, P_C12] = 0x01;
+            BarcodeSetTable[ALL_TABLEState.Origin, P_C07_X1] = 0x04;
+            BarcodeSetTable[ALL_TABLEState.Origin, P_C07_X2] = 0x01;
+            BarcodeSetTable[ALL_TABLEState.Origin, P_C07_X3] = 0;
+            BarcodeSetTable[ALL_TABLEState.Origin, P_C07_X4] = 0;
+            BarcodeSetTable[ALL_TABLEState.Origin, P_C08_X1] = 0;
+            BarcodeSetTable[ALL_TABLEState.Origin, P_C08_X2] = 0;
+            BarcodeSetTable[ALL_TABLEState.Origin, P_C08_X3] = 0x01;
+            BarcodeSetTable[ALL_TABLEState.Origin, P_C08_X4] = 0;
+            BarcodeSetTable[ALL_TABLEState.Origin, P_C12] = 0x01;
         }
 
         public static void Default_AdvancedItem()
         {
-            BarcodeSetTable[0, P_SWS] = 0;
-            BarcodeSetTable[0, P_LGT] = 1;
-            BarcodeSetTable[0, P_SUN] = 0;
-            BarcodeSetTable[0, P_ASK] = 1;
-            BarcodeSetTable[0, P_C11] = 0x00;
+            BarcodeSetTable[ALL_TABLEState.Origin, P_SWS] = 0;
+            BarcodeSetTable[ALL_TABLEState.Origin, P_LGT] = 1;
+            BarcodeSetTable[ALL_TABLEState.Origin, P_SUN] = 0;
+            BarcodeSetTable[ALL_TABLEState.Origin, P_ASK] = 1;
+            BarcodeSetTable[ALL_TABLEState.Origin, P_C11] = 0x00;
             // The second write replaces the first, so the default left in P_C11_MS is 0x00.
-            BarcodeSetTable[0, P_C11_MS] = 0x01;
-            BarcodeSetTable[0, P_C11_MS] = 0x00;
-            BarcodeSetTable[0, P_C13_X1] = 1;
-            BarcodeSetTable[0, P_C13_X2] = 1;
+            BarcodeSetTable[ALL_TABLEState.Origin, P_C11_MS] = 0x01;
+            BarcodeSetTable[ALL_TABLEState.Origin, P_C11_MS] = 0x00;
+            BarcodeSetTable[ALL_TABLEState.Origin, P_C13_X1] = 1;
+            BarcodeSetTable[ALL_TABLEState.Origin, P_C13_X2] = 1;
 
             if (CheckRun_TAB_Type("100011"))
-                BarcodeSetTable[0, P_C13_X3] = 1;
+                BarcodeSetTable[ALL_TABLEState.Origin, P_C13_X3] = 1;
             else
-                BarcodeSetTable[0, P_C13_X3] = 0;
+                BarcodeSetTable[ALL_TABLEState.Origin, P_C13_X3] = 0;
 
-            BarcodeSetTable[0, P_C13_X4] = 0x0F;
-            BarcodeSetTable[0, P_BAR] = 0;
-            BarcodeSetTable[0, P_RALVINEX_X1] = 0x00;
-            BarcodeSetTable[0, P_RALVINEX_X2] = 0x00;
-            BarcodeSetTable[0, P_S01] = 7;
-            BarcodeSetTable[0, P_S01 + 1] = 128;
-            BarcodeSetTable[0, P_S01 + 2] = 0;
-            BarcodeSetTable[0, P_S01 + 3] = 248;
-            BarcodeSetTable[0, P_S01 + 4] = 128;
-            BarcodeSetTable[0, P_S01 + 5] = 248;
-            BarcodeSetTable[0, P_S01 + 6] = 248;
-            BarcodeSetTable[0, P_S01 + 7] = 0;
-            BarcodeSetTable[0, P_S02] = 7;
-            BarcodeSetTable[0, P_S02 + 1] = 128;
-            BarcodeSetTable[0, P_S02 + 2] = 0;
-            BarcodeSetTable[0, P_S02 + 3] = 128;
-            BarcodeSetTable[0, P_S02 + 4] = 0;
-            BarcodeSetTable[0, P_S02 + 5] = 248;
-            BarcodeSetTable[0, P_S02 + 6] = 248;
-            BarcodeSetTable[0, P_S02 + 7] = 0;
-            BarcodeSetTable[0, P_S03] = 0;
-            BarcodeSetTable[0, P_S03_Str] = 0;
-            BarcodeSetTable[0, P_S04] = 0x00;
-            BarcodeSetTable[0, P_S04_Str] = 0x00;
+            BarcodeSetTable[ALL_TABLEState.Origin, P_C13_X4] = 0x0F;
+            BarcodeSetTable[ALL_TABLEState.Origin, P_BAR] = 0;
+            BarcodeSetTable[ALL_TABLEState.Origin, P_RALVINEX_X1] = 0x00;
+            BarcodeSetTable[ALL_TABLEState.Origin, P_RALVINEX_X2] = 0x00;
+            BarcodeSetTable[ALL_TABLEState.Origin, P_S01] = 7;
+            BarcodeSetTable[ALL_TABLEState.Origin, P_S01 + 1] = 128;
+            BarcodeSetTable[ALL_TABLEState.Origin, P_S01 + 2] = 0;
+            BarcodeSetTable[ALL_TABLEState.Origin, P_S01 + 3] = 248;
+            BarcodeSetTable[ALL_TABLEState.Origin, P_S01 + 4] = 128;
+            BarcodeSetTable[ALL_TABLEState.Origin, P_S01 + 5] = 248;
+            BarcodeSetTable[ALL_TABLEState.Origin, P_S01 + 6] = 248;
+            BarcodeSetTable[ALL_TABLEState.Origin, P_S01 + 7] = 0;
+            BarcodeSetTable[ALL_TABLEState.Origin, P_S02] = 7;
+            BarcodeSetTable[ALL_TABLEState.Origin, P_S02 + 1] = 128;
+            BarcodeSetTable[ALL_TABLEState.Origin, P_S02 + 2] = 0;
+            BarcodeSetTable[ALL_TABLEState.Origin, P_S02 + 3] = 128;
+            BarcodeSetTable[ALL_TABLEState.Origin, P_S02 + 4] = 0;
+            BarcodeSetTable[ALL_TABLEState.Origin, P_S02 + 5] = 248;
+            BarcodeSetTable[ALL_TABLEState.Origin, P_S02 + 6] = 248;
+            BarcodeSetTable[ALL_TABLEState.Origin, P_S02 + 7] = 0;
+            BarcodeSetTable[ALL_TABLEState.Origin, P_S03] = 0;
+            BarcodeSetTable[ALL_TABLEState.Origin, P_S03_Str] = 0;
+            BarcodeSetTable[ALL_TABLEState.Origin, P_S04] = 0x00;
+            BarcodeSetTable[ALL_TABLEState.Origin, P_S04_Str] = 0x00;
         }
 
         public static void Default_Code39Series()
         {
-            BarcodeSetTable[0, P_B01_X1] = 1;
-            BarcodeSetTable[0, P_B01_X2] = 0;
-            BarcodeSetTable[0, P_B01_X3] = 1;
-            BarcodeSetTable[0, P_B01_X4] = 0;
+            BarcodeSetTable[ALL_TABLEState.Origin, P_B01_X1] = 1;
+            BarcodeSetTable[ALL_TABLEState.Origin, P_B01_X2] = 0;
+            BarcodeSetTable[ALL_TABLEState.Origin, P_B01_X3] = 1;
+            BarcodeSetTable[ALL_TABLEState.Origin, P_B01_X4] = 0;
             if (CheckRun_TAB_Type("100011"))
-                BarcodeSetTable[0, P_B01_X5] = 1;
+                BarcodeSetTable[ALL_TABLEState.Origin, P_B01_X5] = 1;
             else
-                BarcodeSetTable[0, P_B01_X5] = 2;
-            BarcodeSetTable[0, P_B01_X6] = 48;
+                BarcodeSetTable[ALL_TABLEState.Origin, P_B01_X5] = 2;
+            BarcodeSetTable[ALL_TABLEState.Origin, P_B01_X6] = 48;
             // Code ID fields take two bytes, X7/X7+1 and X9/X9+1. Masked families get 0xFF in both
             // bytes, and the others get two character codes.
-            BarcodeSetTable[0, P_B01_X8] = 1;
+            BarcodeSetTable[ALL_TABLEState.Origin, P_B01_X8] = 1;
             if (CheckRun_TAB_Type("100011"))
             {
-                BarcodeSetTable[0, P_B01_X7] = 0xff;
-                BarcodeSetTable[0, P_B01_X9] = 0xff;
-                BarcodeSetTable[0, P_B01_X7 + 1] = 0xff;
-                BarcodeSetTable[0, P_B01_X9 + 1] = 0xff;
+                BarcodeSetTable[ALL_TABLEState.Origin, P_B01_X7] = 0xff;
+                BarcodeSetTable[ALL_TABLEState.Origin, P_B01_X9] = 0xff;
+                BarcodeSetTable[ALL_TABLEState.Origin, P_B01_X7 + 1] = 0xff;
+                BarcodeSetTable[ALL_TABLEState.Origin, P_B01_X9 + 1] = 0xff;
             }
             else
             {
-                BarcodeSetTable[0, P_B01_X7] = 98;
-                BarcodeSetTable[0, P_B01_X7 + 1] = 45;
-                BarcodeSetTable[0, P_B01_X9] = 98;
-                BarcodeSetTable[0, P_B01_X9 + 1] = 70;
+                BarcodeSetTable[ALL_TABLEState.Origin, P_B01_X7] = 98;
+                BarcodeSetTable[ALL_TABLEState.Origin, P_B01_X7 + 1] = 45;
+                BarcodeSetTable[ALL_TABLEState.Origin, P_B01_X9] = 98;
+                BarcodeSetTable[ALL_TABLEState.Origin, P_B01_X9 + 1] = 70;
             }
-            BarcodeSetTable[0, P_B02_X1] = 0;
-            BarcodeSetTable[0, P_B02_X2] = 1;
-            BarcodeSetTable[0, P_B02_X3] = 1;
-            BarcodeSetTable[0, P_B02_X4] = 0xFF;
-            BarcodeSetTable[0, P_B02_X4 + 1] = 0xFF;
+            BarcodeSetTable[ALL_TABLEState.Origin, P_B02_X1] = 0;
+            BarcodeSetTable[ALL_TABLEState.Origin, P_B02_X2] = 1;
+            BarcodeSetTable[ALL_TABLEState.Origin, P_B02_X3] = 1;
+            BarcodeSetTable[ALL_TABLEState.Origin, P_B02_X4] = 0xFF;
+            BarcodeSetTable[ALL_TABLEState.Origin, P_B02_X4 + 1] = 0xFF;
         }
 
         public static void Default_CodabarSeries()
         {
-            BarcodeSetTable[0, P_B03_X1] = 1;
-            BarcodeSetTable[0, P_B03_X2] = 0;
-            BarcodeSetTable[0, P_B03_X3] = 1;
-            BarcodeSetTable[0, P_B03_X4] = 1;
-            BarcodeSetTable[0, P_B03_X5] = 0x00;
-            BarcodeSetTable[0, P_B03_X6] = 0;
+            BarcodeSetTable[ALL_TABLEState.Origin, P_B03_X1] = 1;
+            BarcodeSetTable[ALL_TABLEState.Origin, P_B03_X2] = 0;
+            BarcodeSetTable[ALL_TABLEState.Origin, P_B03_X3] = 1;
+            BarcodeSetTable[ALL_TABLEState.Origin, P_B03_X4] = 1;
+            BarcodeSetTable[ALL_TABLEState.Origin, P_B03_X5] = 0x00;
+            BarcodeSetTable[ALL_TABLEState.Origin, P_B03_X6] = 0;
             if (CheckRun_TAB_Type("100011"))
             {
-                BarcodeSetTable[0, P_B03_X7] = 6;
-                BarcodeSetTable[0, P_B03_X8] = 48;
-                BarcodeSetTable[0, P_B03_X9] = 0xff;
-                BarcodeSetTable[0, P_B03_X9 + 1] = 0xff;
+                BarcodeSetTable[ALL_TABLEState.Origin, P_B03_X7] = 6;
+                BarcodeSetTable[ALL_TABLEState.Origin, P_B03_X8] = 48;
+                BarcodeSetTable[ALL_TABLEState.Origin, P_B03_X9] = 0xff;
+                BarcodeSetTable[ALL_TABLEState.Origin, P_B03_X9 + 1] = 0xff;
             }
             else
             {
-                BarcodeSetTable[0, P_B03_X7] = 2;
-                BarcodeSetTable[0, P_B03_X8] = 60;
-                BarcodeSetTable[0, P_B03_X9] = 97;
-                BarcodeSetTable[0, P_B03_X9 + 1] = 45;
+                BarcodeSetTable[ALL_TABLEState.Origin, P_B03_X7] = 2;
+                BarcodeSetTable[ALL_TABLEState.Origin, P_B03_X8] = 60;
+                BarcodeSetTable[ALL_TABLEState.Origin, P_B03_X9] = 97;
+                BarcodeSetTable[ALL_TABLEState.Origin, P_B03_X9 + 1] = 45;
             }
-            BarcodeSetTable[0, P_B04_X1] = 0x00;
-            BarcodeSetTable[0, P_B04_X2] = 0x00;
-            BarcodeSetTable[0, P_B04_X3] = 0x00;
-            BarcodeSetTable[0, P_B04_X4] = 0xFF;
-            BarcodeSetTable[0, P_B04_X5] = 0x00;
-            BarcodeSetTable[0, P_B04_X6] = 0x00;
-            BarcodeSetTable[0, P_B04_X7] = 0xFF;
-            BarcodeSetTable[0, P_B04_X8] = 0x00;
-            BarcodeSetTable[0, P_B04_X9] = 0x00;
-            BarcodeSetTable[0, P_B04_X10] = 0xFF;
+            BarcodeSetTable[ALL_TABLEState.Origin, P_B04_X1] = 0x00;
+            BarcodeSetTable[ALL_TABLEState.Origin, P_B04_X2] = 0x00;
+            BarcodeSetTable[ALL_TABLEState.Origin, P_B04_X3] = 0x00;
+            BarcodeSetTable[ALL_TABLEState.Origin, P_B04_X4] = 0xFF;
+            BarcodeSetTable[ALL_TABLEState.Origin, P_B04_X5] = 0x00;
+            BarcodeSetTable[ALL_TABLEState.Origin, P_B04_X6] = 0x00;
+            BarcodeSetTable[ALL_TABLEState.Origin, P_B04_X7] = 0xFF;
+            BarcodeSetTable[ALL_TABLEState.Origin, P_B04_X8] = 0x00;
+            BarcodeSetTable[ALL_TABLEState.Origin, P_B04_X9] = 0x00;
+            BarcodeSetTable[ALL_TABLEState.Origin, P_B04_X10] = 0xFF;
         }
 
         public static void Default_InterleavedSeries()
         {
-            BarcodeSetTable[0, P_B05_X1] = 1;
-            BarcodeSetTable[0, P_B05_X2] = 0;
-            BarcodeSetTable[0, P_B05_X3] = 1;
-            BarcodeSetTable[0, P_B05_X4] = 0;
-            BarcodeSetTable[0, P_B05_X5] = 0x06;
+            BarcodeSetTable[ALL_TABLEState.Origin, P_B05_X1] = 1;
+            BarcodeSetTable[ALL_TABLEState.Origin, P_B05_X2] = 0;
+            BarcodeSetTable[ALL_TABLEState.Origin, P_B05_X3] = 1;
+            BarcodeSetTable[ALL_TABLEState.Origin, P_B05_X4] = 0;
+            BarcodeSetTable[ALL_TABLEState.Origin, P_B05_X5] = 0x06;
             if (CheckRun_TAB_Type("100011"))
             {
-                BarcodeSetTable[0, P_B05_X6] = 0x30;//0
-                BarcodeSetTable[0, P_B05_X7] = 0xFF;
-                BarcodeSetTable[0, P_B05_X7 + 1] = 0xFF;
+                BarcodeSetTable[ALL_TABLEState.Origin, P_B05_X6] = 0x30;//0
+                BarcodeSetTable[ALL_TABLEState.Origin, P_B05_X7] = 0xFF;
+                BarcodeSetTable[ALL_TABLEState.Origin, P_B05_X7 + 1] = 0xFF;
             }
             else
             {
                 // This branch writes three bytes from P_B05_X6 and reaches P_B05_X7 (0x2D), while
                 // the other branch sets X7 and X7+1 to 0xFF.
-                BarcodeSetTable[0, P_B05_X6] = 0x50;//P
-                BarcodeSetTable[0, P_B05_X6 + 1] = 0x65;// e
-                BarcodeSetTable[0, P_B05_X6 + 2] = 0x2D;// -
+                BarcodeSetTable[ALL_TABLEState.Origin, P_B05_X6] = 0x50;//P
+                BarcodeSetTable[ALL_TABLEState.Origin, P_B05_X6 + 1] = 0x65;// e
+                BarcodeSetTable[ALL_TABLEState.Origin, P_B05_X6 + 2] = 0x2D;// -
             }
-            BarcodeSetTable[0, P_B27_X1] = 0;
-            BarcodeSetTable[0, P_B27_X2] = 1;
-            BarcodeSetTable[0, P_B27_X3] = 0;
-            BarcodeSetTable[0, P_B27_X4] = 0;
+            BarcodeSetTable[ALL_TABLEState.Origin, P_B27_X1] = 0;
+            BarcodeSetTable[ALL_TABLEState.Origin, P_B27_X2] = 1;
+            BarcodeSetTable[ALL_TABLEState.Origin, P_B27_X3] = 0;
+            BarcodeSetTable[ALL_TABLEState.Origin, P_B27_X4] = 0;
         }
 
         public static void Default_ToshibaSeries()
         {
-            BarcodeSetTable[0, P_B06_X1] = 0x01;
-            BarcodeSetTable[0, P_B06_X2] = 0x00;
-            BarcodeSetTable[0, P_B06_X3] = 0x01;
-            BarcodeSetTable[0, P_B06_X4] = 0x0B;
-            BarcodeSetTable[0, P_B06_X5] = 0x30;//0
-            BarcodeSetTable[0, P_B06_X5 + 1] = 0xFF;
-            BarcodeSetTable[0, P_B06_X5 + 2] = 0xFF;
+            BarcodeSetTable[ALL_TABLEState.Origin, P_B06_X1] = 0x01;
+            BarcodeSetTable[ALL_TABLEState.Origin, P_B06_X2] = 0x00;
+            BarcodeSetTable[ALL_TABLEState.Origin, P_B06_X3] = 0x01;
+            BarcodeSetTable[ALL_TABLEState.Origin, P_B06_X4] = 0x0B;
+            BarcodeSetTable[ALL_TABLEState.Origin, P_B06_X5] = 0x30;//0
+            BarcodeSetTable[ALL_TABLEState.Origin, P_B06_X5 + 1] = 0xFF;
+            BarcodeSetTable[ALL_TABLEState.Origin, P_B06_X5 + 2] = 0xFF;
         }
 
         public static void Default_StandardSeries()
         {
             if (CheckRun_TAB_Type("100011"))
-                BarcodeSetTable[0, P_B07_X1] = 0x00;
+                BarcodeSetTable[ALL_TABLEState.Origin, P_B07_X1] = 0x00;
             else
-                BarcodeSetTable[0, P_B07_X1] = 0x01;
-            BarcodeSetTable[0, P_B07_X2] = 0x00;
-            BarcodeSetTable[0, P_B07_X3] = 0x01;
-            BarcodeSetTable[0, P_B07_X4] = 0x06;
-            BarcodeSetTable[0, P_B07_X5] = 0x30;//0
+                BarcodeSetTable[ALL_TABLEState.Origin, P_B07_X1] = 0x01;
+            BarcodeSetTable[ALL_TABLEState.Origin, P_B07_X2] = 0x00;
+            BarcodeSetTable[ALL_TABLEState.Origin, P_B07_X3] = 0x01;
+            BarcodeSetTable[ALL_TABLEState.Origin, P_B07_X4] = 0x06;
+            BarcodeSetTable[ALL_TABLEState.Origin, P_B07_X5] = 0x30;//0
             if (CheckRun_TAB_Type("100011"))
             {
-                BarcodeSetTable[0, P_B07_X5 + 1] = 0xFF;
-                BarcodeSetTable[0, P_B07_X5 + 2] = 0xFF;
+                BarcodeSetTable[ALL_TABLEState.Origin, P_B07_X5 + 1] = 0xFF;
+                BarcodeSetTable[ALL_TABLEState.Origin, P_B07_X5 + 2] = 0xFF;
             }
             else
             {
-                BarcodeSetTable[0, P_B07_X5 + 1] = 0x66;//f
-                BarcodeSetTable[0, P_B07_X5 + 2] = 0x2D;// -
+                BarcodeSetTable[ALL_TABLEState.Origin, P_B07_X5 + 1] = 0x66;//f
+                BarcodeSetTable[ALL_TABLEState.Origin, P_B07_X5 + 2] = 0x2D;// -
             }
 
 
@@ -1385,55 +1385,55 @@ namespace RALVINEX
 
         public static void Default_MatrixSeries()
         {
-            BarcodeSetTable[0, P_B08_X1] = 0;
+            BarcodeSetTable[ALL_TABLEState.Origin, P_B08_X1] = 0;
             // This series and those after it use the "101011" mask, which also covers family 2.
             // The earlier series use "100011".
             if (CheckRun_TAB_Type("101011"))
             {
-                BarcodeSetTable[0, P_B08_X2] = 0;
-                BarcodeSetTable[0, P_B08_X3] = 0x01;
+                BarcodeSetTable[ALL_TABLEState.Origin, P_B08_X2] = 0;
+                BarcodeSetTable[ALL_TABLEState.Origin, P_B08_X3] = 0x01;
             }
             else
             {
-                BarcodeSetTable[0, P_B08_X2] = 0x01;
-                BarcodeSetTable[0, P_B08_X3] = 0;
+                BarcodeSetTable[ALL_TABLEState.Origin, P_B08_X2] = 0x01;
+                BarcodeSetTable[ALL_TABLEState.Origin, P_B08_X3] = 0;
             }
-            BarcodeSetTable[0, P_B08_X4] = 0x06;
+            BarcodeSetTable[ALL_TABLEState.Origin, P_B08_X4] = 0x06;
             if (CheckRun_TAB_Type("101011"))
             {
-                BarcodeSetTable[0, P_B08_X5] = 0x30; //0
-                BarcodeSetTable[0, P_B08_X5 + 1] = 0xFF;
-                BarcodeSetTable[0, P_B08_X5 + 2] = 0xFF;
+                BarcodeSetTable[ALL_TABLEState.Origin, P_B08_X5] = 0x30; //0
+                BarcodeSetTable[ALL_TABLEState.Origin, P_B08_X5 + 1] = 0xFF;
+                BarcodeSetTable[ALL_TABLEState.Origin, P_B08_X5 + 2] = 0xFF;
             }
             else
             {
-                BarcodeSetTable[0, P_B08_X5] = 0x50;
-                BarcodeSetTable[0, P_B08_X5 + 1] = 0x76;// v
-                BarcodeSetTable[0, P_B08_X5 + 2] = 0x2D;// -
+                BarcodeSetTable[ALL_TABLEState.Origin, P_B08_X5] = 0x50;
+                BarcodeSetTable[ALL_TABLEState.Origin, P_B08_X5 + 1] = 0x76;// v
+                BarcodeSetTable[ALL_TABLEState.Origin, P_B08_X5 + 2] = 0x2D;// -
             }
         }
 
         public static void Default_IndustrialSeries()
         {
             if (CheckRun_TAB_Type("101011"))
-                BarcodeSetTable[0, P_B09_X1] = 0;
+                BarcodeSetTable[ALL_TABLEState.Origin, P_B09_X1] = 0;
             else
-                BarcodeSetTable[0, P_B09_X1] = 0x01;
-            BarcodeSetTable[0, P_B09_X2] = 0;
-            BarcodeSetTable[0, P_B09_X3] = 1;
-            BarcodeSetTable[0, P_B09_X4] = 0x06;
-            BarcodeSetTable[0, P_B09_X5] = 0x30;//0
+                BarcodeSetTable[ALL_TABLEState.Origin, P_B09_X1] = 0x01;
+            BarcodeSetTable[ALL_TABLEState.Origin, P_B09_X2] = 0;
+            BarcodeSetTable[ALL_TABLEState.Origin, P_B09_X3] = 1;
+            BarcodeSetTable[ALL_TABLEState.Origin, P_B09_X4] = 0x06;
+            BarcodeSetTable[ALL_TABLEState.Origin, P_B09_X5] = 0x30;//0
             // P_B09_X1 follows "101011" but the ID bytes here follow "100011", so family 2 gets X1
             // = 0 with the character ID.
             if (CheckRun_TAB_Type("100011"))
             {
-                BarcodeSetTable[0, P_B09_X5 + 1] = 0xFF;
-                BarcodeSetTable[0, P_B09_X5 + 2] = 0xFF;
+                BarcodeSetTable[ALL_TABLEState.Origin, P_B09_X5 + 1] = 0xFF;
+                BarcodeSetTable[ALL_TABLEState.Origin, P_B09_X5 + 2] = 0xFF;
             }
             else
             {
-                BarcodeSetTable[0, P_B09_X5 + 1] = 0x49;// I
-                BarcodeSetTable[0, P_B09_X5 + 2] = 0x2D;// -
+                BarcodeSetTable[ALL_TABLEState.Origin, P_B09_X5 + 1] = 0x49;// I
+                BarcodeSetTable[ALL_TABLEState.Origin, P_B09_X5 + 2] = 0x2D;// -
             }
         }
 
@@ -1441,171 +1441,171 @@ namespace RALVINEX
         {
             if (CheckRun_TAB_Type("101011"))
             {
-                BarcodeSetTable[0, P_B10_X1] = 0x00;
-                BarcodeSetTable[0, P_B10_X2] = 0x00;
-                BarcodeSetTable[0, P_B10_X3] = 0x01;
-                BarcodeSetTable[0, P_B10_X5] = 0x06;
-                BarcodeSetTable[0, P_B10_X6] = 0x20; // space
-                BarcodeSetTable[0, P_B10_X7] = 0xFF; // --
-                BarcodeSetTable[0, P_B10_X7+1] = 0xFF;
+                BarcodeSetTable[ALL_TABLEState.Origin, P_B10_X1] = 0x00;
+                BarcodeSetTable[ALL_TABLEState.Origin, P_B10_X2] = 0x00;
+                BarcodeSetTable[ALL_TABLEState.Origin, P_B10_X3] = 0x01;
+                BarcodeSetTable[ALL_TABLEState.Origin, P_B10_X5] = 0x06;
+                BarcodeSetTable[ALL_TABLEState.Origin, P_B10_X6] = 0x20; // space
+                BarcodeSetTable[ALL_TABLEState.Origin, P_B10_X7] = 0xFF; // --
+                BarcodeSetTable[ALL_TABLEState.Origin, P_B10_X7+1] = 0xFF;
             }
             else
             {
-                BarcodeSetTable[0, P_B10_X1] = 0x01;
-                BarcodeSetTable[0, P_B10_X2] = 0x01;
-                BarcodeSetTable[0, P_B10_X3] = 0x00;
-                BarcodeSetTable[0, P_B10_X5] = 0x02;
-                BarcodeSetTable[0, P_B10_X6] = 0x30; //0
-                BarcodeSetTable[0, P_B10_X7] = 0x48;// H
-                BarcodeSetTable[0, P_B10_X7+1] = 0x2D;// -
+                BarcodeSetTable[ALL_TABLEState.Origin, P_B10_X1] = 0x01;
+                BarcodeSetTable[ALL_TABLEState.Origin, P_B10_X2] = 0x01;
+                BarcodeSetTable[ALL_TABLEState.Origin, P_B10_X3] = 0x00;
+                BarcodeSetTable[ALL_TABLEState.Origin, P_B10_X5] = 0x02;
+                BarcodeSetTable[ALL_TABLEState.Origin, P_B10_X6] = 0x30; //0
+                BarcodeSetTable[ALL_TABLEState.Origin, P_B10_X7] = 0x48;// H
+                BarcodeSetTable[ALL_TABLEState.Origin, P_B10_X7+1] = 0x2D;// -
             }
             // X4 is set after both branches so every family gets 0.
-            BarcodeSetTable[0, P_B10_X4] = 0;
+            BarcodeSetTable[ALL_TABLEState.Origin, P_B10_X4] = 0;
         }
 
         public static void Default_PlesseyTelepenSeries()
         {
             if (CheckRun_TAB_Type("101011"))
             {
-                BarcodeSetTable[0, P_B11_X1] = 0;
-                BarcodeSetTable[0, P_B11_X2] = 0x01;
-                BarcodeSetTable[0, P_B11_X4] = 0x06;
-                BarcodeSetTable[0, P_B11_X6] = 0xFF;
-                BarcodeSetTable[0, P_B11_X6+1] = 0xFF;
+                BarcodeSetTable[ALL_TABLEState.Origin, P_B11_X1] = 0;
+                BarcodeSetTable[ALL_TABLEState.Origin, P_B11_X2] = 0x01;
+                BarcodeSetTable[ALL_TABLEState.Origin, P_B11_X4] = 0x06;
+                BarcodeSetTable[ALL_TABLEState.Origin, P_B11_X6] = 0xFF;
+                BarcodeSetTable[ALL_TABLEState.Origin, P_B11_X6+1] = 0xFF;
             }
             else
             {
-                BarcodeSetTable[0, P_B11_X1] = 0x01;
-                BarcodeSetTable[0, P_B11_X2] = 0;
-                BarcodeSetTable[0, P_B11_X4] = 0x03;
-                BarcodeSetTable[0, P_B11_X6] = 0x6D;// m
-                BarcodeSetTable[0, P_B11_X6 + 1] = 0x2D;// -
+                BarcodeSetTable[ALL_TABLEState.Origin, P_B11_X1] = 0x01;
+                BarcodeSetTable[ALL_TABLEState.Origin, P_B11_X2] = 0;
+                BarcodeSetTable[ALL_TABLEState.Origin, P_B11_X4] = 0x03;
+                BarcodeSetTable[ALL_TABLEState.Origin, P_B11_X6] = 0x6D;// m
+                BarcodeSetTable[ALL_TABLEState.Origin, P_B11_X6 + 1] = 0x2D;// -
             }
-            BarcodeSetTable[0, P_B11_X3] = 0x01;
-            BarcodeSetTable[0, P_B11_X5] = 0x30;//0
+            BarcodeSetTable[ALL_TABLEState.Origin, P_B11_X3] = 0x01;
+            BarcodeSetTable[ALL_TABLEState.Origin, P_B11_X5] = 0x30;//0
             // P_B12 and P_B13 share this method with P_B11. Their fields at X3 and X3+1 are two
             // bytes wide.
             if (CheckRun_TAB_Type("101011"))
             {
-                BarcodeSetTable[0, P_B12_X1] = 0;
-                BarcodeSetTable[0, P_B12_X3] = 0xFF;
-                BarcodeSetTable[0, P_B12_X3 + 1] = 0xFF;
+                BarcodeSetTable[ALL_TABLEState.Origin, P_B12_X1] = 0;
+                BarcodeSetTable[ALL_TABLEState.Origin, P_B12_X3] = 0xFF;
+                BarcodeSetTable[ALL_TABLEState.Origin, P_B12_X3 + 1] = 0xFF;
             }
             else
             {
-                BarcodeSetTable[0, P_B12_X1] = 0x01;
-                BarcodeSetTable[0, P_B12_X3] = 0x6E;// n
-                BarcodeSetTable[0, P_B12_X3 + 1] = 0x2D;// -
+                BarcodeSetTable[ALL_TABLEState.Origin, P_B12_X1] = 0x01;
+                BarcodeSetTable[ALL_TABLEState.Origin, P_B12_X3] = 0x6E;// n
+                BarcodeSetTable[ALL_TABLEState.Origin, P_B12_X3 + 1] = 0x2D;// -
             }
-            BarcodeSetTable[0, P_B12_X2] = 0;
-            BarcodeSetTable[0, P_B12_X4] = 0x01;
-            BarcodeSetTable[0, P_B12_X5] = 0x02;
-            BarcodeSetTable[0, P_B12_X6] = 0x30; //0
-            BarcodeSetTable[0, P_B13_X1] = 0x00;
-            BarcodeSetTable[0, P_B13_X2] = 0x01;
-            BarcodeSetTable[0, P_B13_X3] = 0xFF;
-            BarcodeSetTable[0, P_B13_X3 + 1] = 0xFF;
+            BarcodeSetTable[ALL_TABLEState.Origin, P_B12_X2] = 0;
+            BarcodeSetTable[ALL_TABLEState.Origin, P_B12_X4] = 0x01;
+            BarcodeSetTable[ALL_TABLEState.Origin, P_B12_X5] = 0x02;
+            BarcodeSetTable[ALL_TABLEState.Origin, P_B12_X6] = 0x30; //0
+            BarcodeSetTable[ALL_TABLEState.Origin, P_B13_X1] = 0x00;
+            BarcodeSetTable[ALL_TABLEState.Origin, P_B13_X2] = 0x01;
+            BarcodeSetTable[ALL_TABLEState.Origin, P_B13_X3] = 0xFF;
+            BarcodeSetTable[ALL_TABLEState.Origin, P_B13_X3 + 1] = 0xFF;
         }
 
         public static void Default_EAN13Series()
         {
-            BarcodeSetTable[0, P_B14_X1] = 0x01;
-            BarcodeSetTable[0, P_B14_X3] = 0x01;
-            BarcodeSetTable[0, P_B14_X7] = 0x00;
-            BarcodeSetTable[0, P_B14_X8] = 0x00;
-            BarcodeSetTable[0, P_B14_X9] = 0x00;
+            BarcodeSetTable[ALL_TABLEState.Origin, P_B14_X1] = 0x01;
+            BarcodeSetTable[ALL_TABLEState.Origin, P_B14_X3] = 0x01;
+            BarcodeSetTable[ALL_TABLEState.Origin, P_B14_X7] = 0x00;
+            BarcodeSetTable[ALL_TABLEState.Origin, P_B14_X8] = 0x00;
+            BarcodeSetTable[ALL_TABLEState.Origin, P_B14_X9] = 0x00;
             if (CheckRun_TAB_Type("101011"))
             {
-                BarcodeSetTable[0, P_B14_X2] = 0x01;
-                BarcodeSetTable[0, P_B14_X10] = 0x1;
-                BarcodeSetTable[0, P_B14_X11] = 0xFF;
-                BarcodeSetTable[0, P_B14_X11 + 1] = 0xFF;
-                BarcodeSetTable[0, P_B28_X1] = 0x00;
+                BarcodeSetTable[ALL_TABLEState.Origin, P_B14_X2] = 0x01;
+                BarcodeSetTable[ALL_TABLEState.Origin, P_B14_X10] = 0x1;
+                BarcodeSetTable[ALL_TABLEState.Origin, P_B14_X11] = 0xFF;
+                BarcodeSetTable[ALL_TABLEState.Origin, P_B14_X11 + 1] = 0xFF;
+                BarcodeSetTable[ALL_TABLEState.Origin, P_B28_X1] = 0x00;
             }
             else
             {
-                BarcodeSetTable[0, P_B14_X2] = 0x00;
-                BarcodeSetTable[0, P_B14_X10] = 0x00;
-                BarcodeSetTable[0, P_B14_X11] = 0x64;// d
-                BarcodeSetTable[0, P_B14_X11 + 1] = 0x44;// D
-                BarcodeSetTable[0, P_B28_X1] = 0x00;
+                BarcodeSetTable[ALL_TABLEState.Origin, P_B14_X2] = 0x00;
+                BarcodeSetTable[ALL_TABLEState.Origin, P_B14_X10] = 0x00;
+                BarcodeSetTable[ALL_TABLEState.Origin, P_B14_X11] = 0x64;// d
+                BarcodeSetTable[ALL_TABLEState.Origin, P_B14_X11 + 1] = 0x44;// D
+                BarcodeSetTable[ALL_TABLEState.Origin, P_B28_X1] = 0x00;
             }
-            BarcodeSetTable[0, P_B28_X2] = 0x00;
-            BarcodeSetTable[0, P_B28_X3] = 0x00;
-            BarcodeSetTable[0, P_B28_X4] = 0x00;
+            BarcodeSetTable[ALL_TABLEState.Origin, P_B28_X2] = 0x00;
+            BarcodeSetTable[ALL_TABLEState.Origin, P_B28_X3] = 0x00;
+            BarcodeSetTable[ALL_TABLEState.Origin, P_B28_X4] = 0x00;
         }
 
         public static void Default_UPCASeries()
         {
-            BarcodeSetTable[0, P_B15_X1] = 0x01;
-            BarcodeSetTable[0, P_B15_X3] = 0x01;
-            BarcodeSetTable[0, P_B15_X4] = 0x00;
-            BarcodeSetTable[0, P_B15_X5] = 0x00;
-            BarcodeSetTable[0, P_B15_X6] = 0x00;
-            BarcodeSetTable[0, P_B15_X7] = 0x00;
+            BarcodeSetTable[ALL_TABLEState.Origin, P_B15_X1] = 0x01;
+            BarcodeSetTable[ALL_TABLEState.Origin, P_B15_X3] = 0x01;
+            BarcodeSetTable[ALL_TABLEState.Origin, P_B15_X4] = 0x00;
+            BarcodeSetTable[ALL_TABLEState.Origin, P_B15_X5] = 0x00;
+            BarcodeSetTable[ALL_TABLEState.Origin, P_B15_X6] = 0x00;
+            BarcodeSetTable[ALL_TABLEState.Origin, P_B15_X7] = 0x00;
             if (CheckRun_TAB_Type("101011"))
             {
-                BarcodeSetTable[0, P_B15_X2] = 0x01;
-                BarcodeSetTable[0, P_B15_X8] = 0x01;
-                BarcodeSetTable[0, P_B15_X9] = 0xFF;
-                BarcodeSetTable[0, P_B15_X9 + 1] = 0xFF;
+                BarcodeSetTable[ALL_TABLEState.Origin, P_B15_X2] = 0x01;
+                BarcodeSetTable[ALL_TABLEState.Origin, P_B15_X8] = 0x01;
+                BarcodeSetTable[ALL_TABLEState.Origin, P_B15_X9] = 0xFF;
+                BarcodeSetTable[ALL_TABLEState.Origin, P_B15_X9 + 1] = 0xFF;
             }
             else
             {
-                BarcodeSetTable[0, P_B15_X2] = 0x00;
-                BarcodeSetTable[0, P_B15_X8] = 0x00;
-                BarcodeSetTable[0, P_B15_X9] = 0x63;// c
-                BarcodeSetTable[0, P_B15_X9 + 1] = 0x41;// A
+                BarcodeSetTable[ALL_TABLEState.Origin, P_B15_X2] = 0x00;
+                BarcodeSetTable[ALL_TABLEState.Origin, P_B15_X8] = 0x00;
+                BarcodeSetTable[ALL_TABLEState.Origin, P_B15_X9] = 0x63;// c
+                BarcodeSetTable[ALL_TABLEState.Origin, P_B15_X9 + 1] = 0x41;// A
             }
         }
 
         public static void Default_EAN8Series()
         {
-            BarcodeSetTable[0, P_B16_X1] = 0x01;
-            BarcodeSetTable[0, P_B16_X3] = 0x01;
-            BarcodeSetTable[0, P_B16_X4] = 0x00;
-            BarcodeSetTable[0, P_B16_X5] = 0x00;
-            BarcodeSetTable[0, P_B16_X6] = 0x00;
+            BarcodeSetTable[ALL_TABLEState.Origin, P_B16_X1] = 0x01;
+            BarcodeSetTable[ALL_TABLEState.Origin, P_B16_X3] = 0x01;
+            BarcodeSetTable[ALL_TABLEState.Origin, P_B16_X4] = 0x00;
+            BarcodeSetTable[ALL_TABLEState.Origin, P_B16_X5] = 0x00;
+            BarcodeSetTable[ALL_TABLEState.Origin, P_B16_X6] = 0x00;
             if (CheckRun_TAB_Type("101011"))
             {
-                BarcodeSetTable[0, P_B16_X2] = 0x01;
-                BarcodeSetTable[0, P_B16_X7] = 0x01;
-                BarcodeSetTable[0, P_B16_X8] = 0xFF;
-                BarcodeSetTable[0, P_B16_X8 + 1] = 0xFF;
+                BarcodeSetTable[ALL_TABLEState.Origin, P_B16_X2] = 0x01;
+                BarcodeSetTable[ALL_TABLEState.Origin, P_B16_X7] = 0x01;
+                BarcodeSetTable[ALL_TABLEState.Origin, P_B16_X8] = 0xFF;
+                BarcodeSetTable[ALL_TABLEState.Origin, P_B16_X8 + 1] = 0xFF;
             }
             else
             {
-                BarcodeSetTable[0, P_B16_X2] = 0x00;
-                BarcodeSetTable[0, P_B16_X7] = 0x00;
-                BarcodeSetTable[0, P_B16_X8] = 0x64;
-                BarcodeSetTable[0, P_B16_X8 + 1] = 0x38;// 8
+                BarcodeSetTable[ALL_TABLEState.Origin, P_B16_X2] = 0x00;
+                BarcodeSetTable[ALL_TABLEState.Origin, P_B16_X7] = 0x00;
+                BarcodeSetTable[ALL_TABLEState.Origin, P_B16_X8] = 0x64;
+                BarcodeSetTable[ALL_TABLEState.Origin, P_B16_X8 + 1] = 0x38;// 8
             }
-            BarcodeSetTable[0, P_B16_X9] = 0x00;
+            BarcodeSetTable[ALL_TABLEState.Origin, P_B16_X9] = 0x00;
         }
 
         public static void Default_UPCESeries()
         {
-            BarcodeSetTable[0, P_B17_X1] = 0x01;
-            BarcodeSetTable[0, P_B17_X2] = 0x01;
-            BarcodeSetTable[0, P_B17_X3] = 0x01;
-            BarcodeSetTable[0, P_B17_X5] = 0x00;
-            BarcodeSetTable[0, P_B17_X6] = 0x00;
-            BarcodeSetTable[0, P_B17_X7] = 0x00;
-            BarcodeSetTable[0, P_B17_X8] = 0x00;
-            BarcodeSetTable[0, P_B17_X9] = 0x00;
+            BarcodeSetTable[ALL_TABLEState.Origin, P_B17_X1] = 0x01;
+            BarcodeSetTable[ALL_TABLEState.Origin, P_B17_X2] = 0x01;
+            BarcodeSetTable[ALL_TABLEState.Origin, P_B17_X3] = 0x01;
+            BarcodeSetTable[ALL_TABLEState.Origin, P_B17_X5] = 0x00;
+            BarcodeSetTable[ALL_TABLEState.Origin, P_B17_X6] = 0x00;
+            BarcodeSetTable[ALL_TABLEState.Origin, P_B17_X7] = 0x00;
+            BarcodeSetTable[ALL_TABLEState.Origin, P_B17_X8] = 0x00;
+            BarcodeSetTable[ALL_TABLEState.Origin, P_B17_X9] = 0x00;
             if (CheckRun_TAB_Type("101011"))
             {
-                BarcodeSetTable[0, P_B17_X4] = 0x01;
-                BarcodeSetTable[0, P_B17_X10] = 0x01;
-                BarcodeSetTable[0, P_B17_X11] = 0xFF;
-                BarcodeSetTable[0, P_B17_X11 + 1] = 0xFF;
+                BarcodeSetTable[ALL_TABLEState.Origin, P_B17_X4] = 0x01;
+                BarcodeSetTable[ALL_TABLEState.Origin, P_B17_X10] = 0x01;
+                BarcodeSetTable[ALL_TABLEState.Origin, P_B17_X11] = 0xFF;
+                BarcodeSetTable[ALL_TABLEState.Origin, P_B17_X11 + 1] = 0xFF;
             }
             else
             {
-                BarcodeSetTable[0, P_B17_X4] = 0x00;
-                BarcodeSetTable[0, P_B17_X10] = 0x00;
-                BarcodeSetTable[0, P_B17_X11] = 0x63;// c
-                BarcodeSetTable[0, P_B17_X11 + 1] = 0x45;// E
+                BarcodeSetTable[ALL_TABLEState.Origin, P_B17_X4] = 0x00;
+                BarcodeSetTable[ALL_TABLEState.Origin, P_B17_X10] = 0x00;
+                BarcodeSetTable[ALL_TABLEState.Origin, P_B17_X11] = 0x63;// c
+                BarcodeSetTable[ALL_TABLEState.Origin, P_B17_X11 + 1] = 0x45;// E
             }
         }
 
@@ -1613,120 +1613,120 @@ namespace RALVINEX
         {
             if (CheckRun_TAB_Type("101011"))
             {
-                BarcodeSetTable[0, P_B18_X1] = 0x00;
-                BarcodeSetTable[0, P_B18_X2] = 0x06;
-                BarcodeSetTable[0, P_B18_X4] = 0xFF;
-                BarcodeSetTable[0, P_B18_X4+1] = 0xFF;
+                BarcodeSetTable[ALL_TABLEState.Origin, P_B18_X1] = 0x00;
+                BarcodeSetTable[ALL_TABLEState.Origin, P_B18_X2] = 0x06;
+                BarcodeSetTable[ALL_TABLEState.Origin, P_B18_X4] = 0xFF;
+                BarcodeSetTable[ALL_TABLEState.Origin, P_B18_X4+1] = 0xFF;
             }
             else
             {
-                BarcodeSetTable[0, P_B18_X1] = 0x01;
-                BarcodeSetTable[0, P_B18_X2] = 0x03;
-                BarcodeSetTable[0, P_B18_X4] = 0x69;// i
-                BarcodeSetTable[0, P_B18_X4 + 1] = 0x2D;// -
+                BarcodeSetTable[ALL_TABLEState.Origin, P_B18_X1] = 0x01;
+                BarcodeSetTable[ALL_TABLEState.Origin, P_B18_X2] = 0x03;
+                BarcodeSetTable[ALL_TABLEState.Origin, P_B18_X4] = 0x69;// i
+                BarcodeSetTable[ALL_TABLEState.Origin, P_B18_X4 + 1] = 0x2D;// -
             }
-            BarcodeSetTable[0, P_B18_X3] = 0x30;//0
-            BarcodeSetTable[0, P_B18_X5] = 0x00;
-            BarcodeSetTable[0, P_B19_X1] = 0x01;
-            BarcodeSetTable[0, P_B19_X3] = 0x30;//0
+            BarcodeSetTable[ALL_TABLEState.Origin, P_B18_X3] = 0x30;//0
+            BarcodeSetTable[ALL_TABLEState.Origin, P_B18_X5] = 0x00;
+            BarcodeSetTable[ALL_TABLEState.Origin, P_B19_X1] = 0x01;
+            BarcodeSetTable[ALL_TABLEState.Origin, P_B19_X3] = 0x30;//0
             if (CheckRun_TAB_Type("101011"))
             {
-                BarcodeSetTable[0, P_B19_X2] = 0x05;
-                BarcodeSetTable[0, P_B19_X4] = 0xFF;
-                BarcodeSetTable[0, P_B19_X4 + 1] = 0xFF;
+                BarcodeSetTable[ALL_TABLEState.Origin, P_B19_X2] = 0x05;
+                BarcodeSetTable[ALL_TABLEState.Origin, P_B19_X4] = 0xFF;
+                BarcodeSetTable[ALL_TABLEState.Origin, P_B19_X4 + 1] = 0xFF;
             }
             else
             {
-                BarcodeSetTable[0, P_B19_X2] = 0x01;
-                BarcodeSetTable[0, P_B19_X4] = 0x6A;// j
-                BarcodeSetTable[0, P_B19_X4 + 1] = 0x43;// C
+                BarcodeSetTable[ALL_TABLEState.Origin, P_B19_X2] = 0x01;
+                BarcodeSetTable[ALL_TABLEState.Origin, P_B19_X4] = 0x6A;// j
+                BarcodeSetTable[ALL_TABLEState.Origin, P_B19_X4 + 1] = 0x43;// C
             }
-            BarcodeSetTable[0, P_B20_X1] = 0x01;
-            BarcodeSetTable[0, P_B20_X2] = 0x00;
+            BarcodeSetTable[ALL_TABLEState.Origin, P_B20_X1] = 0x01;
+            BarcodeSetTable[ALL_TABLEState.Origin, P_B20_X2] = 0x00;
             if (CheckRun_TAB_Type("101011"))
             {
-                BarcodeSetTable[0, P_B20_X3] = 0xFF;
-                BarcodeSetTable[0, P_B20_X3 + 1] = 0xFF;
-                BarcodeSetTable[0, P_B20_X3 + 2] = 0xFF;
+                BarcodeSetTable[ALL_TABLEState.Origin, P_B20_X3] = 0xFF;
+                BarcodeSetTable[ALL_TABLEState.Origin, P_B20_X3 + 1] = 0xFF;
+                BarcodeSetTable[ALL_TABLEState.Origin, P_B20_X3 + 2] = 0xFF;
             }
             else
             {
-                BarcodeSetTable[0, P_B20_X3] = 0x00;
-                BarcodeSetTable[0, P_B20_X3 + 1] = 0x6a;// j
-                BarcodeSetTable[0, P_B20_X3 + 2] = 0x47;// G
+                BarcodeSetTable[ALL_TABLEState.Origin, P_B20_X3] = 0x00;
+                BarcodeSetTable[ALL_TABLEState.Origin, P_B20_X3 + 1] = 0x6a;// j
+                BarcodeSetTable[ALL_TABLEState.Origin, P_B20_X3 + 2] = 0x47;// G
             }
-            BarcodeSetTable[0, P_B20_X5] = 0x00;
-            BarcodeSetTable[0, P_B20_X6] = 0x01;
-            BarcodeSetTable[0, P_B20_X7] = 0x63; // c
+            BarcodeSetTable[ALL_TABLEState.Origin, P_B20_X5] = 0x00;
+            BarcodeSetTable[ALL_TABLEState.Origin, P_B20_X6] = 0x01;
+            BarcodeSetTable[ALL_TABLEState.Origin, P_B20_X7] = 0x63; // c
 
         }
 
         public static void Default_DataBarSeries()
         {
-            BarcodeSetTable[0, P_B21_X2] = 0x00;
+            BarcodeSetTable[ALL_TABLEState.Origin, P_B21_X2] = 0x00;
             if (CheckRun_TAB_Type("101011"))
             {
-                BarcodeSetTable[0, P_B21_X1] = 0x00;
-                BarcodeSetTable[0, P_B21_X3] = 0x00;
-                BarcodeSetTable[0, P_B21_X4] = 0x01;
-                BarcodeSetTable[0, P_B21_X5] = 0xFF;
-                BarcodeSetTable[0, P_B21_X5+1] = 0xFF;
+                BarcodeSetTable[ALL_TABLEState.Origin, P_B21_X1] = 0x00;
+                BarcodeSetTable[ALL_TABLEState.Origin, P_B21_X3] = 0x00;
+                BarcodeSetTable[ALL_TABLEState.Origin, P_B21_X4] = 0x01;
+                BarcodeSetTable[ALL_TABLEState.Origin, P_B21_X5] = 0xFF;
+                BarcodeSetTable[ALL_TABLEState.Origin, P_B21_X5+1] = 0xFF;
             }
             else
             {
-                BarcodeSetTable[0, P_B21_X1] = 0x01;
-                BarcodeSetTable[0, P_B21_X3] = 0x01;
-                BarcodeSetTable[0, P_B21_X4] = 0x00;
-                BarcodeSetTable[0, P_B21_X5] = 0x52;// R
-                BarcodeSetTable[0, P_B21_X5+1] = 0x2D;// -
+                BarcodeSetTable[ALL_TABLEState.Origin, P_B21_X1] = 0x01;
+                BarcodeSetTable[ALL_TABLEState.Origin, P_B21_X3] = 0x01;
+                BarcodeSetTable[ALL_TABLEState.Origin, P_B21_X4] = 0x00;
+                BarcodeSetTable[ALL_TABLEState.Origin, P_B21_X5] = 0x52;// R
+                BarcodeSetTable[ALL_TABLEState.Origin, P_B21_X5+1] = 0x2D;// -
             }
-            BarcodeSetTable[0, P_B22_X1] = 0x00;
-            BarcodeSetTable[0, P_B22_X2] = 0x00;
-            BarcodeSetTable[0, P_B22_X3] = 0x00;
-            BarcodeSetTable[0, P_B22_X4] = 0xFF;
-            BarcodeSetTable[0, P_B22_X4 + 1] = 0xFF;
-            BarcodeSetTable[0, P_B23_X1] = 0x00;
-            BarcodeSetTable[0, P_B23_X2] = 0x01;
-            BarcodeSetTable[0, P_B23_X3] = 0x01;
-            BarcodeSetTable[0, P_B23_X4] = 0x4A;// J
-            BarcodeSetTable[0, P_B23_X5] = 0xFF;
-            BarcodeSetTable[0, P_B23_X5 + 1] = 0xFF;
+            BarcodeSetTable[ALL_TABLEState.Origin, P_B22_X1] = 0x00;
+            BarcodeSetTable[ALL_TABLEState.Origin, P_B22_X2] = 0x00;
+            BarcodeSetTable[ALL_TABLEState.Origin, P_B22_X3] = 0x00;
+            BarcodeSetTable[ALL_TABLEState.Origin, P_B22_X4] = 0xFF;
+            BarcodeSetTable[ALL_TABLEState.Origin, P_B22_X4 + 1] = 0xFF;
+            BarcodeSetTable[ALL_TABLEState.Origin, P_B23_X1] = 0x00;
+            BarcodeSetTable[ALL_TABLEState.Origin, P_B23_X2] = 0x01;
+            BarcodeSetTable[ALL_TABLEState.Origin, P_B23_X3] = 0x01;
+            BarcodeSetTable[ALL_TABLEState.Origin, P_B23_X4] = 0x4A;// J
+            BarcodeSetTable[ALL_TABLEState.Origin, P_B23_X5] = 0xFF;
+            BarcodeSetTable[ALL_TABLEState.Origin, P_B23_X5 + 1] = 0xFF;
         }
 
         public static void Default_2DBarcodeSeries()
         {
-            BarcodeSetTable[0, P_B24_X1] = 1;
-            BarcodeSetTable[0, P_B24_X2] = 0;
-            BarcodeSetTable[0, P_B24_X2 + 1] = 1;
-            BarcodeSetTable[0, P_B24_X3] = 10;
-            BarcodeSetTable[0, P_B24_X3 + 1] = 150;
-            BarcodeSetTable[0, P_B24_X4] = 114;
-            BarcodeSetTable[0, P_B24_X4 + 1] = 50;
+            BarcodeSetTable[ALL_TABLEState.Origin, P_B24_X1] = 1;
+            BarcodeSetTable[ALL_TABLEState.Origin, P_B24_X2] = 0;
+            BarcodeSetTable[ALL_TABLEState.Origin, P_B24_X2 + 1] = 1;
+            BarcodeSetTable[ALL_TABLEState.Origin, P_B24_X3] = 10;
+            BarcodeSetTable[ALL_TABLEState.Origin, P_B24_X3 + 1] = 150;
+            BarcodeSetTable[ALL_TABLEState.Origin, P_B24_X4] = 114;
+            BarcodeSetTable[ALL_TABLEState.Origin, P_B24_X4 + 1] = 50;
 
-            BarcodeSetTable[0, P_B25_X1] = 1;
-            BarcodeSetTable[0, P_B25_X2] = 0;
-            BarcodeSetTable[0, P_B25_X2 + 1] = 1;
-            BarcodeSetTable[0, P_B25_X3] = 15;
-            BarcodeSetTable[0, P_B25_X3 + 1] = 160;
-            BarcodeSetTable[0, P_B25_X4] = 115;
-            BarcodeSetTable[0, P_B25_X4 + 1] = 50;
+            BarcodeSetTable[ALL_TABLEState.Origin, P_B25_X1] = 1;
+            BarcodeSetTable[ALL_TABLEState.Origin, P_B25_X2] = 0;
+            BarcodeSetTable[ALL_TABLEState.Origin, P_B25_X2 + 1] = 1;
+            BarcodeSetTable[ALL_TABLEState.Origin, P_B25_X3] = 15;
+            BarcodeSetTable[ALL_TABLEState.Origin, P_B25_X3 + 1] = 160;
+            BarcodeSetTable[ALL_TABLEState.Origin, P_B25_X4] = 115;
+            BarcodeSetTable[ALL_TABLEState.Origin, P_B25_X4 + 1] = 50;
 
-            BarcodeSetTable[0, P_B25_X5] = 0;
-            BarcodeSetTable[0, P_B26_X1] = 1;
-            BarcodeSetTable[0, P_B26_X2] = 0;
-            BarcodeSetTable[0, P_B26_X2 + 1] = 1;
-            BarcodeSetTable[0, P_B26_X3] = 12;
-            BarcodeSetTable[0, P_B26_X3 + 1] = 44;
-            BarcodeSetTable[0, P_B26_X4] = 117;
-            BarcodeSetTable[0, P_B26_X4 + 1] = 50;
+            BarcodeSetTable[ALL_TABLEState.Origin, P_B25_X5] = 0;
+            BarcodeSetTable[ALL_TABLEState.Origin, P_B26_X1] = 1;
+            BarcodeSetTable[ALL_TABLEState.Origin, P_B26_X2] = 0;
+            BarcodeSetTable[ALL_TABLEState.Origin, P_B26_X2 + 1] = 1;
+            BarcodeSetTable[ALL_TABLEState.Origin, P_B26_X3] = 12;
+            BarcodeSetTable[ALL_TABLEState.Origin, P_B26_X3 + 1] = 44;
+            BarcodeSetTable[ALL_TABLEState.Origin, P_B26_X4] = 117;
+            BarcodeSetTable[ALL_TABLEState.Origin, P_B26_X4 + 1] = 50;
 
-            BarcodeSetTable[0, P_B35_X1] = 0;
-            BarcodeSetTable[0, P_B35_X1 + 1] = 0;
-            BarcodeSetTable[0, P_B35_X1 + 2] = 1;
-            BarcodeSetTable[0, P_B35_X3] = 15;
-            BarcodeSetTable[0, P_B35_X3 + 1] = 160;
-            BarcodeSetTable[0, P_B35_X3 + 2] = 104;
-            BarcodeSetTable[0, P_B35_X3 + 3] = 50;
+            BarcodeSetTable[ALL_TABLEState.Origin, P_B35_X1] = 0;
+            BarcodeSetTable[ALL_TABLEState.Origin, P_B35_X1 + 1] = 0;
+            BarcodeSetTable[ALL_TABLEState.Origin, P_B35_X1 + 2] = 1;
+            BarcodeSetTable[ALL_TABLEState.Origin, P_B35_X3] = 15;
+            BarcodeSetTable[ALL_TABLEState.Origin, P_B35_X3 + 1] = 160;
+            BarcodeSetTable[ALL_TABLEState.Origin, P_B35_X3 + 2] = 104;
+            BarcodeSetTable[ALL_TABLEState.Origin, P_B35_X3 + 3] = 50;
         }
 
         /// <summary>
@@ -1739,9 +1739,9 @@ namespace RALVINEX
             for (int i = 0; i < SetTab_Max; i++)
             {
                 if ((Set_Tab_Type == S_Tab_2015) || (Set_Tab_Type == S_Tab_1D_n_))
-                    BarcodeSetTable[0, i] = 0xFF;
+                    BarcodeSetTable[ALL_TABLEState.Origin, i] = 0xFF;
                 else
-                    BarcodeSetTable[0, i] = 0x00;
+                    BarcodeSetTable[ALL_TABLEState.Origin, i] = 0x00;
             }
 
             // The fill must come first. The Default_ calls then write only their own cells.

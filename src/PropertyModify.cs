@@ -301,7 +301,7 @@ namespace RALVINEX
 			MyParameter.ObjComboBox.MouseClick += new MouseEventHandler(this.ObjComboBox_MouseClick);
 			// Seeds the index with the current value, so committing without choosing writes back
 			// what was already there. The sensitivity list on column 81 starts at 1.
-			this.InputIndex = (byte)(MyParameter.BarcodeSetTable[3, this.CheckTab_Place] - ((this.CheckTab_Place == 81 && MyParameter.CheckRun_TAB_Type("010100")) ? 1 : 0));
+			this.InputIndex = (byte)(MyParameter.BarcodeSetTable[ALL_TABLEState.Current, this.CheckTab_Place] - ((this.CheckTab_Place == 81 && MyParameter.CheckRun_TAB_Type("010100")) ? 1 : 0));
 		}
 
 		/// <summary>
@@ -490,8 +490,8 @@ namespace RALVINEX
 				{
 					short value = Convert.ToInt16(MyParameter.ObjComboBox.Text, 10);
 					string value2 = Convert.ToString(value, 16).PadLeft(4, '0').ToUpper();
-					MyParameter.BarcodeSetTable[3, this.CheckTab_Place] = Convert.ToByte(value2.Substring(0, 2), 16);
-					MyParameter.BarcodeSetTable[3, this.CheckTab_Place + 1] = Convert.ToByte(value2.Substring(2, 2), 16);
+					MyParameter.BarcodeSetTable[ALL_TABLEState.Current, this.CheckTab_Place] = Convert.ToByte(value2.Substring(0, 2), 16);
+					MyParameter.BarcodeSetTable[ALL_TABLEState.Current, this.CheckTab_Place + 1] = Convert.ToByte(value2.Substring(2, 2), 16);
 				}
 				return;
 			}
@@ -529,7 +529,7 @@ namespace RALVINEX
 			{
 				b = this.InputIndex;
 			}
-			MyParameter.BarcodeSetTable[3, this.CheckTab_Place] = b;
+			MyParameter.BarcodeSetTable[ALL_TABLEState.Current, this.CheckTab_Place] = b;
 		}
 
 		/// <summary>
@@ -555,7 +555,7 @@ namespace RALVINEX
 		private bool CheckParameter()
 		{
 			bool result;
-			if (MyParameter.BarcodeSetTable[3, this.CheckTab_Place] == MyParameter.BarcodeSetTable[0, this.CheckTab_Place])
+			if (MyParameter.BarcodeSetTable[ALL_TABLEState.Current, this.CheckTab_Place] == MyParameter.BarcodeSetTable[ALL_TABLEState.Origin, this.CheckTab_Place])
 			{
 				result = true;
 			}
@@ -572,7 +572,7 @@ namespace RALVINEX
 		/// </summary>
 		private void Add_FixedTxt(byte Mode)
 		{
-			if (MyParameter.BarcodeSetTable[0, this.CheckTab_Place] == 0)
+			if (MyParameter.BarcodeSetTable[ALL_TABLEState.Origin, this.CheckTab_Place] == 0)
 			{
 				if (Mode == 1)
 				{
@@ -641,7 +641,7 @@ namespace RALVINEX
 				{
 					this.ComboBoxAddTxt(MyParameter.LanguageCollectStr[355]);
 				}
-				else if (MyParameter.BarcodeSetTable[0, this.CheckTab_Place] == b)
+				else if (MyParameter.BarcodeSetTable[ALL_TABLEState.Origin, this.CheckTab_Place] == b)
 				{
 					this.ComboBoxAddTxt("*" + b.ToString());
 				}
@@ -681,9 +681,9 @@ namespace RALVINEX
 			}
 			// Rebuilds the default from two bytes, high byte first. For example, 0x0F and 0xA0
 			// give 4000. The "*" then goes on that number.
-			short num2 = Convert.ToInt16(MyParameter.BarcodeSetTable[0, this.CheckTab_Place].ToString(), 10);
+			short num2 = Convert.ToInt16(MyParameter.BarcodeSetTable[ALL_TABLEState.Origin, this.CheckTab_Place].ToString(), 10);
 			num2 <<= 8;
-			num2 |= Convert.ToInt16(MyParameter.BarcodeSetTable[0, this.CheckTab_Place + 1].ToString(), 10);
+			num2 |= Convert.ToInt16(MyParameter.BarcodeSetTable[ALL_TABLEState.Origin, this.CheckTab_Place + 1].ToString(), 10);
 			// Adds up to 4000 entries, so the list for these columns is long.
 			for (short num3 = 1; num3 <= num; num3++)
 			{
@@ -1026,13 +1026,13 @@ namespace RALVINEX
 			{
 				for (byte b = 0; b < sLen; b += 1)
 				{
-					array[b] = MyParameter.BarcodeSetTable[3, this.CheckTab_Place + b];
+					array[b] = MyParameter.BarcodeSetTable[ALL_TABLEState.Current, this.CheckTab_Place + b];
 				}
 			}
 			else
 			{
-				array[0] = MyParameter.BarcodeSetTable[3, this.CheckTab_Place];
-				array[1] = MyParameter.BarcodeSetTable[3, this.CheckTab_Place + 1];
+				array[0] = MyParameter.BarcodeSetTable[ALL_TABLEState.Current, this.CheckTab_Place];
+				array[1] = MyParameter.BarcodeSetTable[ALL_TABLEState.Current, this.CheckTab_Place + 1];
 				if (array[0] == 255)
 				{
 					array[0] = 0;
@@ -1111,14 +1111,14 @@ namespace RALVINEX
 					while (b < bytes.Length) {
 						// MaxLength limits characters, not bytes. A multi-byte code page could
 						// produce more bytes than KeyInputLen.
-						MyParameter.BarcodeSetTable[3, this.CheckTab_Place + b] = bytes[b];
+						MyParameter.BarcodeSetTable[ALL_TABLEState.Current, this.CheckTab_Place + b] = bytes[b];
 						b += 1;
 					}
 					if (b < this.KeyInputLen)
 					{
 						while (b < this.KeyInputLen)
 						{
-							MyParameter.BarcodeSetTable[3, this.CheckTab_Place + b] = 0;
+							MyParameter.BarcodeSetTable[ALL_TABLEState.Current, this.CheckTab_Place + b] = 0;
 							b += 1;
 						}
 					}
@@ -1131,19 +1131,19 @@ namespace RALVINEX
 					// stores 255 in both bytes. Swap_Text treats 255 as no character.
 					if (bytes2.Length > 1)
 					{
-						MyParameter.BarcodeSetTable[3, this.CheckTab_Place] = bytes2[0];
-						MyParameter.BarcodeSetTable[3, this.CheckTab_Place + 1] = bytes2[1];
+						MyParameter.BarcodeSetTable[ALL_TABLEState.Current, this.CheckTab_Place] = bytes2[0];
+						MyParameter.BarcodeSetTable[ALL_TABLEState.Current, this.CheckTab_Place + 1] = bytes2[1];
 						return;
 					}
-					MyParameter.BarcodeSetTable[3, this.CheckTab_Place] = bytes2[0];
-					MyParameter.BarcodeSetTable[3, this.CheckTab_Place + 1] = 255;
+					MyParameter.BarcodeSetTable[ALL_TABLEState.Current, this.CheckTab_Place] = bytes2[0];
+					MyParameter.BarcodeSetTable[ALL_TABLEState.Current, this.CheckTab_Place + 1] = 255;
 					return;
 				}
 				else
 				{
 					for (int i = 0; i < 2; i++)
 					{
-						MyParameter.BarcodeSetTable[3, this.CheckTab_Place + i] = 255;
+						MyParameter.BarcodeSetTable[ALL_TABLEState.Current, this.CheckTab_Place + i] = 255;
 					}
 				}
 			}
@@ -1203,7 +1203,7 @@ namespace RALVINEX
 			MyParameter.Obj_NUD_Sec.ForeColor = Color.MediumBlue;
 			// A stored second above 59 (or a minute above 60) is rejected by NumericUpDown.Value,
 			// which throws.
-			MyParameter.Obj_NUD_Sec.Value = MyParameter.BarcodeSetTable[3, 75];
+			MyParameter.Obj_NUD_Sec.Value = MyParameter.BarcodeSetTable[ALL_TABLEState.Current, 75];
 			this.ObjListView.Controls.Add(MyParameter.Obj_NUD_Sec);
 			MyParameter.Obj_LabelShow = new Label();
 			MyParameter.Obj_LabelShow.Text = ":";
@@ -1218,7 +1218,7 @@ namespace RALVINEX
 			MyParameter.Obj_NUD_Minute.Maximum = 60m;
 			MyParameter.Obj_NUD_Minute.Size = new Size(50, ObjLVI.SubItems[1].Bounds.Height);
 			MyParameter.Obj_NUD_Minute.ForeColor = Color.MediumBlue;
-			MyParameter.Obj_NUD_Minute.Value = MyParameter.BarcodeSetTable[3, 74];
+			MyParameter.Obj_NUD_Minute.Value = MyParameter.BarcodeSetTable[ALL_TABLEState.Current, 74];
 			MyParameter.Obj_NUD_Minute.RightToLeft = RightToLeft.Yes;
 			this.ObjListView.Controls.Add(MyParameter.Obj_NUD_Minute);
 			MyParameter.Obj_ButtonExit.Click += new EventHandler(this.Obj_ButtonExit_Click);
@@ -1229,22 +1229,22 @@ namespace RALVINEX
 		private void Obj_ButtonSave_Click(object sender, EventArgs e)
 		{
 			// The minute byte is written as chosen.
-			MyParameter.BarcodeSetTable[3, 74] = (byte)MyParameter.Obj_NUD_Minute.Value;
+			MyParameter.BarcodeSetTable[ALL_TABLEState.Current, 74] = (byte)MyParameter.Obj_NUD_Minute.Value;
 			if (MyParameter.Obj_NUD_Minute.Value < 60m)
 			{
 				// The shortest time allowed is 0:10. Any 0:00..0:09 is saved as 10 seconds.
 				if (MyParameter.Obj_NUD_Minute.Value < 1m && MyParameter.Obj_NUD_Sec.Value < 10m)
 				{
-					MyParameter.BarcodeSetTable[3, 75] = 10;
+					MyParameter.BarcodeSetTable[ALL_TABLEState.Current, 75] = 10;
 				}
 				else
 				{
-					MyParameter.BarcodeSetTable[3, 75] = (byte)MyParameter.Obj_NUD_Sec.Value;
+					MyParameter.BarcodeSetTable[ALL_TABLEState.Current, 75] = (byte)MyParameter.Obj_NUD_Sec.Value;
 				}
 			}
 			else
 			{
-				MyParameter.BarcodeSetTable[3, 75] = 0;
+				MyParameter.BarcodeSetTable[ALL_TABLEState.Current, 75] = 0;
 			}
 			MyParameter.Obj_ButtonSave.Click -= new EventHandler(this.Obj_ButtonSave_Click);
 			MyParameter.Obj_ButtonExit.Click -= new EventHandler(this.Obj_ButtonExit_Click);
@@ -1518,11 +1518,11 @@ namespace RALVINEX
 				{
 					result = 13;
 				}
-				else if (MyParameter.BarcodeSetTable[3, 1] != 3)
+				else if (MyParameter.BarcodeSetTable[ALL_TABLEState.Current, 1] != 3)
 				{
 					// Uses the version check and column 1 (the scan mode) to pick between ranges
 					// 0..60 and 3..60.
-					if (int.Parse(MyParameter.MachineVersion.Substring(6, 1)) > 1 && int.Parse(MyParameter.MachineVersion.Substring(8, 2)) > 0 && MyParameter.BarcodeSetTable[3, 1] == 4)
+					if (int.Parse(MyParameter.MachineVersion.Substring(6, 1)) > 1 && int.Parse(MyParameter.MachineVersion.Substring(8, 2)) > 0 && MyParameter.BarcodeSetTable[ALL_TABLEState.Current, 1] == 4)
 					{
 						result = 18;
 					}

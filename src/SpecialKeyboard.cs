@@ -51,7 +51,7 @@ namespace RALVINEX
         // As the list shows it: the codes up to the first 0 or 255.
         for (int i = 0; i < this.InputLen; i++)
         {
-          byte ucValue = MyParameter.BarcodeSetTable[3, this.sTab_Place + i];
+          byte ucValue = MyParameter.BarcodeSetTable[ALL_TABLEState.Current, this.sTab_Place + i];
           if (ucValue == 0 || ucValue == 255)
           {
             break;
@@ -113,7 +113,7 @@ namespace RALVINEX
         // No length byte: the slot before sTab_Place belongs to another setting.
         for (int i = 0; i < this.InputLen; i++)
         {
-          MyParameter.BarcodeSetTable[3, this.sTab_Place + i] = i < this.InputCode.Count ? this.InputCode[i] : (byte)0xFF;
+          MyParameter.BarcodeSetTable[ALL_TABLEState.Current, this.sTab_Place + i] = i < this.InputCode.Count ? this.InputCode[i] : (byte)0xFF;
         }
       }
       else if (this.InputCode.Count > 0)

@@ -38,7 +38,7 @@ namespace RALVINEX
 			for(byte j=0;j<StrLen;j++)
 			{
 				//取出資料
-				Cmy=MyParameter.BarcodeSetTable[3,TabS+j];
+				Cmy=MyParameter.BarcodeSetTable[ALL_TABLEState.Current,TabS+j];
 				//轉換成Ascii
 				strS=strS+"["+MyParameter.CharSwapASCII(Cmy)+"]";
 			}
@@ -173,7 +173,7 @@ namespace RALVINEX
 			// Below 1000 this is a byte slot in row 3: its length byte sits at sTab_Place-1 and
 			// its codes start at sTab_Place.
 			if(sTab_Place<1000)
-				txt_Input.Text =ListStr2Show(sTab_Place,MyParameter.BarcodeSetTable[3,sTab_Place-1]);
+				txt_Input.Text =ListStr2Show(sTab_Place,MyParameter.BarcodeSetTable[ALL_TABLEState.Current,sTab_Place-1]);
 			else
 			{
 				txt_Input.Text=MyParameter.txtCommand;
@@ -484,15 +484,15 @@ namespace RALVINEX
 				
 				// For example, with InputLen 4 and two codes typed, the slot stores length 2, the
 				// two codes, then two 255 fill bytes.
-				MyParameter.BarcodeSetTable[3,sTab_Place-1]=cNum;	//實際長度
+				MyParameter.BarcodeSetTable[ALL_TABLEState.Current,sTab_Place-1]=cNum;	//實際長度
 				//		ASCII碼長度已取足
 				for (cRes=0;cRes<cNum;cRes++)
 				{
-					MyParameter.BarcodeSetTable[3,sTab_Place+cRes]=BcdArray[cRes];
+					MyParameter.BarcodeSetTable[ALL_TABLEState.Current,sTab_Place+cRes]=BcdArray[cRes];
 				}
 				for (;cRes<InputLen;cRes++)	//填空白符號
 				{
-					MyParameter.BarcodeSetTable[3,sTab_Place+cRes]=255;
+					MyParameter.BarcodeSetTable[ALL_TABLEState.Current,sTab_Place+cRes]=255;
 				}
 			}	//end 2
 			this.Close();
