@@ -1657,14 +1657,14 @@ namespace RALVINEX
         if (MyParameter.TreeItemNumber == 1)
         {
           // Item 1 also restores slot 1, slots 81 to 84 and slot 64.
-          MyParameter.BarcodeSetTable[ALL_TABLEState.Current, 01] = MyParameter.BarcodeSetTable[MyParameter.eMatchTableState, 01];
+          MyParameter.BarcodeSetTable[ALL_TABLEState.Current, MyParameter.P_C01] = MyParameter.BarcodeSetTable[MyParameter.eMatchTableState, MyParameter.P_C01];
 
           // 5080 機種 Sound 為 81~84，故若修改 Default 時應連其風格一起改
           for (short i = 81; i < 85; i++)
           {
             MyParameter.BarcodeSetTable[ALL_TABLEState.Current, i] = MyParameter.BarcodeSetTable[MyParameter.eMatchTableState, i];
           }
-          MyParameter.BarcodeSetTable[ALL_TABLEState.Current, 64] = MyParameter.BarcodeSetTable[MyParameter.eMatchTableState, 64];
+          MyParameter.BarcodeSetTable[ALL_TABLEState.Current, MyParameter.P_NTS] = MyParameter.BarcodeSetTable[MyParameter.eMatchTableState, MyParameter.P_NTS];
         }
         else if (MyParameter.TreeItemNumber == 4)
         {
@@ -1680,8 +1680,8 @@ namespace RALVINEX
           }
 
           // 出力先 1=USB 2=RS232 3=Keyboard
-          MyParameter.BarcodeSetTable[ALL_TABLEState.Current, 00] = MyParameter.BarcodeSetTable[MyParameter.eMatchTableState, 00];
-          MyParameter.BarcodeSetTable[ALL_TABLEState.Current, 103] = MyParameter.BarcodeSetTable[MyParameter.eMatchTableState, 103];
+          MyParameter.BarcodeSetTable[ALL_TABLEState.Current, MyParameter.P_ASK] = MyParameter.BarcodeSetTable[MyParameter.eMatchTableState, MyParameter.P_ASK];
+          MyParameter.BarcodeSetTable[ALL_TABLEState.Current, MyParameter.P_BAR] = MyParameter.BarcodeSetTable[MyParameter.eMatchTableState, MyParameter.P_BAR];
         }
         else if (MyParameter.TreeItemNumber == 7)
         {
@@ -2013,14 +2013,14 @@ namespace RALVINEX
                 if (MyParameter.TreeItemNumber == 1)
                 {
                   // Item 1 takes the same extra slots as Default: 1, 81 to 84 and 64.
-                  MyParameter.BarcodeSetTable[ALL_TABLEState.Current, 01] = MyParameter.BarcodeSetTable[ALL_TABLEState.Read, 01];
+                  MyParameter.BarcodeSetTable[ALL_TABLEState.Current, MyParameter.P_C01] = MyParameter.BarcodeSetTable[ALL_TABLEState.Read, MyParameter.P_C01];
 
                   // 5080 機種 Sound 為 81~84，故若修改 Default 時連其風格一起改
                   for (short i = 81; i < 85; i++)
                   {
                     MyParameter.BarcodeSetTable[ALL_TABLEState.Current, i] = MyParameter.BarcodeSetTable[ALL_TABLEState.Read, i];
                   }
-                  MyParameter.BarcodeSetTable[ALL_TABLEState.Current, 64] = MyParameter.BarcodeSetTable[ALL_TABLEState.Read, 64];
+                  MyParameter.BarcodeSetTable[ALL_TABLEState.Current, MyParameter.P_NTS] = MyParameter.BarcodeSetTable[ALL_TABLEState.Read, MyParameter.P_NTS];
                 }
                 else if (MyParameter.TreeItemNumber == 4)
                 {
@@ -2033,10 +2033,10 @@ namespace RALVINEX
                     MyParameter.BarcodeSetTable[ALL_TABLEState.Current, i] = MyParameter.BarcodeSetTable[ALL_TABLEState.Read, i];
                   }
                   // 5080 機種 Beeper 為 73~76 與 85~87，故若修改 Interface Default 時連其 Beeper 一起改
-                  MyParameter.BarcodeSetTable[ALL_TABLEState.Current, 103] = MyParameter.BarcodeSetTable[ALL_TABLEState.Read, 103];
+                  MyParameter.BarcodeSetTable[ALL_TABLEState.Current, MyParameter.P_BAR] = MyParameter.BarcodeSetTable[ALL_TABLEState.Read, MyParameter.P_BAR];
 
                   // 出力先 1=USB 2=RS232 3=Keyboard
-                  MyParameter.BarcodeSetTable[ALL_TABLEState.Current, 00] = MyParameter.BarcodeSetTable[ALL_TABLEState.Read, 00];
+                  MyParameter.BarcodeSetTable[ALL_TABLEState.Current, MyParameter.P_ASK] = MyParameter.BarcodeSetTable[ALL_TABLEState.Read, MyParameter.P_ASK];
 
                   // 5030系列機型Interface Default時部分參數連動
                   if (MyParameter.CheckRun_TAB_Type("011110") && MyParameter.RunCommandTotal >= 41)
@@ -2262,135 +2262,135 @@ namespace RALVINEX
       // refreshed.
       if (MyParameter.RunItem[21])
       {
-        MyParameter.BarcodeSetTable[ALL_TABLEState.Current, 105] = ByteCTSMI;
-        MyParameter.BarcodeSetTable[ALL_TABLEState.Current, 113] = ByteCTSMI;
+        MyParameter.BarcodeSetTable[ALL_TABLEState.Current, MyParameter.P_B01_X1] = ByteCTSMI;
+        MyParameter.BarcodeSetTable[ALL_TABLEState.Current, MyParameter.P_B01_X8] = ByteCTSMI;
       }
 
       if (MyParameter.RunItem[22])
       {
-        MyParameter.BarcodeSetTable[ALL_TABLEState.Current, 116] = ByteCTSMI;
+        MyParameter.BarcodeSetTable[ALL_TABLEState.Current, MyParameter.P_B02_X1] = ByteCTSMI;
       }
 
       if (MyParameter.RunItem[23])
       {
-        MyParameter.BarcodeSetTable[ALL_TABLEState.Current, 121] = ByteCTSMI;
+        MyParameter.BarcodeSetTable[ALL_TABLEState.Current, MyParameter.P_B03_X1] = ByteCTSMI;
       }
 
       if (MyParameter.RunItem[25])
       {
-        MyParameter.BarcodeSetTable[ALL_TABLEState.Current, 141] = ByteCTSMI;
+        MyParameter.BarcodeSetTable[ALL_TABLEState.Current, MyParameter.P_B05_X1] = ByteCTSMI;
       }
 
       if (MyParameter.RunItem[26])
       {
-        MyParameter.BarcodeSetTable[ALL_TABLEState.Current, 326] = ByteCTSMI;
+        MyParameter.BarcodeSetTable[ALL_TABLEState.Current, MyParameter.P_B06_X1] = ByteCTSMI;
       }
 
       if (MyParameter.RunItem[27])
       {
-        MyParameter.BarcodeSetTable[ALL_TABLEState.Current, 149] = ByteCTSMI;
+        MyParameter.BarcodeSetTable[ALL_TABLEState.Current, MyParameter.P_B07_X1] = ByteCTSMI;
       }
 
       if (MyParameter.RunItem[28])
       {
-        MyParameter.BarcodeSetTable[ALL_TABLEState.Current, 156] = ByteCTSMI;
+        MyParameter.BarcodeSetTable[ALL_TABLEState.Current, MyParameter.P_B08_X1] = ByteCTSMI;
       }
 
       if (MyParameter.RunItem[29])
       {
-        MyParameter.BarcodeSetTable[ALL_TABLEState.Current, 163] = ByteCTSMI;
+        MyParameter.BarcodeSetTable[ALL_TABLEState.Current, MyParameter.P_B09_X1] = ByteCTSMI;
       }
 
       if (MyParameter.RunItem[30])
       {
-        MyParameter.BarcodeSetTable[ALL_TABLEState.Current, 170] = ByteCTSMI;
+        MyParameter.BarcodeSetTable[ALL_TABLEState.Current, MyParameter.P_B10_X1] = ByteCTSMI;
       }
 
       if (MyParameter.RunItem[31])
       {
-        MyParameter.BarcodeSetTable[ALL_TABLEState.Current, 178] = ByteCTSMI;
+        MyParameter.BarcodeSetTable[ALL_TABLEState.Current, MyParameter.P_B11_X1] = ByteCTSMI;
       }
 
       if (MyParameter.RunItem[32])
       {
-        MyParameter.BarcodeSetTable[ALL_TABLEState.Current, 185] = ByteCTSMI;
+        MyParameter.BarcodeSetTable[ALL_TABLEState.Current, MyParameter.P_B12_X1] = ByteCTSMI;
       }
 
       if (MyParameter.RunItem[33])
       {
-        MyParameter.BarcodeSetTable[ALL_TABLEState.Current, 192] = ByteCTSMI;
+        MyParameter.BarcodeSetTable[ALL_TABLEState.Current, MyParameter.P_B13_X1] = ByteCTSMI;
       }
 
       if (MyParameter.RunItem[34])
       {
-        MyParameter.BarcodeSetTable[ALL_TABLEState.Current, 198] = ByteCTSMI;
+        MyParameter.BarcodeSetTable[ALL_TABLEState.Current, MyParameter.P_B14_X1] = ByteCTSMI;
       }
 
       if (MyParameter.RunItem[35])
       {
-        MyParameter.BarcodeSetTable[ALL_TABLEState.Current, 207] = ByteCTSMI;
+        MyParameter.BarcodeSetTable[ALL_TABLEState.Current, MyParameter.P_B15_X1] = ByteCTSMI;
       }
 
       if (MyParameter.RunItem[36])
       {
-        MyParameter.BarcodeSetTable[ALL_TABLEState.Current, 217] = ByteCTSMI;
+        MyParameter.BarcodeSetTable[ALL_TABLEState.Current, MyParameter.P_B16_X1] = ByteCTSMI;
       }
 
       if (MyParameter.RunItem[37])
       {
-        MyParameter.BarcodeSetTable[ALL_TABLEState.Current, 227] = ByteCTSMI;
+        MyParameter.BarcodeSetTable[ALL_TABLEState.Current, MyParameter.P_B17_X1] = ByteCTSMI;
       }
 
       if (MyParameter.RunItem[38])
       {
-        MyParameter.BarcodeSetTable[ALL_TABLEState.Current, 239] = ByteCTSMI;
+        MyParameter.BarcodeSetTable[ALL_TABLEState.Current, MyParameter.P_B18_X1] = ByteCTSMI;
       }
 
       if (MyParameter.RunItem[39])
       {
-        MyParameter.BarcodeSetTable[ALL_TABLEState.Current, 245] = ByteCTSMI;
+        MyParameter.BarcodeSetTable[ALL_TABLEState.Current, MyParameter.P_B19_X1] = ByteCTSMI;
       }
 
       if (MyParameter.RunItem[40])
       {
-        MyParameter.BarcodeSetTable[ALL_TABLEState.Current, 250] = ByteCTSMI;
+        MyParameter.BarcodeSetTable[ALL_TABLEState.Current, MyParameter.P_B20_X1] = ByteCTSMI;
       }
 
       if (MyParameter.RunItem[41])
       {
-        MyParameter.BarcodeSetTable[ALL_TABLEState.Current, 258] = ByteCTSMI;
+        MyParameter.BarcodeSetTable[ALL_TABLEState.Current, MyParameter.P_B21_X1] = ByteCTSMI;
       }
 
       if (MyParameter.RunItem[42])
       {
-        MyParameter.BarcodeSetTable[ALL_TABLEState.Current, 266] = ByteCTSMI;
+        MyParameter.BarcodeSetTable[ALL_TABLEState.Current, MyParameter.P_B22_X1] = ByteCTSMI;
       }
 
       if (MyParameter.RunItem[43])
       {
-        MyParameter.BarcodeSetTable[ALL_TABLEState.Current, 271] = ByteCTSMI;
+        MyParameter.BarcodeSetTable[ALL_TABLEState.Current, MyParameter.P_B23_X1] = ByteCTSMI;
       }
 
       if (MyParameter.RunItem[44])
       {
-        MyParameter.BarcodeSetTable[ALL_TABLEState.Current, 304] = ByteCTSMI;
+        MyParameter.BarcodeSetTable[ALL_TABLEState.Current, MyParameter.P_B24_X1] = ByteCTSMI;
       }
 
       if (MyParameter.RunItem[45])
       {
         // Item 45 sets two slots, 311 and 318.
-        MyParameter.BarcodeSetTable[ALL_TABLEState.Current, 311] = ByteCTSMI;
-        MyParameter.BarcodeSetTable[ALL_TABLEState.Current, 318] = ByteCTSMI;
+        MyParameter.BarcodeSetTable[ALL_TABLEState.Current, MyParameter.P_B25_X1] = ByteCTSMI;
+        MyParameter.BarcodeSetTable[ALL_TABLEState.Current, MyParameter.P_B25_X5] = ByteCTSMI;
       }
 
       if (MyParameter.RunItem[46])
       {
-        MyParameter.BarcodeSetTable[ALL_TABLEState.Current, 319] = ByteCTSMI;
+        MyParameter.BarcodeSetTable[ALL_TABLEState.Current, MyParameter.P_B26_X1] = ByteCTSMI;
       }
 
       if (MyParameter.RunItem[(int)STR_RunItem.Imager])
       {
-        MyParameter.BarcodeSetTable[ALL_TABLEState.Current, 422] = ByteCTSMI;
+        MyParameter.BarcodeSetTable[ALL_TABLEState.Current, MyParameter.P_B35_X1] = ByteCTSMI;
       }
 
       T_L_ViewObj ObjTL_VO = new T_L_ViewObj();

@@ -143,38 +143,38 @@ namespace RALVINEX
 					// this read. Baud codes 0 to 3 and 5 to 7 are translated. Any other code, 4
 					// included, leaves 9600.
 					int SetBaudrate = 9600;
-					if (MyParameter.BarcodeSetTable[ALL_TABLEState.Read, 45] == 0) {
+					if (MyParameter.BarcodeSetTable[ALL_TABLEState.Read, MyParameter.P_C07_X1] == 0) {
 						SetBaudrate = 600;
-					} else if (MyParameter.BarcodeSetTable[ALL_TABLEState.Read, 45] == 1) {
+					} else if (MyParameter.BarcodeSetTable[ALL_TABLEState.Read, MyParameter.P_C07_X1] == 1) {
 						SetBaudrate = 1200;
-					} else if (MyParameter.BarcodeSetTable[ALL_TABLEState.Read, 45] == 2) {
+					} else if (MyParameter.BarcodeSetTable[ALL_TABLEState.Read, MyParameter.P_C07_X1] == 2) {
 						SetBaudrate = 2400;
-					} else if (MyParameter.BarcodeSetTable[ALL_TABLEState.Read, 45] == 3) {
+					} else if (MyParameter.BarcodeSetTable[ALL_TABLEState.Read, MyParameter.P_C07_X1] == 3) {
 						SetBaudrate = 4800;
-					} else if (MyParameter.BarcodeSetTable[ALL_TABLEState.Read, 45] == 5) {
+					} else if (MyParameter.BarcodeSetTable[ALL_TABLEState.Read, MyParameter.P_C07_X1] == 5) {
 						SetBaudrate = 19200;
-					} else if (MyParameter.BarcodeSetTable[ALL_TABLEState.Read, 45] == 6) {
+					} else if (MyParameter.BarcodeSetTable[ALL_TABLEState.Read, MyParameter.P_C07_X1] == 6) {
 						SetBaudrate = 38400;
-					} else if (MyParameter.BarcodeSetTable[ALL_TABLEState.Read, 45] == 7) {
+					} else if (MyParameter.BarcodeSetTable[ALL_TABLEState.Read, MyParameter.P_C07_X1] == 7) {
 						SetBaudrate = 300;
 					}
 					RALVINEX.Properties.Settings.Default.Sys_rBaudrate = SetBaudrate;
 					// Data bits and stop bits are stored as the table codes themselves, while baud
 					// rate and parity are translated into values.
-					RALVINEX.Properties.Settings.Default.Sys_rDataBit = MyParameter.BarcodeSetTable[ALL_TABLEState.Read, 46];
+					RALVINEX.Properties.Settings.Default.Sys_rDataBit = MyParameter.BarcodeSetTable[ALL_TABLEState.Read, MyParameter.P_C07_X2];
 					// A parity code of 0, or any code outside 1 to 4, leaves "None".
 					string SetParity = "None";
-					if (MyParameter.BarcodeSetTable[ALL_TABLEState.Read, 47] == 1) {
+					if (MyParameter.BarcodeSetTable[ALL_TABLEState.Read, MyParameter.P_C07_X3] == 1) {
 						SetParity = "Even";
-					} else if (MyParameter.BarcodeSetTable[ALL_TABLEState.Read, 47] == 2) {
+					} else if (MyParameter.BarcodeSetTable[ALL_TABLEState.Read, MyParameter.P_C07_X3] == 2) {
 						SetParity = "Odd";
-					} else if (MyParameter.BarcodeSetTable[ALL_TABLEState.Read, 47] == 3) {
+					} else if (MyParameter.BarcodeSetTable[ALL_TABLEState.Read, MyParameter.P_C07_X3] == 3) {
 						SetParity = "Space";
-					} else if (MyParameter.BarcodeSetTable[ALL_TABLEState.Read, 47] == 4) {
+					} else if (MyParameter.BarcodeSetTable[ALL_TABLEState.Read, MyParameter.P_C07_X3] == 4) {
 						SetParity = "Mark";
 					}
 					RALVINEX.Properties.Settings.Default.Sys_rParity = SetParity;
-					RALVINEX.Properties.Settings.Default.Sys_rStopBit = MyParameter.BarcodeSetTable[ALL_TABLEState.Read, 48];
+					RALVINEX.Properties.Settings.Default.Sys_rStopBit = MyParameter.BarcodeSetTable[ALL_TABLEState.Read, MyParameter.P_C07_X4];
 					if (RetBarcode.rVersion()) {
 						if (RetBarcode.ReadAll(false)) {
 							CheckOut = true;
@@ -498,27 +498,27 @@ namespace RALVINEX
 		/// </summary>
 		string ReadingMode(byte ShowIndex)
 		{
-			if (MyParameter.BarcodeSetTable[ShowIndex, 1] == 0) {
+			if (MyParameter.BarcodeSetTable[ShowIndex, MyParameter.P_C01] == 0) {
 				return "Flash Mode";
-			} else if (MyParameter.BarcodeSetTable[ShowIndex, 1] == 1) {
+			} else if (MyParameter.BarcodeSetTable[ShowIndex, MyParameter.P_C01] == 1) {
 				return "Trigger Mode";
-			} else if (MyParameter.BarcodeSetTable[ShowIndex, 1] == 2) {
+			} else if (MyParameter.BarcodeSetTable[ShowIndex, MyParameter.P_C01] == 2) {
 				return "Toggle Mode";
-			} else if (MyParameter.BarcodeSetTable[ShowIndex, 1] == 3) {
+			} else if (MyParameter.BarcodeSetTable[ShowIndex, MyParameter.P_C01] == 3) {
 				return "Test Mode";
-			} else if (MyParameter.BarcodeSetTable[ShowIndex, 1] == 4) {
+			} else if (MyParameter.BarcodeSetTable[ShowIndex, MyParameter.P_C01] == 4) {
 				return "Continuous Mode";
-			} else if (MyParameter.BarcodeSetTable[ShowIndex, 1] == 5) {
+			} else if (MyParameter.BarcodeSetTable[ShowIndex, MyParameter.P_C01] == 5) {
 				return "Continuous Auto Off Mode";
-			} else if (MyParameter.BarcodeSetTable[ShowIndex, 1] == 6) {
+			} else if (MyParameter.BarcodeSetTable[ShowIndex, MyParameter.P_C01] == 6) {
 				return "Serial Trigger Mode";
-			} else if (MyParameter.BarcodeSetTable[ShowIndex, 1] == 7) {
+			} else if (MyParameter.BarcodeSetTable[ShowIndex, MyParameter.P_C01] == 7) {
 				if (MyParameter.CheckRun_TAB_Type("011100")) {
 					return "Infrared Auto Sensing Mode";
 				} else {
 					return "Auto Sensing Mode";
 				}
-			} else if (MyParameter.BarcodeSetTable[ShowIndex, 1] == 8) {
+			} else if (MyParameter.BarcodeSetTable[ShowIndex, MyParameter.P_C01] == 8) {
 				return "CCD Auto Sensing Mode";
 			}
 			return "";
@@ -550,13 +550,13 @@ namespace RALVINEX
 		
 		string CodeIDset(byte ShowIndex)
 		{
-			if (MyParameter.BarcodeSetTable[ShowIndex, 2] == 0) {
+			if (MyParameter.BarcodeSetTable[ShowIndex, MyParameter.P_C02_X1] == 0) {
 				return "Disable Code ID";
-			} else if (MyParameter.BarcodeSetTable[ShowIndex, 2] == 1) {
+			} else if (MyParameter.BarcodeSetTable[ShowIndex, MyParameter.P_C02_X1] == 1) {
 				return "Factory ID On";
-			} else if (MyParameter.BarcodeSetTable[ShowIndex, 2] == 2) {
+			} else if (MyParameter.BarcodeSetTable[ShowIndex, MyParameter.P_C02_X1] == 2) {
 				return "AIM ID On";
-			} else if (MyParameter.BarcodeSetTable[ShowIndex, 2] == 3) {
+			} else if (MyParameter.BarcodeSetTable[ShowIndex, MyParameter.P_C02_X1] == 3) {
 				return "Set ID On";
 			}
 			return "";
@@ -564,9 +564,9 @@ namespace RALVINEX
 		
 		string LabelType(byte ShowIndex)
 		{
-			if (MyParameter.BarcodeSetTable[ShowIndex, 4] == 0) {
+			if (MyParameter.BarcodeSetTable[ShowIndex, MyParameter.P_C02_X3] == 0) {
 				return "Positive";
-			} else if (MyParameter.BarcodeSetTable[ShowIndex, 4] == 1) {
+			} else if (MyParameter.BarcodeSetTable[ShowIndex, MyParameter.P_C02_X3] == 1) {
 				return "Positive & Negative";
 			}
 			return "";
@@ -574,9 +574,9 @@ namespace RALVINEX
 		
 		string LengthNumber(byte ShowIndex)
 		{
-			if (MyParameter.BarcodeSetTable[ShowIndex, 5] == 0) {
+			if (MyParameter.BarcodeSetTable[ShowIndex, MyParameter.P_C02_X4] == 0) {
 				return "Four";
-			} else if (MyParameter.BarcodeSetTable[ShowIndex, 5] == 1) {
+			} else if (MyParameter.BarcodeSetTable[ShowIndex, MyParameter.P_C02_X4] == 1) {
 				return "Two or Four";
 			}
 			return "";
@@ -601,25 +601,25 @@ namespace RALVINEX
 			// operands would change which pages are written back. The same holds for every
 			// "MatchParameter(...) && CheckRun_TAB_Type(...)" test in this file.
 			if (MatchParameter(8, 1, 3) && MyParameter.CheckRun_TAB_Type("100011")) {
-				string Show1 = MyParameter.BarcodeSetTable[MyParameter.CheckTableOrigin, 8].ToString();
-				string Show2 = MyParameter.BarcodeSetTable[MyParameter.CheckTablePurpose, 8].ToString();
+				string Show1 = MyParameter.BarcodeSetTable[MyParameter.CheckTableOrigin, MyParameter.P_C03_X3].ToString();
+				string Show2 = MyParameter.BarcodeSetTable[MyParameter.CheckTablePurpose, MyParameter.P_C03_X3].ToString();
 				WriteShow(MyParameter.LanguageCollectStr[121], Show1, Show2, true);
 			}
 		}
 		
 		string InterblockDelay(byte ShowIndex)
 		{
-			if (MyParameter.BarcodeSetTable[ShowIndex, 6] == 0) {
+			if (MyParameter.BarcodeSetTable[ShowIndex, MyParameter.P_C03_X1] == 0) {
 				return "0 ms";
-			} else if (MyParameter.BarcodeSetTable[ShowIndex, 6] == 1) {
+			} else if (MyParameter.BarcodeSetTable[ShowIndex, MyParameter.P_C03_X1] == 1) {
 				return "10 ms";
-			} else if (MyParameter.BarcodeSetTable[ShowIndex, 6] == 2) {
+			} else if (MyParameter.BarcodeSetTable[ShowIndex, MyParameter.P_C03_X1] == 2) {
 				return "50 ms";
-			} else if (MyParameter.BarcodeSetTable[ShowIndex, 6] == 3) {
+			} else if (MyParameter.BarcodeSetTable[ShowIndex, MyParameter.P_C03_X1] == 3) {
 				return "100 ms";
-			} else if (MyParameter.BarcodeSetTable[ShowIndex, 6] == 4) {
+			} else if (MyParameter.BarcodeSetTable[ShowIndex, MyParameter.P_C03_X1] == 4) {
 				return "200 ms";
-			} else if (MyParameter.BarcodeSetTable[ShowIndex, 6] == 5) {
+			} else if (MyParameter.BarcodeSetTable[ShowIndex, MyParameter.P_C03_X1] == 5) {
 				return "500 ms";
 			}
 			return "";
@@ -627,15 +627,15 @@ namespace RALVINEX
 		
 		string IntercharacterDelay(byte ShowIndex)
 		{
-			if (MyParameter.BarcodeSetTable[ShowIndex, 7] == 0) {
+			if (MyParameter.BarcodeSetTable[ShowIndex, MyParameter.P_C03_X2] == 0) {
 				return "140 us";
-			} else if (MyParameter.BarcodeSetTable[ShowIndex, 7] == 1) {
+			} else if (MyParameter.BarcodeSetTable[ShowIndex, MyParameter.P_C03_X2] == 1) {
 				return "500 us";
-			} else if (MyParameter.BarcodeSetTable[ShowIndex, 7] == 2) {
+			} else if (MyParameter.BarcodeSetTable[ShowIndex, MyParameter.P_C03_X2] == 2) {
 				return "1 ms";
-			} else if (MyParameter.BarcodeSetTable[ShowIndex, 7] == 3) {
+			} else if (MyParameter.BarcodeSetTable[ShowIndex, MyParameter.P_C03_X2] == 3) {
 				return "4 ms";
-			} else if (MyParameter.BarcodeSetTable[ShowIndex, 7] == 4) {
+			} else if (MyParameter.BarcodeSetTable[ShowIndex, MyParameter.P_C03_X2] == 4) {
 				return "16 ms";
 			}
 			return "";
@@ -740,26 +740,26 @@ namespace RALVINEX
 		/// </summary>
 		string BaudRate(byte ShowIndex)
 		{
-			if (MyParameter.BarcodeSetTable[ShowIndex, 45] == 0) {
+			if (MyParameter.BarcodeSetTable[ShowIndex, MyParameter.P_C07_X1] == 0) {
 				return "600 bps";
-			} else if (MyParameter.BarcodeSetTable[ShowIndex, 45] == 1) {
+			} else if (MyParameter.BarcodeSetTable[ShowIndex, MyParameter.P_C07_X1] == 1) {
 				return "1200 bps";
-			} else if (MyParameter.BarcodeSetTable[ShowIndex, 45] == 2) {
+			} else if (MyParameter.BarcodeSetTable[ShowIndex, MyParameter.P_C07_X1] == 2) {
 				return "2400 bps";
-			} else if (MyParameter.BarcodeSetTable[ShowIndex, 45] == 3) {
+			} else if (MyParameter.BarcodeSetTable[ShowIndex, MyParameter.P_C07_X1] == 3) {
 				return "4800 bps";
-			} else if (MyParameter.BarcodeSetTable[ShowIndex, 45] == 4) {
+			} else if (MyParameter.BarcodeSetTable[ShowIndex, MyParameter.P_C07_X1] == 4) {
 				return "9600 bps";
-			} else if (MyParameter.BarcodeSetTable[ShowIndex, 45] == 5) {
+			} else if (MyParameter.BarcodeSetTable[ShowIndex, MyParameter.P_C07_X1] == 5) {
 				return "19200 bps";
-			} else if (MyParameter.BarcodeSetTable[ShowIndex, 45] == 6) {
+			} else if (MyParameter.BarcodeSetTable[ShowIndex, MyParameter.P_C07_X1] == 6) {
 				return "38400 bps";
 			} else if (MyParameter.CheckRun_TAB_Type("011100")) {
-				if (MyParameter.BarcodeSetTable[ShowIndex, 45] == 7) {
+				if (MyParameter.BarcodeSetTable[ShowIndex, MyParameter.P_C07_X1] == 7) {
 					return "300 bps";
-				} else if (MyParameter.BarcodeSetTable[ShowIndex, 45] == 8) {
+				} else if (MyParameter.BarcodeSetTable[ShowIndex, MyParameter.P_C07_X1] == 8) {
 					return "57600 bps";
-				} else if (MyParameter.BarcodeSetTable[ShowIndex, 45] == 9) {
+				} else if (MyParameter.BarcodeSetTable[ShowIndex, MyParameter.P_C07_X1] == 9) {
 					return "115200 bps";
 				}
 			}
@@ -768,9 +768,9 @@ namespace RALVINEX
 		
 		string DataLength(byte ShowIndex)
 		{
-			if (MyParameter.BarcodeSetTable[ShowIndex, 46] == 0) {
+			if (MyParameter.BarcodeSetTable[ShowIndex, MyParameter.P_C07_X2] == 0) {
 				return "7 bits";
-			} else if (MyParameter.BarcodeSetTable[ShowIndex, 46] == 1) {
+			} else if (MyParameter.BarcodeSetTable[ShowIndex, MyParameter.P_C07_X2] == 1) {
 				return "8 bits";
 			}
 			return "";
@@ -778,15 +778,15 @@ namespace RALVINEX
 		
 		string Parity(byte ShowIndex)
 		{
-			if (MyParameter.BarcodeSetTable[ShowIndex, 47] == 0) {
+			if (MyParameter.BarcodeSetTable[ShowIndex, MyParameter.P_C07_X3] == 0) {
 				return "None";
-			} else if (MyParameter.BarcodeSetTable[ShowIndex, 47] == 1) {
+			} else if (MyParameter.BarcodeSetTable[ShowIndex, MyParameter.P_C07_X3] == 1) {
 				return "Even";
-			} else if (MyParameter.BarcodeSetTable[ShowIndex, 47] == 2) {
+			} else if (MyParameter.BarcodeSetTable[ShowIndex, MyParameter.P_C07_X3] == 2) {
 				return "Odd";
-			} else if (MyParameter.BarcodeSetTable[ShowIndex, 47] == 3) {
+			} else if (MyParameter.BarcodeSetTable[ShowIndex, MyParameter.P_C07_X3] == 3) {
 				return "Space";
-			} else if (MyParameter.BarcodeSetTable[ShowIndex, 47] == 4) {
+			} else if (MyParameter.BarcodeSetTable[ShowIndex, MyParameter.P_C07_X3] == 4) {
 				return "Mark";
 			}
 			return "";
@@ -794,9 +794,9 @@ namespace RALVINEX
 		
 		string StopBits(byte ShowIndex)
 		{
-			if (MyParameter.BarcodeSetTable[ShowIndex, 48] == 0) {
+			if (MyParameter.BarcodeSetTable[ShowIndex, MyParameter.P_C07_X4] == 0) {
 				return "One";
-			} else if (MyParameter.BarcodeSetTable[ShowIndex, 48] == 1) {
+			} else if (MyParameter.BarcodeSetTable[ShowIndex, MyParameter.P_C07_X4] == 1) {
 				return "Two";
 			}
 			return "";
@@ -826,11 +826,11 @@ namespace RALVINEX
 		
 		string Hanshaking(byte ShowIndex)
 		{
-			if (MyParameter.BarcodeSetTable[ShowIndex, 49] == 0) {
+			if (MyParameter.BarcodeSetTable[ShowIndex, MyParameter.P_C08_X1] == 0) {
 				return "None";
-			} else if (MyParameter.BarcodeSetTable[ShowIndex, 49] == 1) {
+			} else if (MyParameter.BarcodeSetTable[ShowIndex, MyParameter.P_C08_X1] == 1) {
 				return "RTS enabled at Power up";
-			} else if (MyParameter.BarcodeSetTable[ShowIndex, 49] == 2) {
+			} else if (MyParameter.BarcodeSetTable[ShowIndex, MyParameter.P_C08_X1] == 2) {
 				return "RTS enabled in Communication";
 			}
 			return "";
@@ -838,13 +838,13 @@ namespace RALVINEX
 		
 		string EchoTimeout(byte ShowIndex)
 		{
-			if (MyParameter.BarcodeSetTable[ShowIndex, 51] == 0) {
+			if (MyParameter.BarcodeSetTable[ShowIndex, MyParameter.P_C08_X3] == 0) {
 				return "Unlimited";
-			} else if (MyParameter.BarcodeSetTable[ShowIndex, 51] == 1) {
+			} else if (MyParameter.BarcodeSetTable[ShowIndex, MyParameter.P_C08_X3] == 1) {
 				return "1 sec";
-			} else if (MyParameter.BarcodeSetTable[ShowIndex, 51] == 2) {
+			} else if (MyParameter.BarcodeSetTable[ShowIndex, MyParameter.P_C08_X3] == 2) {
 				return "3 sec";
-			} else if (MyParameter.BarcodeSetTable[ShowIndex, 51] == 3) {
+			} else if (MyParameter.BarcodeSetTable[ShowIndex, MyParameter.P_C08_X3] == 3) {
 				return "10 sec";
 			}
 			return "";
@@ -862,13 +862,13 @@ namespace RALVINEX
 			}
 			byte TB1;
 			byte TB2;
-			TB1 = MyParameter.BarcodeSetTable[MyParameter.CheckTableOrigin, 53];
+			TB1 = MyParameter.BarcodeSetTable[MyParameter.CheckTableOrigin, MyParameter.P_C09];
 			// 255 is read as 0 on both sides, so 255 against 0 is not a difference for the enable
 			// byte.
 			if (TB1 == 255) {
 				TB1 = 0;
 			}
-			TB2 = MyParameter.BarcodeSetTable[MyParameter.CheckTablePurpose, 53];
+			TB2 = MyParameter.BarcodeSetTable[MyParameter.CheckTablePurpose, MyParameter.P_C09];
 			if (TB2 == 255) {
 				TB2 = 0;
 			}
@@ -891,11 +891,11 @@ namespace RALVINEX
 					WriteTextBox(" \t" + MyParameter.LanguageCollectStr[136] + "\r\n", 1);
 					// These two tests use the raw bytes: a side's string is shown only if its byte
 					// is neither 0 nor 255.
-					if ((MyParameter.BarcodeSetTable[MyParameter.CheckTableOrigin, 53] != 0) && (MyParameter.BarcodeSetTable[MyParameter.CheckTableOrigin, 53] != 255)) {
+					if ((MyParameter.BarcodeSetTable[MyParameter.CheckTableOrigin, MyParameter.P_C09] != 0) && (MyParameter.BarcodeSetTable[MyParameter.CheckTableOrigin, MyParameter.P_C09] != 255)) {
 						WriteTextBox(ShowOrigin, 0);
 						WriteTextBox(ListStrShow(54, 7, MyParameter.CheckTableOrigin) + "\r\n", 3);
 					}
-					if ((MyParameter.BarcodeSetTable[MyParameter.CheckTablePurpose, 53] != 0) && (MyParameter.BarcodeSetTable[MyParameter.CheckTablePurpose, 53] != 255)) {
+					if ((MyParameter.BarcodeSetTable[MyParameter.CheckTablePurpose, MyParameter.P_C09] != 0) && (MyParameter.BarcodeSetTable[MyParameter.CheckTablePurpose, MyParameter.P_C09] != 255)) {
 						WriteTextBox(ShowPurpose, 0);
 						WriteTextBox(ListStrShow(54, 7, MyParameter.CheckTablePurpose) + "\r\n", 4);
 					}
@@ -913,10 +913,10 @@ namespace RALVINEX
 		
 		string StopTime(byte ShowIndex)
 		{
-			if ((MyParameter.BarcodeSetTable[ShowIndex, 53] == 0) || (MyParameter.BarcodeSetTable[ShowIndex, 53] == 255)) {
+			if ((MyParameter.BarcodeSetTable[ShowIndex, MyParameter.P_C09] == 0) || (MyParameter.BarcodeSetTable[ShowIndex, MyParameter.P_C09] == 255)) {
 				return "Disable";
 			} else {
-				return (MyParameter.BarcodeSetTable[ShowIndex, 53] / 2f).ToString() + " sec";
+				return (MyParameter.BarcodeSetTable[ShowIndex, MyParameter.P_C09] / 2f).ToString() + " sec";
 			}
 		}
 		
@@ -936,23 +936,23 @@ namespace RALVINEX
 				WriteShow(MyParameter.LanguageCollectStr[314], EnableShow(66, 1, 2, MyParameter.CheckTableOrigin), EnableShow(66, 1, 2, MyParameter.CheckTablePurpose), true);
 			}
 			if (MatchParameter(67, 1, 10)) {
-				WriteShow(MyParameter.LanguageCollectStr[315], MyParameter.BarcodeSetTable[MyParameter.CheckTableOrigin, 67].ToString() + " sec", MyParameter.BarcodeSetTable[MyParameter.CheckTablePurpose, 67].ToString() + " sec", true);
+				WriteShow(MyParameter.LanguageCollectStr[315], MyParameter.BarcodeSetTable[MyParameter.CheckTableOrigin, MyParameter.P_C10_X3].ToString() + " sec", MyParameter.BarcodeSetTable[MyParameter.CheckTablePurpose, MyParameter.P_C10_X3].ToString() + " sec", true);
 			}
 			if (MatchParameter(68, 1, 10)) {
 				string ShowText1 = MyParameter.LanguageCollectStr[316];
 				if (MyParameter.CheckRun_TAB_Type("011100")) {
 					ShowText1 = MyParameter.LanguageCollectStr[336];
 				}
-				WriteShow(ShowText1, MyParameter.BarcodeSetTable[MyParameter.CheckTableOrigin, 68].ToString() + " sec", MyParameter.BarcodeSetTable[MyParameter.CheckTablePurpose, 68].ToString() + " sec", true);
+				WriteShow(ShowText1, MyParameter.BarcodeSetTable[MyParameter.CheckTableOrigin, MyParameter.P_C10_X4].ToString() + " sec", MyParameter.BarcodeSetTable[MyParameter.CheckTablePurpose, MyParameter.P_C10_X4].ToString() + " sec", true);
 			}
 			if (MatchParameter(69, 1, 10)) {
-				WriteShow(MyParameter.LanguageCollectStr[317], MyParameter.BarcodeSetTable[MyParameter.CheckTableOrigin, 69].ToString() + " sec", MyParameter.BarcodeSetTable[MyParameter.CheckTablePurpose, 69].ToString() + " sec", true);
+				WriteShow(MyParameter.LanguageCollectStr[317], MyParameter.BarcodeSetTable[MyParameter.CheckTableOrigin, MyParameter.P_C10_X5].ToString() + " sec", MyParameter.BarcodeSetTable[MyParameter.CheckTablePurpose, MyParameter.P_C10_X5].ToString() + " sec", true);
 			}
 			if (MatchParameter(70, 1, 10)) {
 				if (MyParameter.CheckRun_TAB_Type("011100")) {
-					WriteShow(MyParameter.LanguageCollectStr[354], MyParameter.BarcodeSetTable[MyParameter.CheckTableOrigin, 70].ToString() + " sec", MyParameter.BarcodeSetTable[MyParameter.CheckTablePurpose, 70].ToString() + " sec", true);
+					WriteShow(MyParameter.LanguageCollectStr[354], MyParameter.BarcodeSetTable[MyParameter.CheckTableOrigin, MyParameter.P_C10_X6].ToString() + " sec", MyParameter.BarcodeSetTable[MyParameter.CheckTablePurpose, MyParameter.P_C10_X6].ToString() + " sec", true);
 				} else {
-					WriteShow(MyParameter.LanguageCollectStr[318], MyParameter.BarcodeSetTable[MyParameter.CheckTableOrigin, 70].ToString() + " sec", MyParameter.BarcodeSetTable[MyParameter.CheckTablePurpose, 70].ToString() + " sec", true);
+					WriteShow(MyParameter.LanguageCollectStr[318], MyParameter.BarcodeSetTable[MyParameter.CheckTableOrigin, MyParameter.P_C10_X6].ToString() + " sec", MyParameter.BarcodeSetTable[MyParameter.CheckTablePurpose, MyParameter.P_C10_X6].ToString() + " sec", true);
 				}
 			}
 			if (MatchParameter(71, 1, 10)) {
@@ -1014,7 +1014,7 @@ namespace RALVINEX
 			if (MatchParameter(80, 1, 13) && MyParameter.CheckRun_TAB_Type("010100")) {
 				// Byte 80 is shown in tens of milliseconds by appending "0 ms": 5 shows "50 ms",
 				// and 0 shows "00 ms".
-				WriteShow(MyParameter.LanguageCollectStr[344], MyParameter.BarcodeSetTable[MyParameter.CheckTableOrigin, 80].ToString() + "0 ms", MyParameter.BarcodeSetTable[MyParameter.CheckTablePurpose, 80].ToString() + "0 ms", true);
+				WriteShow(MyParameter.LanguageCollectStr[344], MyParameter.BarcodeSetTable[MyParameter.CheckTableOrigin, MyParameter.P_C13_X4].ToString() + "0 ms", MyParameter.BarcodeSetTable[MyParameter.CheckTablePurpose, MyParameter.P_C13_X4].ToString() + "0 ms", true);
 			}
 		}
 		
@@ -1042,13 +1042,13 @@ namespace RALVINEX
 			}
 			if (MatchParameter(82, 1, 14)) {
 				if (MyParameter.CheckRun_TAB_Type("100011")) {
-					WriteShow(MyParameter.LanguageCollectStr[326], MyParameter.BarcodeSetTable[MyParameter.CheckTableOrigin, 82].ToString() + " sec", MyParameter.BarcodeSetTable[MyParameter.CheckTablePurpose, 82].ToString() + " sec", false);
+					WriteShow(MyParameter.LanguageCollectStr[326], MyParameter.BarcodeSetTable[MyParameter.CheckTableOrigin, MyParameter.P_C14_X2].ToString() + " sec", MyParameter.BarcodeSetTable[MyParameter.CheckTablePurpose, MyParameter.P_C14_X2].ToString() + " sec", false);
 				} else {
 					WriteShow(MyParameter.LanguageCollectStr[341], EnableShow(82, 1, 2, MyParameter.CheckTableOrigin), EnableShow(82, 1, 2, MyParameter.CheckTablePurpose), false);
 				}
 			}
 			if (MatchParameter(83, 1, 14) && MyParameter.CheckRun_TAB_Type("100011")) {
-				WriteShow(MyParameter.LanguageCollectStr[327], MyParameter.BarcodeSetTable[MyParameter.CheckTableOrigin, 83].ToString() + " sec", MyParameter.BarcodeSetTable[MyParameter.CheckTablePurpose, 83].ToString() + " sec", false);
+				WriteShow(MyParameter.LanguageCollectStr[327], MyParameter.BarcodeSetTable[MyParameter.CheckTableOrigin, MyParameter.P_C14_X3].ToString() + " sec", MyParameter.BarcodeSetTable[MyParameter.CheckTablePurpose, MyParameter.P_C14_X3].ToString() + " sec", false);
 			}
 			if (MatchParameter(84, 1, 14)) {
 				WriteShow(MyParameter.LanguageCollectStr[328], TwoLoadVisibleObj.Show01AutoSensingDistance(MyParameter.CheckTableOrigin), TwoLoadVisibleObj.Show01AutoSensingDistance(MyParameter.CheckTablePurpose), false);
@@ -1109,8 +1109,8 @@ namespace RALVINEX
 			string SText1 = MyParameter.LanguageCollectStr[141] + MyParameter.LanguageCollectStr[144];
 			byte TB1;
 			byte TB2;
-			TB1 = MyParameter.BarcodeSetTable[MyParameter.CheckTableOrigin, 105];
-			TB2 = MyParameter.BarcodeSetTable[MyParameter.CheckTablePurpose, 105];
+			TB1 = MyParameter.BarcodeSetTable[MyParameter.CheckTableOrigin, MyParameter.P_B01_X1];
+			TB2 = MyParameter.BarcodeSetTable[MyParameter.CheckTablePurpose, MyParameter.P_B01_X1];
 			// Sub-settings are compared only when the enable byte differs or both sides hold
 			// exactly 1. When both sides hold the same value other than 1, the whole group is
 			// skipped, and its sub-settings are neither listed nor marked for writing. Every
@@ -1138,12 +1138,12 @@ namespace RALVINEX
 				}
 				SText1 = MyParameter.LanguageCollectStr[148] + "(" + MyParameter.LanguageCollectStr[141] + ")";
 				if (MatchParameter(109, 1, 21)) {
-					WriteShow(SText1, MyParameter.BarcodeSetTable[MyParameter.CheckTableOrigin, 109].ToString(), MyParameter.BarcodeSetTable[MyParameter.CheckTablePurpose, 109].ToString(), false);
+					WriteShow(SText1, MyParameter.BarcodeSetTable[MyParameter.CheckTableOrigin, MyParameter.P_B01_X5].ToString(), MyParameter.BarcodeSetTable[MyParameter.CheckTablePurpose, MyParameter.P_B01_X5].ToString(), false);
 					Skip = true;
 				}
 				SText1 = MyParameter.LanguageCollectStr[149] + "(" + MyParameter.LanguageCollectStr[141] + ")";
 				if (MatchParameter(110, 1, 21)) {
-					WriteShow(SText1, MyParameter.BarcodeSetTable[MyParameter.CheckTableOrigin, 110].ToString(), MyParameter.BarcodeSetTable[MyParameter.CheckTablePurpose, 110].ToString(), false);
+					WriteShow(SText1, MyParameter.BarcodeSetTable[MyParameter.CheckTableOrigin, MyParameter.P_B01_X6].ToString(), MyParameter.BarcodeSetTable[MyParameter.CheckTablePurpose, MyParameter.P_B01_X6].ToString(), false);
 					Skip = true;
 				}
 				SText1 = MyParameter.LanguageCollectStr[150] + "(" + MyParameter.LanguageCollectStr[141] + ")";
@@ -1151,8 +1151,8 @@ namespace RALVINEX
 					WriteShow(SText1, TextStrShow(111, 2, MyParameter.CheckTableOrigin), TextStrShow(111, 2, MyParameter.CheckTablePurpose), false);
 					Skip = true;
 				}
-				TB1 = MyParameter.BarcodeSetTable[MyParameter.CheckTableOrigin, 113];
-				TB2 = MyParameter.BarcodeSetTable[MyParameter.CheckTablePurpose, 113];
+				TB1 = MyParameter.BarcodeSetTable[MyParameter.CheckTableOrigin, MyParameter.P_B01_X8];
+				TB2 = MyParameter.BarcodeSetTable[MyParameter.CheckTablePurpose, MyParameter.P_B01_X8];
 				if ((TB1 != TB2) || ((TB1 == 1) && (TB2 == 1))) {
 					SText1 = MyParameter.LanguageCollectStr[143] + MyParameter.LanguageCollectStr[144];
 					if (TB1 != TB2) {
@@ -1190,8 +1190,8 @@ namespace RALVINEX
 			string SText1 = MyParameter.LanguageCollectStr[142] + MyParameter.LanguageCollectStr[144];
 			byte TB1;
 			byte TB2;
-			TB1 = MyParameter.BarcodeSetTable[MyParameter.CheckTableOrigin, 116];
-			TB2 = MyParameter.BarcodeSetTable[MyParameter.CheckTablePurpose, 116];
+			TB1 = MyParameter.BarcodeSetTable[MyParameter.CheckTableOrigin, MyParameter.P_B02_X1];
+			TB2 = MyParameter.BarcodeSetTable[MyParameter.CheckTablePurpose, MyParameter.P_B02_X1];
 			if ((TB1 != TB2) || ((TB1 == 1) && (TB2 == 1))) {
 				if (TB1 != TB2) {
 					RunUpdate[22] = true;
@@ -1234,8 +1234,8 @@ namespace RALVINEX
 			string SText1 = MyParameter.LanguageCollectStr[98] + MyParameter.LanguageCollectStr[144];
 			byte TB1;
 			byte TB2;
-			TB1 = MyParameter.BarcodeSetTable[MyParameter.CheckTableOrigin, 121];
-			TB2 = MyParameter.BarcodeSetTable[MyParameter.CheckTablePurpose, 121];
+			TB1 = MyParameter.BarcodeSetTable[MyParameter.CheckTableOrigin, MyParameter.P_B03_X1];
+			TB2 = MyParameter.BarcodeSetTable[MyParameter.CheckTablePurpose, MyParameter.P_B03_X1];
 			if ((TB1 != TB2) || ((TB1 == 1) && (TB2 == 1))) {
 				if (TB1 != TB2) {
 					RunUpdate[23] = true;
@@ -1263,11 +1263,11 @@ namespace RALVINEX
 				}
 				SText1 = MyParameter.LanguageCollectStr[148] + "(" + MyParameter.LanguageCollectStr[98] + ")";
 				if (MatchParameter(127, 1, 23)) {
-					WriteShow(SText1, MyParameter.BarcodeSetTable[MyParameter.CheckTableOrigin, 127].ToString(), MyParameter.BarcodeSetTable[MyParameter.CheckTablePurpose, 127].ToString(), false);
+					WriteShow(SText1, MyParameter.BarcodeSetTable[MyParameter.CheckTableOrigin, MyParameter.P_B03_X7].ToString(), MyParameter.BarcodeSetTable[MyParameter.CheckTablePurpose, MyParameter.P_B03_X7].ToString(), false);
 				}
 				SText1 = MyParameter.LanguageCollectStr[149] + "(" + MyParameter.LanguageCollectStr[98] + ")";
 				if (MatchParameter(128, 1, 23)) {
-					WriteShow(SText1, MyParameter.BarcodeSetTable[MyParameter.CheckTableOrigin, 128].ToString(), MyParameter.BarcodeSetTable[MyParameter.CheckTablePurpose, 128].ToString(), false);
+					WriteShow(SText1, MyParameter.BarcodeSetTable[MyParameter.CheckTableOrigin, MyParameter.P_B03_X8].ToString(), MyParameter.BarcodeSetTable[MyParameter.CheckTablePurpose, MyParameter.P_B03_X8].ToString(), false);
 				}
 				SText1 = MyParameter.LanguageCollectStr[150] + "(" + MyParameter.LanguageCollectStr[98] + ")";
 				if (MatchParameter(129, 2, 23)) {
@@ -1275,8 +1275,8 @@ namespace RALVINEX
 				}
 				if (MyParameter.RunItem[24]) {
 					if (MyParameter.CheckRun_TAB_Type("100011")) {
-						TB1 = MyParameter.BarcodeSetTable[MyParameter.CheckTableOrigin, 131];
-						TB2 = MyParameter.BarcodeSetTable[MyParameter.CheckTablePurpose, 131];
+						TB1 = MyParameter.BarcodeSetTable[MyParameter.CheckTableOrigin, MyParameter.P_B04_X1];
+						TB2 = MyParameter.BarcodeSetTable[MyParameter.CheckTablePurpose, MyParameter.P_B04_X1];
 						if ((TB1 != TB2) || ((TB1 == 1) && (TB2 == 1))) {
 							SText1 = MyParameter.LanguageCollectStr[158];
 							if (TB1 != TB2) {
@@ -1318,13 +1318,13 @@ namespace RALVINEX
 		
 		string StartStop(byte ShowIndex)
 		{
-			if (MyParameter.BarcodeSetTable[ShowIndex, 125] == 0) {
+			if (MyParameter.BarcodeSetTable[ShowIndex, MyParameter.P_B03_X5] == 0) {
 				return "ABCD / ABCD";
-			} else if (MyParameter.BarcodeSetTable[ShowIndex, 125] == 1) {
+			} else if (MyParameter.BarcodeSetTable[ShowIndex, MyParameter.P_B03_X5] == 1) {
 				return "abcd / abcd";
-			} else if (MyParameter.BarcodeSetTable[ShowIndex, 125] == 2) {
+			} else if (MyParameter.BarcodeSetTable[ShowIndex, MyParameter.P_B03_X5] == 2) {
 				return "ABCD / TN*E";
-			} else if (MyParameter.BarcodeSetTable[ShowIndex, 125] == 3) {
+			} else if (MyParameter.BarcodeSetTable[ShowIndex, MyParameter.P_B03_X5] == 3) {
 				return "abcd / tn*e";
 			}
 			return "";
@@ -1401,11 +1401,11 @@ namespace RALVINEX
 		/// </summary>
 		string DigitSuppressed(byte ShowIndex)
 		{
-			if (MyParameter.BarcodeSetTable[ShowIndex, 144] == 0) {
+			if (MyParameter.BarcodeSetTable[ShowIndex, MyParameter.P_B05_X4] == 0) {
 				return "No digit suppressed";
-			} else if (MyParameter.BarcodeSetTable[ShowIndex, 144] == 1) {
+			} else if (MyParameter.BarcodeSetTable[ShowIndex, MyParameter.P_B05_X4] == 1) {
 				return "Last";
-			} else if (MyParameter.BarcodeSetTable[ShowIndex, 144] == 2) {
+			} else if (MyParameter.BarcodeSetTable[ShowIndex, MyParameter.P_B05_X4] == 2) {
 				return "First";
 			}
 			return "";
@@ -1416,9 +1416,9 @@ namespace RALVINEX
 		/// </summary>
 		string Show11digitsCD(byte ShowIndex)
 		{
-			if (MyParameter.BarcodeSetTable[ShowIndex, 173] == 0) {
+			if (MyParameter.BarcodeSetTable[ShowIndex, MyParameter.P_B10_X4] == 0) {
 				return "1 digit";
-			} else if (MyParameter.BarcodeSetTable[ShowIndex, 173] == 1) {
+			} else if (MyParameter.BarcodeSetTable[ShowIndex, MyParameter.P_B10_X4] == 1) {
 				return "2 digits";
 			}
 			return " ";
@@ -1439,8 +1439,8 @@ namespace RALVINEX
 			string SText1 = MyParameter.LanguageCollectStr[352] + MyParameter.LanguageCollectStr[144];
 			byte TB1;
 			byte TB2;
-			TB1 = MyParameter.BarcodeSetTable[MyParameter.CheckTableOrigin, 277];
-			TB2 = MyParameter.BarcodeSetTable[MyParameter.CheckTablePurpose, 277];
+			TB1 = MyParameter.BarcodeSetTable[MyParameter.CheckTableOrigin, MyParameter.P_B27_X1];
+			TB2 = MyParameter.BarcodeSetTable[MyParameter.CheckTablePurpose, MyParameter.P_B27_X1];
 			if ((TB1 != TB2) || ((TB1 == 1) && (TB2 == 1))) {
 				if (TB1 != TB2) {
 					RunUpdate[47] = true;
@@ -1452,8 +1452,8 @@ namespace RALVINEX
 				}
 			}
 			SText1 = MyParameter.LanguageCollectStr[353] + MyParameter.LanguageCollectStr[144];
-			TB1 = MyParameter.BarcodeSetTable[MyParameter.CheckTableOrigin, 279];
-			TB2 = MyParameter.BarcodeSetTable[MyParameter.CheckTablePurpose, 279];
+			TB1 = MyParameter.BarcodeSetTable[MyParameter.CheckTableOrigin, MyParameter.P_B27_X3];
+			TB2 = MyParameter.BarcodeSetTable[MyParameter.CheckTablePurpose, MyParameter.P_B27_X3];
 			if ((TB1 != TB2) || ((TB1 == 1) && (TB2 == 1))) {
 				if (TB1 != TB2) {
 					RunUpdate[47] = true;
@@ -1526,8 +1526,8 @@ namespace RALVINEX
 			string SText1 = MyParameter.LanguageCollectStr[165] + MyParameter.LanguageCollectStr[144];
 			byte TB1;
 			byte TB2;
-			TB1 = MyParameter.BarcodeSetTable[MyParameter.CheckTableOrigin, 178];
-			TB2 = MyParameter.BarcodeSetTable[MyParameter.CheckTablePurpose, 178];
+			TB1 = MyParameter.BarcodeSetTable[MyParameter.CheckTableOrigin, MyParameter.P_B11_X1];
+			TB2 = MyParameter.BarcodeSetTable[MyParameter.CheckTablePurpose, MyParameter.P_B11_X1];
 			if ((TB1 != TB2) || ((TB1 == 1) && (TB2 == 1))) {
 				if (TB1 != TB2) {
 					RunUpdate[31] = true;
@@ -1543,11 +1543,11 @@ namespace RALVINEX
 				}
 				SText1 = MyParameter.LanguageCollectStr[148] + "(" + MyParameter.LanguageCollectStr[165] + ")";
 				if (MatchParameter(181, 1, 31)) {
-					WriteShow(SText1, MyParameter.BarcodeSetTable[MyParameter.CheckTableOrigin, 181].ToString(), MyParameter.BarcodeSetTable[MyParameter.CheckTablePurpose, 181].ToString(), false);
+					WriteShow(SText1, MyParameter.BarcodeSetTable[MyParameter.CheckTableOrigin, MyParameter.P_B11_X4].ToString(), MyParameter.BarcodeSetTable[MyParameter.CheckTablePurpose, MyParameter.P_B11_X4].ToString(), false);
 				}
 				SText1 = MyParameter.LanguageCollectStr[149] + "(" + MyParameter.LanguageCollectStr[165] + ")";
 				if (MatchParameter(182, 1, 31)) {
-					WriteShow(SText1, MyParameter.BarcodeSetTable[MyParameter.CheckTableOrigin, 182].ToString(), MyParameter.BarcodeSetTable[MyParameter.CheckTablePurpose, 182].ToString(), false);
+					WriteShow(SText1, MyParameter.BarcodeSetTable[MyParameter.CheckTableOrigin, MyParameter.P_B11_X5].ToString(), MyParameter.BarcodeSetTable[MyParameter.CheckTablePurpose, MyParameter.P_B11_X5].ToString(), false);
 				}
 				SText1 = MyParameter.LanguageCollectStr[150] + "(" + MyParameter.LanguageCollectStr[165] + ")";
 				if (MatchParameter(183, 2, 31)) {
@@ -1565,19 +1565,19 @@ namespace RALVINEX
 		/// </summary>
 		string ShowCDVmod10(byte ShowIndex)
 		{
-			if (MyParameter.BarcodeSetTable[ShowIndex, 180] == 0) {
+			if (MyParameter.BarcodeSetTable[ShowIndex, MyParameter.P_B11_X3] == 0) {
 				if (MyParameter.CheckRun_TAB_Type("101011")) {
 					return "Mod-11 plus Mod-10";
 				} else {
 					return "Mod-10 & Mod-11";
 				}
-			} else if (MyParameter.BarcodeSetTable[ShowIndex, 180] == 1) {
+			} else if (MyParameter.BarcodeSetTable[ShowIndex, MyParameter.P_B11_X3] == 1) {
 				return "Single";
-			} else if (MyParameter.BarcodeSetTable[ShowIndex, 180] == 2) {
+			} else if (MyParameter.BarcodeSetTable[ShowIndex, MyParameter.P_B11_X3] == 2) {
 				return "Double";
 			} else {
 				if (MyParameter.CheckRun_TAB_Type("010100")) {
-					if (MyParameter.BarcodeSetTable[ShowIndex, 180] == 3) {
+					if (MyParameter.BarcodeSetTable[ShowIndex, MyParameter.P_B11_X3] == 3) {
 						return "Disable";
 					}
 				}
@@ -1593,8 +1593,8 @@ namespace RALVINEX
 			string SText1 = MyParameter.LanguageCollectStr[167] + MyParameter.LanguageCollectStr[144];
 			byte TB1;
 			byte TB2;
-			TB1 = MyParameter.BarcodeSetTable[MyParameter.CheckTableOrigin, 185];
-			TB2 = MyParameter.BarcodeSetTable[MyParameter.CheckTablePurpose, 185];
+			TB1 = MyParameter.BarcodeSetTable[MyParameter.CheckTableOrigin, MyParameter.P_B12_X1];
+			TB2 = MyParameter.BarcodeSetTable[MyParameter.CheckTablePurpose, MyParameter.P_B12_X1];
 			if ((TB1 != TB2) || ((TB1 == 1) && (TB2 == 1))) {
 				if (TB1 != TB2) {
 					RunUpdate[32] = true;
@@ -1608,11 +1608,11 @@ namespace RALVINEX
 				// Bytes 190 and 191 are listed only for type "010100", but they are marked before
 				// the type test.
 				if (MatchParameter(190, 1, 32) && MyParameter.CheckRun_TAB_Type("010100")) {
-					WriteShow(SText1, MyParameter.BarcodeSetTable[MyParameter.CheckTableOrigin, 190].ToString(), MyParameter.BarcodeSetTable[MyParameter.CheckTablePurpose, 190].ToString(), false);
+					WriteShow(SText1, MyParameter.BarcodeSetTable[MyParameter.CheckTableOrigin, MyParameter.P_B12_X5].ToString(), MyParameter.BarcodeSetTable[MyParameter.CheckTablePurpose, MyParameter.P_B12_X5].ToString(), false);
 				}
 				SText1 = MyParameter.LanguageCollectStr[149] + "(" + MyParameter.LanguageCollectStr[167] + ")";
 				if (MatchParameter(191, 1, 32) && MyParameter.CheckRun_TAB_Type("010100")) {
-					WriteShow(SText1, MyParameter.BarcodeSetTable[MyParameter.CheckTableOrigin, 191].ToString(), MyParameter.BarcodeSetTable[MyParameter.CheckTablePurpose, 191].ToString(), false);
+					WriteShow(SText1, MyParameter.BarcodeSetTable[MyParameter.CheckTableOrigin, MyParameter.P_B12_X6].ToString(), MyParameter.BarcodeSetTable[MyParameter.CheckTablePurpose, MyParameter.P_B12_X6].ToString(), false);
 				}
 				SText1 = MyParameter.LanguageCollectStr[150] + "(" + MyParameter.LanguageCollectStr[167] + ")";
 				if (MatchParameter(187, 2, 32)) {
@@ -1638,8 +1638,8 @@ namespace RALVINEX
 			string SText1 = MyParameter.LanguageCollectStr[168] + MyParameter.LanguageCollectStr[144];
 			byte TB1;
 			byte TB2;
-			TB1 = MyParameter.BarcodeSetTable[MyParameter.CheckTableOrigin, 192];
-			TB2 = MyParameter.BarcodeSetTable[MyParameter.CheckTablePurpose, 192];
+			TB1 = MyParameter.BarcodeSetTable[MyParameter.CheckTableOrigin, MyParameter.P_B13_X1];
+			TB2 = MyParameter.BarcodeSetTable[MyParameter.CheckTablePurpose, MyParameter.P_B13_X1];
 			if ((TB1 != TB2) || ((TB1 == 1) && (TB2 == 1))) {
 				if (TB1 != TB2) {
 					RunUpdate[33] = true;
@@ -1661,9 +1661,9 @@ namespace RALVINEX
 		
 		string CodeOutput(byte ShowIndex)
 		{
-			if (MyParameter.BarcodeSetTable[ShowIndex, 193] == 0) {
+			if (MyParameter.BarcodeSetTable[ShowIndex, MyParameter.P_B13_X2] == 0) {
 				return "Number";
-			} else if (MyParameter.BarcodeSetTable[ShowIndex, 193] == 1) {
+			} else if (MyParameter.BarcodeSetTable[ShowIndex, MyParameter.P_B13_X2] == 1) {
 				return "ASCII";
 			}
 			return "";
@@ -1677,8 +1677,8 @@ namespace RALVINEX
 			string SText1 = MyParameter.LanguageCollectStr[106] + MyParameter.LanguageCollectStr[144];
 			byte AF1;
 			byte AF2;
-			AF1 = MyParameter.BarcodeSetTable[MyParameter.CheckTableOrigin, 198];
-			AF2 = MyParameter.BarcodeSetTable[MyParameter.CheckTablePurpose, 198];
+			AF1 = MyParameter.BarcodeSetTable[MyParameter.CheckTableOrigin, MyParameter.P_B14_X1];
+			AF2 = MyParameter.BarcodeSetTable[MyParameter.CheckTablePurpose, MyParameter.P_B14_X1];
 			if ((AF1 != AF2) || ((AF1 == 1) && (AF2 == 1))) {
 				if (AF1 != AF2) {
 					RunUpdate[34] = true;
@@ -1753,9 +1753,9 @@ namespace RALVINEX
 		
 		string Show13_ISBN(byte ShowIndex)
 		{
-			if (MyParameter.BarcodeSetTable[ShowIndex, 283] == 0) {
+			if (MyParameter.BarcodeSetTable[ShowIndex, MyParameter.P_B28_X2] == 0) {
 				return "ISBN-10";
-			} else if (MyParameter.BarcodeSetTable[ShowIndex, 283] == 1) {
+			} else if (MyParameter.BarcodeSetTable[ShowIndex, MyParameter.P_B28_X2] == 1) {
 				return "ISBN-13";
 			}
 			return "";
@@ -1769,8 +1769,8 @@ namespace RALVINEX
 			string SText1 = MyParameter.LanguageCollectStr[107] + MyParameter.LanguageCollectStr[144];
 			byte TB1;
 			byte TB2;
-			TB1 = MyParameter.BarcodeSetTable[MyParameter.CheckTableOrigin, 207];
-			TB2 = MyParameter.BarcodeSetTable[MyParameter.CheckTablePurpose, 207];
+			TB1 = MyParameter.BarcodeSetTable[MyParameter.CheckTableOrigin, MyParameter.P_B15_X1];
+			TB2 = MyParameter.BarcodeSetTable[MyParameter.CheckTablePurpose, MyParameter.P_B15_X1];
 			if ((TB1 != TB2) || ((TB1 == 1) && (TB2 == 1))) {
 				if (TB1 != TB2) {
 					RunUpdate[35] = true;
@@ -1820,8 +1820,8 @@ namespace RALVINEX
 			string SText1 = MyParameter.LanguageCollectStr[108] + MyParameter.LanguageCollectStr[144];
 			byte TB1;
 			byte TB2;
-			TB1 = MyParameter.BarcodeSetTable[MyParameter.CheckTableOrigin, 217];
-			TB2 = MyParameter.BarcodeSetTable[MyParameter.CheckTablePurpose, 217];
+			TB1 = MyParameter.BarcodeSetTable[MyParameter.CheckTableOrigin, MyParameter.P_B16_X1];
+			TB2 = MyParameter.BarcodeSetTable[MyParameter.CheckTablePurpose, MyParameter.P_B16_X1];
 			if ((TB1 != TB2) || ((TB1 == 1) && (TB2 == 1))) {
 				if (TB1 != TB2) {
 					RunUpdate[36] = true;
@@ -1873,8 +1873,8 @@ namespace RALVINEX
 			string SText1 = MyParameter.LanguageCollectStr[109] + MyParameter.LanguageCollectStr[144];
 			byte TB1;
 			byte TB2;
-			TB1 = MyParameter.BarcodeSetTable[MyParameter.CheckTableOrigin, 227];
-			TB2 = MyParameter.BarcodeSetTable[MyParameter.CheckTablePurpose, 227];
+			TB1 = MyParameter.BarcodeSetTable[MyParameter.CheckTableOrigin, MyParameter.P_B17_X1];
+			TB2 = MyParameter.BarcodeSetTable[MyParameter.CheckTablePurpose, MyParameter.P_B17_X1];
 			if ((TB1 != TB2) || ((TB1 == 1) && (TB2 == 1))) {
 				if (TB1 != TB2) {
 					RunUpdate[37] = true;
@@ -1932,8 +1932,8 @@ namespace RALVINEX
 			string SText1 = MyParameter.LanguageCollectStr[182] + MyParameter.LanguageCollectStr[144];
 			byte TB1;
 			byte TB2;
-			TB1 = MyParameter.BarcodeSetTable[MyParameter.CheckTableOrigin, 239];
-			TB2 = MyParameter.BarcodeSetTable[MyParameter.CheckTablePurpose, 239];
+			TB1 = MyParameter.BarcodeSetTable[MyParameter.CheckTableOrigin, MyParameter.P_B18_X1];
+			TB2 = MyParameter.BarcodeSetTable[MyParameter.CheckTablePurpose, MyParameter.P_B18_X1];
 			if ((TB1 != TB2) || ((TB1 == 1) && (TB2 == 1))) {
 				if (TB1 != TB2) {
 					RunUpdate[38] = true;
@@ -1947,11 +1947,11 @@ namespace RALVINEX
 				}
 				SText1 = MyParameter.LanguageCollectStr[148] + "(" + MyParameter.LanguageCollectStr[182] + ")";
 				if (MatchParameter(240, 1, 38)) {
-					WriteShow(SText1, MyParameter.BarcodeSetTable[MyParameter.CheckTableOrigin, 240].ToString(), MyParameter.BarcodeSetTable[MyParameter.CheckTablePurpose, 240].ToString(), false);
+					WriteShow(SText1, MyParameter.BarcodeSetTable[MyParameter.CheckTableOrigin, MyParameter.P_B18_X2].ToString(), MyParameter.BarcodeSetTable[MyParameter.CheckTablePurpose, MyParameter.P_B18_X2].ToString(), false);
 				}
 				SText1 = MyParameter.LanguageCollectStr[149] + "(" + MyParameter.LanguageCollectStr[182] + ")";
 				if (MatchParameter(241, 1, 38)) {
-					WriteShow(SText1, MyParameter.BarcodeSetTable[MyParameter.CheckTableOrigin, 241].ToString(), MyParameter.BarcodeSetTable[MyParameter.CheckTablePurpose, 241].ToString(), false);
+					WriteShow(SText1, MyParameter.BarcodeSetTable[MyParameter.CheckTableOrigin, MyParameter.P_B18_X3].ToString(), MyParameter.BarcodeSetTable[MyParameter.CheckTablePurpose, MyParameter.P_B18_X3].ToString(), false);
 				}
 				SText1 = MyParameter.LanguageCollectStr[150] + "(" + MyParameter.LanguageCollectStr[182] + ")";
 				if (MatchParameter(242, 2, 38)) {
@@ -1971,8 +1971,8 @@ namespace RALVINEX
 			string SText1 = MyParameter.LanguageCollectStr[183] + MyParameter.LanguageCollectStr[144];
 			byte TB1;
 			byte TB2;
-			TB1 = MyParameter.BarcodeSetTable[MyParameter.CheckTableOrigin, 245];
-			TB2 = MyParameter.BarcodeSetTable[MyParameter.CheckTablePurpose, 245];
+			TB1 = MyParameter.BarcodeSetTable[MyParameter.CheckTableOrigin, MyParameter.P_B19_X1];
+			TB2 = MyParameter.BarcodeSetTable[MyParameter.CheckTablePurpose, MyParameter.P_B19_X1];
 			if ((TB1 != TB2) || ((TB1 == 1) && (TB2 == 1))) {
 				if (TB1 != TB2) {
 					RunUpdate[39] = true;
@@ -1980,11 +1980,11 @@ namespace RALVINEX
 				}
 				SText1 = MyParameter.LanguageCollectStr[148] + "(" + MyParameter.LanguageCollectStr[183] + ")";
 				if (MatchParameter(246, 1, 39)) {
-					WriteShow(SText1, MyParameter.BarcodeSetTable[MyParameter.CheckTableOrigin, 246].ToString(), MyParameter.BarcodeSetTable[MyParameter.CheckTablePurpose, 246].ToString(), false);
+					WriteShow(SText1, MyParameter.BarcodeSetTable[MyParameter.CheckTableOrigin, MyParameter.P_B19_X2].ToString(), MyParameter.BarcodeSetTable[MyParameter.CheckTablePurpose, MyParameter.P_B19_X2].ToString(), false);
 				}
 				SText1 = MyParameter.LanguageCollectStr[149] + "(" + MyParameter.LanguageCollectStr[183] + ")";
 				if (MatchParameter(247, 1, 39)) {
-					WriteShow(SText1, MyParameter.BarcodeSetTable[MyParameter.CheckTableOrigin, 247].ToString(), MyParameter.BarcodeSetTable[MyParameter.CheckTablePurpose, 247].ToString(), false);
+					WriteShow(SText1, MyParameter.BarcodeSetTable[MyParameter.CheckTableOrigin, MyParameter.P_B19_X3].ToString(), MyParameter.BarcodeSetTable[MyParameter.CheckTablePurpose, MyParameter.P_B19_X3].ToString(), false);
 				}
 				SText1 = MyParameter.LanguageCollectStr[150] + "(" + MyParameter.LanguageCollectStr[183] + ")";
 				if (MatchParameter(248, 2, 39)) {
@@ -2004,8 +2004,8 @@ namespace RALVINEX
 			string SText1 = MyParameter.LanguageCollectStr[184] + MyParameter.LanguageCollectStr[144];
 			byte TB1;
 			byte TB2;
-			TB1 = MyParameter.BarcodeSetTable[MyParameter.CheckTableOrigin, 250];
-			TB2 = MyParameter.BarcodeSetTable[MyParameter.CheckTablePurpose, 250];
+			TB1 = MyParameter.BarcodeSetTable[MyParameter.CheckTableOrigin, MyParameter.P_B20_X1];
+			TB2 = MyParameter.BarcodeSetTable[MyParameter.CheckTablePurpose, MyParameter.P_B20_X1];
 			if ((TB1 != TB2) || ((TB1 == 1) && (TB2 == 1))) {
 				if (TB1 != TB2) {
 					RunUpdate[40] = true;
@@ -2023,11 +2023,11 @@ namespace RALVINEX
 				} else {
 					SText1 = MyParameter.LanguageCollectStr[148] + "(" + MyParameter.LanguageCollectStr[184] + ")";
 					if (MatchParameter(256, 1, 40)) {
-						WriteShow(SText1, MyParameter.BarcodeSetTable[MyParameter.CheckTableOrigin, 256].ToString(), MyParameter.BarcodeSetTable[MyParameter.CheckTablePurpose, 256].ToString(), false);
+						WriteShow(SText1, MyParameter.BarcodeSetTable[MyParameter.CheckTableOrigin, MyParameter.P_B20_X6].ToString(), MyParameter.BarcodeSetTable[MyParameter.CheckTablePurpose, MyParameter.P_B20_X6].ToString(), false);
 					}
 					SText1 = MyParameter.LanguageCollectStr[149] + "(" + MyParameter.LanguageCollectStr[184] + ")";
 					if (MatchParameter(257, 1, 40)) {
-						WriteShow(SText1, MyParameter.BarcodeSetTable[MyParameter.CheckTableOrigin, 257].ToString(), MyParameter.BarcodeSetTable[MyParameter.CheckTablePurpose, 257].ToString(), false);
+						WriteShow(SText1, MyParameter.BarcodeSetTable[MyParameter.CheckTableOrigin, MyParameter.P_B20_X7].ToString(), MyParameter.BarcodeSetTable[MyParameter.CheckTablePurpose, MyParameter.P_B20_X7].ToString(), false);
 					}
 				}
 				SText1 = MyParameter.LanguageCollectStr[150] + "(" + MyParameter.LanguageCollectStr[184] + ")";
@@ -2048,8 +2048,8 @@ namespace RALVINEX
 			string SText1 = MyParameter.LanguageCollectStr[187] + MyParameter.LanguageCollectStr[144];
 			byte TB1;
 			byte TB2;
-			TB1 = MyParameter.BarcodeSetTable[MyParameter.CheckTableOrigin, 258];
-			TB2 = MyParameter.BarcodeSetTable[MyParameter.CheckTablePurpose, 258];
+			TB1 = MyParameter.BarcodeSetTable[MyParameter.CheckTableOrigin, MyParameter.P_B21_X1];
+			TB2 = MyParameter.BarcodeSetTable[MyParameter.CheckTablePurpose, MyParameter.P_B21_X1];
 			if ((TB1 != TB2) || ((TB1 == 1) && (TB2 == 1))) {
 				if (TB1 != TB2) {
 					RunUpdate[41] = true;
@@ -2088,8 +2088,8 @@ namespace RALVINEX
 			string SText1 = MyParameter.LanguageCollectStr[190] + MyParameter.LanguageCollectStr[144];
 			byte TB1;
 			byte TB2;
-			TB1 = MyParameter.BarcodeSetTable[MyParameter.CheckTableOrigin, 266];
-			TB2 = MyParameter.BarcodeSetTable[MyParameter.CheckTablePurpose, 266];
+			TB1 = MyParameter.BarcodeSetTable[MyParameter.CheckTableOrigin, MyParameter.P_B22_X1];
+			TB2 = MyParameter.BarcodeSetTable[MyParameter.CheckTablePurpose, MyParameter.P_B22_X1];
 			if ((TB1 != TB2) || ((TB1 == 1) && (TB2 == 1))) {
 				if (TB1 != TB2) {
 					RunUpdate[42] = true;
@@ -2124,8 +2124,8 @@ namespace RALVINEX
 			string SText1 = MyParameter.LanguageCollectStr[191] + MyParameter.LanguageCollectStr[144];
 			byte TB1;
 			byte TB2;
-			TB1 = MyParameter.BarcodeSetTable[MyParameter.CheckTableOrigin, 271];
-			TB2 = MyParameter.BarcodeSetTable[MyParameter.CheckTablePurpose, 271];
+			TB1 = MyParameter.BarcodeSetTable[MyParameter.CheckTableOrigin, MyParameter.P_B23_X1];
+			TB2 = MyParameter.BarcodeSetTable[MyParameter.CheckTablePurpose, MyParameter.P_B23_X1];
 			if ((TB1 != TB2) || ((TB1 == 1) && (TB2 == 1))) {
 				if (TB1 != TB2) {
 					RunUpdate[43] = true;
@@ -2137,11 +2137,11 @@ namespace RALVINEX
 				}
 				SText1 = MyParameter.LanguageCollectStr[148] + "(" + MyParameter.LanguageCollectStr[191] + ")";
 				if (MatchParameter(273, 1, 43)) {
-					WriteShow(SText1, MyParameter.BarcodeSetTable[MyParameter.CheckTableOrigin, 273].ToString(), MyParameter.BarcodeSetTable[MyParameter.CheckTablePurpose, 273].ToString(), false);
+					WriteShow(SText1, MyParameter.BarcodeSetTable[MyParameter.CheckTableOrigin, MyParameter.P_B23_X3].ToString(), MyParameter.BarcodeSetTable[MyParameter.CheckTablePurpose, MyParameter.P_B23_X3].ToString(), false);
 				}
 				SText1 = MyParameter.LanguageCollectStr[149] + "(" + MyParameter.LanguageCollectStr[191] + ")";
 				if (MatchParameter(274, 1, 43)) {
-					WriteShow(SText1, MyParameter.BarcodeSetTable[MyParameter.CheckTableOrigin, 274].ToString(), MyParameter.BarcodeSetTable[MyParameter.CheckTablePurpose, 274].ToString(), false);
+					WriteShow(SText1, MyParameter.BarcodeSetTable[MyParameter.CheckTableOrigin, MyParameter.P_B23_X4].ToString(), MyParameter.BarcodeSetTable[MyParameter.CheckTablePurpose, MyParameter.P_B23_X4].ToString(), false);
 				}
 				SText1 = MyParameter.LanguageCollectStr[150] + "(" + MyParameter.LanguageCollectStr[191] + ")";
 				if (MatchParameter(275, 2, 43)) {
@@ -2183,11 +2183,11 @@ namespace RALVINEX
 			string SText1 = MyParameter.LanguageCollectStr[192] + MyParameter.LanguageCollectStr[144];
 			byte TB1;
 			byte TB2;
-			TB2 = MyParameter.BarcodeSetTable[MyParameter.CheckTablePurpose, 304];
+			TB2 = MyParameter.BarcodeSetTable[MyParameter.CheckTablePurpose, MyParameter.P_B24_X1];
 			if (TB2 == 255) {
 				TB2 = 0;
 			}
-			TB1 = MyParameter.BarcodeSetTable[MyParameter.CheckTableOrigin, 304];
+			TB1 = MyParameter.BarcodeSetTable[MyParameter.CheckTableOrigin, MyParameter.P_B24_X1];
 			if (TB1 == 255) {
 				TB1 = 0;
 			}
@@ -2231,11 +2231,11 @@ namespace RALVINEX
 			string SText1 = MyParameter.LanguageCollectStr[349] + MyParameter.LanguageCollectStr[144];
 			byte TB1;
 			byte TB2;
-			TB2 = MyParameter.BarcodeSetTable[MyParameter.CheckTablePurpose, 311];
+			TB2 = MyParameter.BarcodeSetTable[MyParameter.CheckTablePurpose, MyParameter.P_B25_X1];
 			if (TB2 == 255) {
 				TB2 = 0;
 			}
-			TB1 = MyParameter.BarcodeSetTable[MyParameter.CheckTableOrigin, 311];
+			TB1 = MyParameter.BarcodeSetTable[MyParameter.CheckTableOrigin, MyParameter.P_B25_X1];
 			if (TB1 == 255) {
 				TB1 = 0;
 			}
@@ -2281,11 +2281,11 @@ namespace RALVINEX
 			string SText1 = MyParameter.LanguageCollectStr[351] + MyParameter.LanguageCollectStr[144];
 			byte TB1;
 			byte TB2;
-			TB2 = MyParameter.BarcodeSetTable[MyParameter.CheckTablePurpose, 319];
+			TB2 = MyParameter.BarcodeSetTable[MyParameter.CheckTablePurpose, MyParameter.P_B26_X1];
 			if (TB2 == 255) {
 				TB2 = 0;
 			}
-			TB1 = MyParameter.BarcodeSetTable[MyParameter.CheckTableOrigin, 319];
+			TB1 = MyParameter.BarcodeSetTable[MyParameter.CheckTableOrigin, MyParameter.P_B26_X1];
 			if (TB1 == 255) {
 				TB1 = 0;
 			}
@@ -2326,11 +2326,11 @@ namespace RALVINEX
 			string SText1 = MyParameter.LanguageCollectStr[363] + MyParameter.LanguageCollectStr[144];
 			byte TB1;
 			byte TB2;
-			TB2 = MyParameter.BarcodeSetTable[MyParameter.CheckTablePurpose, 422];
+			TB2 = MyParameter.BarcodeSetTable[MyParameter.CheckTablePurpose, MyParameter.P_B35_X1];
 			if (TB2 == 255) {
 				TB2 = 0;
 			}
-			TB1 = MyParameter.BarcodeSetTable[MyParameter.CheckTableOrigin, 422];
+			TB1 = MyParameter.BarcodeSetTable[MyParameter.CheckTableOrigin, MyParameter.P_B35_X1];
 			if (TB1 == 255) {
 				TB1 = 0;
 			}

@@ -450,7 +450,7 @@ namespace RALVINEX
 
                 if (TF)
                 {
-                    MyParameter.BarcodeSetTable[MyParameter.LoadTableState, 1] = System.Convert.ToByte(Commands.Substring(6, 1));
+                    MyParameter.BarcodeSetTable[MyParameter.LoadTableState, MyParameter.P_C01] = System.Convert.ToByte(Commands.Substring(6, 1));
                     MyParameter.RunItem[1] = true;
                     return 0;
                 }
@@ -1300,7 +1300,7 @@ namespace RALVINEX
 
                 if (TF)
                 {
-                    MyParameter.BarcodeSetTable[MyParameter.LoadTableState,76] = System.Convert.ToByte(Commands.Substring(6, 1));
+                    MyParameter.BarcodeSetTable[MyParameter.LoadTableState,MyParameter.P_C12] = System.Convert.ToByte(Commands.Substring(6, 1));
                     MyParameter.RunItem[12] = true;
                     return 0;
                 }
@@ -3892,7 +3892,7 @@ namespace RALVINEX
             { T_Order = "{MC04,"; }
 
             // Each terminator byte is prefixed with '#', as Load_Terminator requires.
-            T_Order += "#" + MyParameter.BarcodeSetTable[MyParameter.CheckTablePurpose,9].ToString() + ",";
+            T_Order += "#" + MyParameter.BarcodeSetTable[MyParameter.CheckTablePurpose,MyParameter.P_C04].ToString() + ",";
             T_Order += "#" + MyParameter.BarcodeSetTable[MyParameter.CheckTablePurpose,10].ToString() + "}"; //加#號
 
 
@@ -3953,7 +3953,7 @@ namespace RALVINEX
             else
             { T_Order = "{MB01,"; }
 
-            T_Order += MyParameter.BarcodeSetTable[MyParameter.CheckTablePurpose,105].ToString();
+            T_Order += MyParameter.BarcodeSetTable[MyParameter.CheckTablePurpose,MyParameter.P_B01_X1].ToString();
             for (byte i = 1; i < 11; i++)
             {
                 // Fields 6, 7, 9 and 10 are sent with '#'. Field 8 is a 0/1 value and is not.
@@ -3986,7 +3986,7 @@ namespace RALVINEX
             else
             { T_Order = "{MB04,"; }
 
-            T_Order += MyParameter.BarcodeSetTable[MyParameter.CheckTablePurpose,131].ToString();
+            T_Order += MyParameter.BarcodeSetTable[MyParameter.CheckTablePurpose,MyParameter.P_B04_X1].ToString();
             // The increment part appends the value after each pass. 'continue' still runs it, so i
             // = 3, 6 and 9 get ",#" and the rest get ",".
             for (byte i = 1; i < 10; T_Order += MyParameter.BarcodeSetTable[MyParameter.CheckTablePurpose,131 + i].ToString(), i++)
@@ -4028,7 +4028,7 @@ namespace RALVINEX
             else
             { T_Order = "{MB12,"; }
 
-            T_Order += MyParameter.BarcodeSetTable[MyParameter.CheckTablePurpose,185].ToString();
+            T_Order += MyParameter.BarcodeSetTable[MyParameter.CheckTablePurpose,MyParameter.P_B12_X1].ToString();
             for (byte i = 1; i < B_Max; i++)
             {
                 if (i == 2 || i == 3)
@@ -4060,9 +4060,9 @@ namespace RALVINEX
             else
             { T_Order = "{MB14,"; }
 
-            T_Order += MyParameter.BarcodeSetTable[MyParameter.CheckTablePurpose,198].ToString() + ",";
-            T_Order += MyParameter.BarcodeSetTable[MyParameter.CheckTablePurpose,199].ToString() + ",";
-            T_Order += MyParameter.BarcodeSetTable[MyParameter.CheckTablePurpose,200].ToString() + ",";
+            T_Order += MyParameter.BarcodeSetTable[MyParameter.CheckTablePurpose,MyParameter.P_B14_X1].ToString() + ",";
+            T_Order += MyParameter.BarcodeSetTable[MyParameter.CheckTablePurpose,MyParameter.P_B14_X2].ToString() + ",";
+            T_Order += MyParameter.BarcodeSetTable[MyParameter.CheckTablePurpose,MyParameter.P_B14_X3].ToString() + ",";
 
             // Sends columns 282, 284 and 285, skipping 283 to match the load remapping. On
             // "010100" models three zeros are sent instead.
@@ -4159,7 +4159,7 @@ namespace RALVINEX
             else
             { T_Order = "{MB20,"; }
 
-            T_Order += MyParameter.BarcodeSetTable[MyParameter.CheckTablePurpose,250].ToString();
+            T_Order += MyParameter.BarcodeSetTable[MyParameter.CheckTablePurpose,MyParameter.P_B20_X1].ToString();
             for (byte i = 1; i < B_Max; i++)
             {
                 if (i > 1 && i < 5)
@@ -4233,7 +4233,7 @@ namespace RALVINEX
             else
             { T_Order = "{MC10,"; }
 
-            T_Order += MyParameter.BarcodeSetTable[MyParameter.CheckTablePurpose,65].ToString();
+            T_Order += MyParameter.BarcodeSetTable[MyParameter.CheckTablePurpose,MyParameter.P_C10_X1].ToString();
             for (byte i = 1; i < B_Max; i++)
             {
                 // Fields 6 and 7 are sent with '#'.

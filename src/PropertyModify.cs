@@ -1218,7 +1218,7 @@ namespace RALVINEX
 			MyParameter.Obj_NUD_Minute.Maximum = 60m;
 			MyParameter.Obj_NUD_Minute.Size = new Size(50, ObjLVI.SubItems[1].Bounds.Height);
 			MyParameter.Obj_NUD_Minute.ForeColor = Color.MediumBlue;
-			MyParameter.Obj_NUD_Minute.Value = MyParameter.BarcodeSetTable[ALL_TABLEState.Current, 74];
+			MyParameter.Obj_NUD_Minute.Value = MyParameter.BarcodeSetTable[ALL_TABLEState.Current, MyParameter.P_C11_MS];
 			MyParameter.Obj_NUD_Minute.RightToLeft = RightToLeft.Yes;
 			this.ObjListView.Controls.Add(MyParameter.Obj_NUD_Minute);
 			MyParameter.Obj_ButtonExit.Click += new EventHandler(this.Obj_ButtonExit_Click);
@@ -1229,7 +1229,7 @@ namespace RALVINEX
 		private void Obj_ButtonSave_Click(object sender, EventArgs e)
 		{
 			// The minute byte is written as chosen.
-			MyParameter.BarcodeSetTable[ALL_TABLEState.Current, 74] = (byte)MyParameter.Obj_NUD_Minute.Value;
+			MyParameter.BarcodeSetTable[ALL_TABLEState.Current, MyParameter.P_C11_MS] = (byte)MyParameter.Obj_NUD_Minute.Value;
 			if (MyParameter.Obj_NUD_Minute.Value < 60m)
 			{
 				// The shortest time allowed is 0:10. Any 0:00..0:09 is saved as 10 seconds.
@@ -1518,11 +1518,11 @@ namespace RALVINEX
 				{
 					result = 13;
 				}
-				else if (MyParameter.BarcodeSetTable[ALL_TABLEState.Current, 1] != 3)
+				else if (MyParameter.BarcodeSetTable[ALL_TABLEState.Current, MyParameter.P_C01] != 3)
 				{
 					// Uses the version check and column 1 (the scan mode) to pick between ranges
 					// 0..60 and 3..60.
-					if (int.Parse(MyParameter.MachineVersion.Substring(6, 1)) > 1 && int.Parse(MyParameter.MachineVersion.Substring(8, 2)) > 0 && MyParameter.BarcodeSetTable[ALL_TABLEState.Current, 1] == 4)
+					if (int.Parse(MyParameter.MachineVersion.Substring(6, 1)) > 1 && int.Parse(MyParameter.MachineVersion.Substring(8, 2)) > 0 && MyParameter.BarcodeSetTable[ALL_TABLEState.Current, MyParameter.P_C01] == 4)
 					{
 						result = 18;
 					}

@@ -1026,9 +1026,9 @@ namespace RALVINEX
             {
                 objRS232.Write("{MCMDWT0}");
             }
-            // A missing reply fails only when BarcodeSetTable[ALL_TABLEState.Read,0] is 1 and more than 37 commands
+            // A missing reply fails only when BarcodeSetTable[ALL_TABLEState.Read,MyParameter.P_ASK] is 1 and more than 37 commands
             // are known. Otherwise it counts as success.
-            if (MyParameter.BarcodeSetTable[ALL_TABLEState.Read, 0] == 1 && !CheckReceive(RALVINEX.Properties.Settings.Default.Sys_rDelayRS232, false))
+            if (MyParameter.BarcodeSetTable[ALL_TABLEState.Read, MyParameter.P_ASK] == 1 && !CheckReceive(RALVINEX.Properties.Settings.Default.Sys_rDelayRS232, false))
             {
                 if (MyParameter.RunCommandTotal > 37) return false;
             }
@@ -1061,7 +1061,7 @@ namespace RALVINEX
                 {
                     objRS232.Write(oOrdersHandle.SendOrders(i, 1));
                     CommonBase.myProgress.ShowProgress(ix++);
-                    if (MyParameter.BarcodeSetTable[ALL_TABLEState.Read, 0] == 1)
+                    if (MyParameter.BarcodeSetTable[ALL_TABLEState.Read, MyParameter.P_ASK] == 1)
                     {
                         if (!CheckReceive(RALVINEX.Properties.Settings.Default.Sys_rDelayRS232, false))
                         {
@@ -1087,7 +1087,7 @@ namespace RALVINEX
                     string sValue = MyParameter.OrdersItem[i].Substring(0, 5) + "WT" + MyParameter.OrdersItem[i].Substring(6, iValue - 6);
                     objRS232.Write(sValue);
                     CommonBase.myProgress.ShowProgress(ix++);
-                    if (MyParameter.BarcodeSetTable[ALL_TABLEState.Read, 0] == 1)
+                    if (MyParameter.BarcodeSetTable[ALL_TABLEState.Read, MyParameter.P_ASK] == 1)
                     {
                         if (!CheckReceive(RALVINEX.Properties.Settings.Default.Sys_rDelayRS232, false))
                         {
@@ -1108,12 +1108,12 @@ namespace RALVINEX
 
             CommonBase.myProgress.ShowProgress(ix++);
 
-            if (MyParameter.BarcodeSetTable[ALL_TABLEState.Read, 0] == 1)
+            if (MyParameter.BarcodeSetTable[ALL_TABLEState.Read, MyParameter.P_ASK] == 1)
             {
                 if (!CheckReceive(RALVINEX.Properties.Settings.Default.Sys_rDelayRS232, false))
                 {
                     #region <根據機台的參數型態使用不同驗證處理>
-                    if (MyParameter.BarcodeSetTable[MyParameter.CheckTablePurpose, 0] == 1)
+                    if (MyParameter.BarcodeSetTable[MyParameter.CheckTablePurpose, MyParameter.P_ASK] == 1)
                     {
                         CommonBase.myProgress.CloseProgress();
                         return false;
@@ -1122,7 +1122,7 @@ namespace RALVINEX
                     {
                         // When this table entry is not 1, a missing reply is allowed, and reply
                         // checks are switched off for the rest of the session.
-                        MyParameter.BarcodeSetTable[ALL_TABLEState.Read, 0] = 0;
+                        MyParameter.BarcodeSetTable[ALL_TABLEState.Read, MyParameter.P_ASK] = 0;
                     }
                     #endregion
                 }
@@ -1133,10 +1133,10 @@ namespace RALVINEX
             }
             objRS232.Write(oOrdersHandle.SendOrders(7, 1));
             CommonBase.myProgress.ShowProgress(ix++);
-            if (MyParameter.BarcodeSetTable[ALL_TABLEState.Read, 0] == 1)
+            if (MyParameter.BarcodeSetTable[ALL_TABLEState.Read, MyParameter.P_ASK] == 1)
             {
                 if (!CheckReceive(RALVINEX.Properties.Settings.Default.Sys_rDelayRS232, false)
-                && MyParameter.BarcodeSetTable[MyParameter.CheckTablePurpose, 0] == 1)
+                && MyParameter.BarcodeSetTable[MyParameter.CheckTablePurpose, MyParameter.P_ASK] == 1)
                 {
                     CommonBase.myProgress.CloseProgress();
                     return false;
@@ -1188,7 +1188,7 @@ namespace RALVINEX
                     string sValue = MyParameter.OrdersItem[i].Substring(0, 5) + "WT" + MyParameter.OrdersItem[i].Substring(6, iValue - 6);
                     objRS232.Write(sValue);
 
-                    if (MyParameter.BarcodeSetTable[ALL_TABLEState.Read, 0] == 1)
+                    if (MyParameter.BarcodeSetTable[ALL_TABLEState.Read, MyParameter.P_ASK] == 1)
                     {
                         if (!CheckReceive(RALVINEX.Properties.Settings.Default.Sys_rDelayRS232, false))
                         {
@@ -1212,16 +1212,16 @@ namespace RALVINEX
                         string oFunckey = oOrdersHandle.SendOrders(i, 1);
                         objRS232.Write(oFunckey);
 
-                        if (MyParameter.BarcodeSetTable[ALL_TABLEState.Read, 0] == 1)
+                        if (MyParameter.BarcodeSetTable[ALL_TABLEState.Read, MyParameter.P_ASK] == 1)
                         {
                             if (!CheckReceive(RALVINEX.Properties.Settings.Default.Sys_rDelayRS232, false))
                             {
                                 #region <根據機台的參數型態使用不同驗證處理>
                                 // Only item 0 may go unanswered, and only on table entries that
                                 // allow it. Reply checks are then switched off.
-                                if (i == 0 && MyParameter.BarcodeSetTable[MyParameter.CheckTablePurpose, 0] == 0)
+                                if (i == 0 && MyParameter.BarcodeSetTable[MyParameter.CheckTablePurpose, MyParameter.P_ASK] == 0)
                                 {
-                                    MyParameter.BarcodeSetTable[ALL_TABLEState.Read, 0] = 0;
+                                    MyParameter.BarcodeSetTable[ALL_TABLEState.Read, MyParameter.P_ASK] = 0;
                                 }
                                 else
                                 {

@@ -630,13 +630,13 @@ namespace RALVINEX
         /// </summary>
         private bool Check_Run_Scan(string ReadMode, string RunType)
         {
-            if (MyParameter.BarcodeSetTable[ALL_TABLEState.Current, 1] >= ReadMode.Length)
+            if (MyParameter.BarcodeSetTable[ALL_TABLEState.Current, MyParameter.P_C01] >= ReadMode.Length)
             {
                 return false;
             }
             else
             {
-                if (ReadMode.Substring(MyParameter.BarcodeSetTable[ALL_TABLEState.Current, 1], 1) == "1" && RunType.Substring(MyParameter.Set_Tab_Type, 1) == "1")
+                if (ReadMode.Substring(MyParameter.BarcodeSetTable[ALL_TABLEState.Current, MyParameter.P_C01], 1) == "1" && RunType.Substring(MyParameter.Set_Tab_Type, 1) == "1")
                 {
                     return true;
                 }
@@ -743,20 +743,20 @@ namespace RALVINEX
                 {
                     // Only 0 and 1 are valid for column 65. Other values, such as 0xFF, hide the
                     // row.
-                    if (MyParameter.BarcodeSetTable[ALL_TABLEState.Current, 65] < 2 && !MyParameter.CheckRun_TAB_Type("010100")) //light off/on
+                    if (MyParameter.BarcodeSetTable[ALL_TABLEState.Current, MyParameter.P_C10_X1] < 2 && !MyParameter.CheckRun_TAB_Type("010100")) //light off/on
                     {
                         WriteItemListView(ObjList, MyParameter.LanguageCollectStr[313], EnableShow(65, 1, 0), MatchParameter(65, 8, 1));
                     }
                     //
-                    if (MyParameter.BarcodeSetTable[ALL_TABLEState.Current, 65] == 1 && !MyParameter.CheckRun_TAB_Type("010100") //
+                    if (MyParameter.BarcodeSetTable[ALL_TABLEState.Current, MyParameter.P_C10_X1] == 1 && !MyParameter.CheckRun_TAB_Type("010100") //
                         || MyParameter.CheckRun_TAB_Type("010100"))
                     {
                         // 0xFF in column 53 marks the host-beep setting as absent, so the setting
                         // and its list are hidden.
-                        if (MyParameter.RunItem[9] && MyParameter.BarcodeSetTable[ALL_TABLEState.Current, 53] != 0xFF) //Host Beep
+                        if (MyParameter.RunItem[9] && MyParameter.BarcodeSetTable[ALL_TABLEState.Current, MyParameter.P_C09] != 0xFF) //Host Beep
                         {
                             WriteItemListView(ObjList, MyParameter.LanguageCollectStr[135], EnableShow(53, 1, 1), MatchParameter(53, 8, 1));
-                            if (MyParameter.BarcodeSetTable[ALL_TABLEState.Current, 53] != 0x00 && MyParameter.BarcodeSetTable[ALL_TABLEState.Current, 53] != 0xFF)
+                            if (MyParameter.BarcodeSetTable[ALL_TABLEState.Current, MyParameter.P_C09] != 0x00 && MyParameter.BarcodeSetTable[ALL_TABLEState.Current, MyParameter.P_C09] != 0xFF)
                             {
                                 // Type 3 stores a 10-byte list plus column 64; other types store 7
                                 // bytes.
@@ -775,7 +775,7 @@ namespace RALVINEX
                             {
                                 WriteItemListView(ObjList, MyParameter.LanguageCollectStr[354], Show01SameCodeUnwork(70, 3), MatchParameter(70, 8, 1));
                             }
-                            else if (MyParameter.BarcodeSetTable[ALL_TABLEState.Current, 70] < 61)
+                            else if (MyParameter.BarcodeSetTable[ALL_TABLEState.Current, MyParameter.P_C10_X6] < 61)
                             {
                                 if (MyParameter.CheckRun_TAB_Type("010000")) //1.10.1
                                 {
@@ -783,7 +783,7 @@ namespace RALVINEX
                                 }
                                 else //1.10.2
                                 {
-                                    WriteItemListView(ObjList, MyParameter.LanguageCollectStr[318], MyParameter.BarcodeSetTable[ALL_TABLEState.Current, 70].ToString() + " sec", MatchParameter(70, 8, 1));
+                                    WriteItemListView(ObjList, MyParameter.LanguageCollectStr[318], MyParameter.BarcodeSetTable[ALL_TABLEState.Current, MyParameter.P_C10_X6].ToString() + " sec", MatchParameter(70, 8, 1));
                                 }
                             }
                         }
@@ -803,7 +803,7 @@ namespace RALVINEX
                 //1.11
                 if (Check_Run_Scan("100110000", "101011") || Check_Run_Scan("000000100", "010100"))
                 {
-                    if (MyParameter.BarcodeSetTable[ALL_TABLEState.Current, 66] < 2)
+                    if (MyParameter.BarcodeSetTable[ALL_TABLEState.Current, MyParameter.P_C10_X2] < 2)
                     {
                         WriteItemListView(ObjList, MyParameter.LanguageCollectStr[314], EnableShow(66, 1, 2), MatchParameter(66, 8, 1));
                     }
@@ -815,11 +815,11 @@ namespace RALVINEX
                     // whole seconds. Example: 5 shows as "500 msec" or "5 sec".
                     if (MyParameter.Check_F_Version(67))
                     {
-                        WriteItemListView(ObjList, MyParameter.LanguageCollectStr[315], MyParameter.BarcodeSetTable[ALL_TABLEState.Current, 67].ToString() + "00 msec", MatchParameter(67, 8, 1));
+                        WriteItemListView(ObjList, MyParameter.LanguageCollectStr[315], MyParameter.BarcodeSetTable[ALL_TABLEState.Current, MyParameter.P_C10_X3].ToString() + "00 msec", MatchParameter(67, 8, 1));
                     }
                     else if (Check_Range(67, 1, 5, "100001", true))
                     {
-                        WriteItemListView(ObjList, MyParameter.LanguageCollectStr[315], MyParameter.BarcodeSetTable[ALL_TABLEState.Current, 67].ToString() + " sec", MatchParameter(67, 8, 1));
+                        WriteItemListView(ObjList, MyParameter.LanguageCollectStr[315], MyParameter.BarcodeSetTable[ALL_TABLEState.Current, MyParameter.P_C10_X3].ToString() + " sec", MatchParameter(67, 8, 1));
                     }
                     else if (Check_Run_Scan("000011001", "010100")) //1.12.1
                     {
@@ -832,7 +832,7 @@ namespace RALVINEX
                     // Clamps column 68 into 3..60 for "100001" types before it is shown.
                     if (Check_Range(68, 3, 60, "100001", true))
                     {
-                        WriteItemListView(ObjList, MyParameter.LanguageCollectStr[316], MyParameter.BarcodeSetTable[ALL_TABLEState.Current, 68].ToString() + " sec", MatchParameter(68, 8, 1));
+                        WriteItemListView(ObjList, MyParameter.LanguageCollectStr[316], MyParameter.BarcodeSetTable[ALL_TABLEState.Current, MyParameter.P_C10_X4].ToString() + " sec", MatchParameter(68, 8, 1));
                     }
                 }
                 // On "010100" the range starts at 0, and 0 is shown as the infinity text.
@@ -844,20 +844,20 @@ namespace RALVINEX
                     }
                 }
                 //1.14
-                if (MyParameter.BarcodeSetTable[ALL_TABLEState.Current, 1] == 0x05) //Continuous Auto Off Mode
+                if (MyParameter.BarcodeSetTable[ALL_TABLEState.Current, MyParameter.P_C01] == 0x05) //Continuous Auto Off Mode
                 {
                     if (Check_Range(69, 1, 60, "100001", true))
                     {
-                        WriteItemListView(ObjList, MyParameter.LanguageCollectStr[317], MyParameter.BarcodeSetTable[ALL_TABLEState.Current, 69].ToString() + " sec", MatchParameter(69, 8, 1));
+                        WriteItemListView(ObjList, MyParameter.LanguageCollectStr[317], MyParameter.BarcodeSetTable[ALL_TABLEState.Current, MyParameter.P_C10_X5].ToString() + " sec", MatchParameter(69, 8, 1));
                     }
                     else if (Check_Range(69, 0, 60, "010100", true))
                     {
-                        WriteItemListView(ObjList, MyParameter.LanguageCollectStr[317], MyParameter.BarcodeSetTable[ALL_TABLEState.Current, 69].ToString() + " sec", MatchParameter(69, 8, 1));
+                        WriteItemListView(ObjList, MyParameter.LanguageCollectStr[317], MyParameter.BarcodeSetTable[ALL_TABLEState.Current, MyParameter.P_C10_X5].ToString() + " sec", MatchParameter(69, 8, 1));
                     }
                 }
                 // Mode 6 is Serial Trigger. The trigger characters are single bytes shown through
                 // ListStrShow.
-                if (MyParameter.BarcodeSetTable[ALL_TABLEState.Current, 1] == 0x06) //Serial Trigger
+                if (MyParameter.BarcodeSetTable[ALL_TABLEState.Current, MyParameter.P_C01] == 0x06) //Serial Trigger
                 {
                     if (MyParameter.CheckRun_TAB_Type("010100"))
                     {
@@ -878,8 +878,8 @@ namespace RALVINEX
                     // The light row reads from row 3 and is compared at column 81.
                     WriteItemListView(ObjList, MyParameter.LanguageCollectStr[325], Show01LightMask(3), MatchParameter(81, 8, 1));
                 }
-                WriteItemListView(ObjList, MyParameter.LanguageCollectStr[326], MyParameter.BarcodeSetTable[ALL_TABLEState.Current, 82].ToString() + " sec", MatchParameter(82, 8, 1));
-                WriteItemListView(ObjList, MyParameter.LanguageCollectStr[327], MyParameter.BarcodeSetTable[ALL_TABLEState.Current, 83].ToString() + " sec", MatchParameter(83, 8, 1));
+                WriteItemListView(ObjList, MyParameter.LanguageCollectStr[326], MyParameter.BarcodeSetTable[ALL_TABLEState.Current, MyParameter.P_C14_X2].ToString() + " sec", MatchParameter(82, 8, 1));
+                WriteItemListView(ObjList, MyParameter.LanguageCollectStr[327], MyParameter.BarcodeSetTable[ALL_TABLEState.Current, MyParameter.P_C14_X3].ToString() + " sec", MatchParameter(83, 8, 1));
                 WriteItemListView(ObjList, MyParameter.LanguageCollectStr[328], Show01AutoSensingDistance(3), MatchParameter(84, 8, 1));
             }
             else if (MyParameter.CheckRun_TAB_Type("010100")) //Trigger Mode + CCD Auto Sensing
@@ -889,7 +889,7 @@ namespace RALVINEX
                     WriteItemListView(ObjList, MyParameter.LanguageCollectStr[340], Show01Sensitivity(3), MatchParameter(81, 8, 1));
                     WriteItemListView(ObjList, MyParameter.LanguageCollectStr[341], EnableShow(82, 1, 2), MatchParameter(82, 8, 1));
                     // The distance row is shown only while column 82 is 1 (On).
-                    if (MyParameter.BarcodeSetTable[ALL_TABLEState.Current, 82] == 0x01)
+                    if (MyParameter.BarcodeSetTable[ALL_TABLEState.Current, MyParameter.P_C14_X2] == 0x01)
                     {
                         WriteItemListView(ObjList, MyParameter.LanguageCollectStr[328], Show01AutoSensingDistance(3), MatchParameter(84, 8, 1));
                     }
@@ -907,35 +907,35 @@ namespace RALVINEX
         /// </summary>
         private string Show01ReadingMode()
         {
-            if (MyParameter.BarcodeSetTable[ALL_TABLEState.Current, 1] == 0x00 && !MyParameter.CheckRun_TAB_Type("010100"))
+            if (MyParameter.BarcodeSetTable[ALL_TABLEState.Current, MyParameter.P_C01] == 0x00 && !MyParameter.CheckRun_TAB_Type("010100"))
             {
                 return "Flash Mode"; //*exclude Tab03 - CCD
             }
-            else if (MyParameter.BarcodeSetTable[ALL_TABLEState.Current, 1] == 0x01 && MyParameter.Set_Tab_Type != 0x02)
+            else if (MyParameter.BarcodeSetTable[ALL_TABLEState.Current, MyParameter.P_C01] == 0x01 && MyParameter.Set_Tab_Type != 0x02)
             {
                 return "Trigger Mode"; //*exclude Tab03 - OE
             }
-            else if (MyParameter.BarcodeSetTable[ALL_TABLEState.Current, 1] == 0x02 && MyParameter.CheckRun_TAB_Type("100011"))
+            else if (MyParameter.BarcodeSetTable[ALL_TABLEState.Current, MyParameter.P_C01] == 0x02 && MyParameter.CheckRun_TAB_Type("100011"))
             {
                 return "Toggle Mode"; //*Tab02 / Tab07
             }
-            else if (MyParameter.BarcodeSetTable[ALL_TABLEState.Current, 1] == 0x03 && !MyParameter.CheckRun_TAB_Type("010100"))
+            else if (MyParameter.BarcodeSetTable[ALL_TABLEState.Current, MyParameter.P_C01] == 0x03 && !MyParameter.CheckRun_TAB_Type("010100"))
             {
                 return "Test Mode"; //*exclude Tab03 - CCD
             }
-            else if (MyParameter.BarcodeSetTable[ALL_TABLEState.Current, 1] == 0x04)
+            else if (MyParameter.BarcodeSetTable[ALL_TABLEState.Current, MyParameter.P_C01] == 0x04)
             {
                 return "Continuous Mode"; //Tab03 OE + CCD
             }
-            else if (MyParameter.BarcodeSetTable[ALL_TABLEState.Current, 1] == 0x05 && MyParameter.Set_Tab_Type != 0x02)
+            else if (MyParameter.BarcodeSetTable[ALL_TABLEState.Current, MyParameter.P_C01] == 0x05 && MyParameter.Set_Tab_Type != 0x02)
             {
                 return "Continuous Auto Off Mode"; //*exclude Tab03 - OE
             }
-            else if (MyParameter.BarcodeSetTable[ALL_TABLEState.Current, 1] == 0x06)
+            else if (MyParameter.BarcodeSetTable[ALL_TABLEState.Current, MyParameter.P_C01] == 0x06)
             {
                 return "Serial Trigger Mode"; //Tab03 OE + CCD
             }
-            else if (MyParameter.BarcodeSetTable[ALL_TABLEState.Current, 1] == 0x07)
+            else if (MyParameter.BarcodeSetTable[ALL_TABLEState.Current, MyParameter.P_C01] == 0x07)
             {
                 if (MyParameter.CheckRun_TAB_Type("011100"))
                 {
@@ -946,7 +946,7 @@ namespace RALVINEX
                     return "Auto Sensing Mode"; //Tab02 - OE / Tab07 - CCD
                 }
             }
-            else if (MyParameter.BarcodeSetTable[ALL_TABLEState.Current, 1] == 0x08) //!Infrared
+            else if (MyParameter.BarcodeSetTable[ALL_TABLEState.Current, MyParameter.P_C01] == 0x08) //!Infrared
             {
                 if (MyParameter.CheckRun_TAB_Type("010100"))
                 {
@@ -962,31 +962,31 @@ namespace RALVINEX
         /// </summary>
         public string Show01LightMask(byte sTab)
         {
-            if (MyParameter.BarcodeSetTable[sTab, 81] == 0x00)
+            if (MyParameter.BarcodeSetTable[sTab, MyParameter.P_C14_X1] == 0x00)
             {
                 return "Green -> Red";
             }
-            else if (MyParameter.BarcodeSetTable[sTab, 81] == 0x01)
+            else if (MyParameter.BarcodeSetTable[sTab, MyParameter.P_C14_X1] == 0x01)
             {
                 return "Red -> Green";
             }
-            else if (MyParameter.BarcodeSetTable[sTab, 81] == 0x02)
+            else if (MyParameter.BarcodeSetTable[sTab, MyParameter.P_C14_X1] == 0x02)
             {
                 return "Green -> Bi-color";
             }
-            else if (MyParameter.BarcodeSetTable[sTab, 81] == 0x03)
+            else if (MyParameter.BarcodeSetTable[sTab, MyParameter.P_C14_X1] == 0x03)
             {
                 return "Red -> Bi-color";
             }
-            else if (MyParameter.BarcodeSetTable[sTab, 81] == 0x04)
+            else if (MyParameter.BarcodeSetTable[sTab, MyParameter.P_C14_X1] == 0x04)
             {
                 return "Bi-color";
             }
-            else if (MyParameter.BarcodeSetTable[sTab, 81] == 0x05)
+            else if (MyParameter.BarcodeSetTable[sTab, MyParameter.P_C14_X1] == 0x05)
             {
                 return "Green";
             }
-            else if (MyParameter.BarcodeSetTable[sTab, 81] == 0x06)
+            else if (MyParameter.BarcodeSetTable[sTab, MyParameter.P_C14_X1] == 0x06)
             {
                 return "Red";
             }
@@ -995,15 +995,15 @@ namespace RALVINEX
 
         public string Show01AutoSensingDistance(byte sTab)
         {
-            if (MyParameter.BarcodeSetTable[sTab, 84] == 0x00)
+            if (MyParameter.BarcodeSetTable[sTab, MyParameter.P_C14_X4] == 0x00)
             {
                 return "Short";
             }
-            else if (MyParameter.BarcodeSetTable[sTab, 84] == 0x01)
+            else if (MyParameter.BarcodeSetTable[sTab, MyParameter.P_C14_X4] == 0x01)
             {
                 return "Middle";
             }
-            else if (MyParameter.BarcodeSetTable[sTab, 84] == 0x02)
+            else if (MyParameter.BarcodeSetTable[sTab, MyParameter.P_C14_X4] == 0x02)
             {
                 return "Long";
             }
@@ -1018,23 +1018,23 @@ namespace RALVINEX
         {
             if (Check_Range(81, 1, 25, "010100", true))
             {
-                if (MyParameter.BarcodeSetTable[sTab, 81] < 21)
+                if (MyParameter.BarcodeSetTable[sTab, MyParameter.P_C14_X1] < 21)
                 {
-                    return MyParameter.BarcodeSetTable[sTab, 81].ToString();
+                    return MyParameter.BarcodeSetTable[sTab, MyParameter.P_C14_X1].ToString();
                 }
-                else if (MyParameter.BarcodeSetTable[sTab, 81] == 21)
+                else if (MyParameter.BarcodeSetTable[sTab, MyParameter.P_C14_X1] == 21)
                 {
                     return "Low";
                 }
-                else if (MyParameter.BarcodeSetTable[sTab, 81] == 22)
+                else if (MyParameter.BarcodeSetTable[sTab, MyParameter.P_C14_X1] == 22)
                 {
                     return "General";
                 }
-                else if (MyParameter.BarcodeSetTable[sTab, 81] == 23)
+                else if (MyParameter.BarcodeSetTable[sTab, MyParameter.P_C14_X1] == 23)
                 {
                     return "High";
                 }
-                else if (MyParameter.BarcodeSetTable[sTab, 81] == 24)
+                else if (MyParameter.BarcodeSetTable[sTab, MyParameter.P_C14_X1] == 24)
                 {
                     return "Increase";
                 }
@@ -1146,7 +1146,7 @@ namespace RALVINEX
                 // Column 8 is shown as a raw number and is hidden on "010100" types.
                 if (!MyParameter.CheckRun_TAB_Type("010100"))
                 {
-                    WriteItemListView(ObjList, MyParameter.LanguageCollectStr[121], MyParameter.BarcodeSetTable[ALL_TABLEState.Current, 8].ToString(), MatchParameter(8, 8, 1));
+                    WriteItemListView(ObjList, MyParameter.LanguageCollectStr[121], MyParameter.BarcodeSetTable[ALL_TABLEState.Current, MyParameter.P_C03_X3].ToString(), MatchParameter(8, 8, 1));
                 }
             }
             //1.08
@@ -1154,7 +1154,7 @@ namespace RALVINEX
             {
                 WriteItemListView(ObjList, MyParameter.LanguageCollectStr[122], EnableShow(11, 1, 0), MatchParameter(11, 8, 1));
                 //
-                if (MyParameter.BarcodeSetTable[ALL_TABLEState.Current, 11] == 0x01)
+                if (MyParameter.BarcodeSetTable[ALL_TABLEState.Current, MyParameter.P_C05] == 0x01)
                 {
                     // Prefix lengths per type are 5 bytes for "100011", 10 for type 2 and 16
                     // otherwise. MatchParameter uses the same length so the whole list is
@@ -1178,7 +1178,7 @@ namespace RALVINEX
             {
                 WriteItemListView(ObjList, MyParameter.LanguageCollectStr[124], EnableShow(28, 1, 0), MatchParameter(28, 8, 1));
                 //
-                if (MyParameter.BarcodeSetTable[ALL_TABLEState.Current, 28] == 0x01)
+                if (MyParameter.BarcodeSetTable[ALL_TABLEState.Current, MyParameter.P_C06] == 0x01)
                 {
                     // The suffix uses the same length rules as the prefix.
                     if (MyParameter.CheckRun_TAB_Type("100011"))
@@ -1205,19 +1205,19 @@ namespace RALVINEX
 
         private string Show01CodeID()
         {
-            if (MyParameter.BarcodeSetTable[ALL_TABLEState.Current, 2] == 0x00)
+            if (MyParameter.BarcodeSetTable[ALL_TABLEState.Current, MyParameter.P_C02_X1] == 0x00)
             {
                 return "Disable Code ID";
             }
-            else if (MyParameter.BarcodeSetTable[ALL_TABLEState.Current, 2] == 0x01)
+            else if (MyParameter.BarcodeSetTable[ALL_TABLEState.Current, MyParameter.P_C02_X1] == 0x01)
             {
                 return "Factory ID On";
             }
-            else if (MyParameter.BarcodeSetTable[ALL_TABLEState.Current, 2] == 0x02)
+            else if (MyParameter.BarcodeSetTable[ALL_TABLEState.Current, MyParameter.P_C02_X1] == 0x02)
             {
                 return "AIM ID On";
             }
-            else if (MyParameter.BarcodeSetTable[ALL_TABLEState.Current, 2] == 0x03)
+            else if (MyParameter.BarcodeSetTable[ALL_TABLEState.Current, MyParameter.P_C02_X1] == 0x03)
             {
                 return "Set ID On";
             }
@@ -1226,11 +1226,11 @@ namespace RALVINEX
 
         private string Show01LabelType()
         {
-            if (MyParameter.BarcodeSetTable[ALL_TABLEState.Current, 4] == 0x00)
+            if (MyParameter.BarcodeSetTable[ALL_TABLEState.Current, MyParameter.P_C02_X3] == 0x00)
             {
                 return "Positive";
             }
-            else if (MyParameter.BarcodeSetTable[ALL_TABLEState.Current, 4] == 0x01)
+            else if (MyParameter.BarcodeSetTable[ALL_TABLEState.Current, MyParameter.P_C02_X3] == 0x01)
             {
                 return "Positive & Negative";
             }
@@ -1239,27 +1239,27 @@ namespace RALVINEX
 
         private string Show01InterblockDelay()
         {
-            if (MyParameter.BarcodeSetTable[ALL_TABLEState.Current, 6] == 0x00)
+            if (MyParameter.BarcodeSetTable[ALL_TABLEState.Current, MyParameter.P_C03_X1] == 0x00)
             {
                 return "0 ms";
             }
-            else if (MyParameter.BarcodeSetTable[ALL_TABLEState.Current, 6] == 0x01)
+            else if (MyParameter.BarcodeSetTable[ALL_TABLEState.Current, MyParameter.P_C03_X1] == 0x01)
             {
                 return "10 ms";
             }
-            else if (MyParameter.BarcodeSetTable[ALL_TABLEState.Current, 6] == 0x02)
+            else if (MyParameter.BarcodeSetTable[ALL_TABLEState.Current, MyParameter.P_C03_X1] == 0x02)
             {
                 return "50 ms";
             }
-            else if (MyParameter.BarcodeSetTable[ALL_TABLEState.Current, 6] == 0x03)
+            else if (MyParameter.BarcodeSetTable[ALL_TABLEState.Current, MyParameter.P_C03_X1] == 0x03)
             {
                 return "100 ms";
             }
-            else if (MyParameter.BarcodeSetTable[ALL_TABLEState.Current, 6] == 0x04)
+            else if (MyParameter.BarcodeSetTable[ALL_TABLEState.Current, MyParameter.P_C03_X1] == 0x04)
             {
                 return "200 ms";
             }
-            else if (MyParameter.BarcodeSetTable[ALL_TABLEState.Current, 6] == 0x05)
+            else if (MyParameter.BarcodeSetTable[ALL_TABLEState.Current, MyParameter.P_C03_X1] == 0x05)
             {
                 return "500 ms";
             }
@@ -1268,23 +1268,23 @@ namespace RALVINEX
 
         private string Show01IntercharacterDelay()
         {
-            if (MyParameter.BarcodeSetTable[ALL_TABLEState.Current, 7] == 0x00)
+            if (MyParameter.BarcodeSetTable[ALL_TABLEState.Current, MyParameter.P_C03_X2] == 0x00)
             {
                 return "140 us";
             }
-            else if (MyParameter.BarcodeSetTable[ALL_TABLEState.Current, 7] == 0x01)
+            else if (MyParameter.BarcodeSetTable[ALL_TABLEState.Current, MyParameter.P_C03_X2] == 0x01)
             {
                 return "500 us";
             }
-            else if (MyParameter.BarcodeSetTable[ALL_TABLEState.Current, 7] == 0x02)
+            else if (MyParameter.BarcodeSetTable[ALL_TABLEState.Current, MyParameter.P_C03_X2] == 0x02)
             {
                 return "1 ms";
             }
-            else if (MyParameter.BarcodeSetTable[ALL_TABLEState.Current, 7] == 0x03)
+            else if (MyParameter.BarcodeSetTable[ALL_TABLEState.Current, MyParameter.P_C03_X2] == 0x03)
             {
                 return "4 ms";
             }
-            else if (MyParameter.BarcodeSetTable[ALL_TABLEState.Current, 7] == 0x04)
+            else if (MyParameter.BarcodeSetTable[ALL_TABLEState.Current, MyParameter.P_C03_X2] == 0x04)
             {
                 return "16 ms";
             }
@@ -1293,11 +1293,11 @@ namespace RALVINEX
 
         public string Show01LengthNumber()
         {
-            if (MyParameter.BarcodeSetTable[ALL_TABLEState.Current, 5] == 0x00)
+            if (MyParameter.BarcodeSetTable[ALL_TABLEState.Current, MyParameter.P_C02_X4] == 0x00)
             {
                 return "Four";
             }
-            else if (MyParameter.BarcodeSetTable[ALL_TABLEState.Current, 5] == 0x01)
+            else if (MyParameter.BarcodeSetTable[ALL_TABLEState.Current, MyParameter.P_C02_X4] == 0x01)
             {
                 return "Two or Four";
             }
@@ -1331,45 +1331,45 @@ namespace RALVINEX
 
         public string Show02BaudRate()
         {
-            if (MyParameter.BarcodeSetTable[ALL_TABLEState.Current, 45] == 0x00)
+            if (MyParameter.BarcodeSetTable[ALL_TABLEState.Current, MyParameter.P_C07_X1] == 0x00)
             {
                 return "600 bps";
             }
-            else if (MyParameter.BarcodeSetTable[ALL_TABLEState.Current, 45] == 0x01)
+            else if (MyParameter.BarcodeSetTable[ALL_TABLEState.Current, MyParameter.P_C07_X1] == 0x01)
             {
                 return "1200 bps";
             }
-            else if (MyParameter.BarcodeSetTable[ALL_TABLEState.Current, 45] == 0x02)
+            else if (MyParameter.BarcodeSetTable[ALL_TABLEState.Current, MyParameter.P_C07_X1] == 0x02)
             {
                 return "2400 bps";
             }
-            else if (MyParameter.BarcodeSetTable[ALL_TABLEState.Current, 45] == 0x03)
+            else if (MyParameter.BarcodeSetTable[ALL_TABLEState.Current, MyParameter.P_C07_X1] == 0x03)
             {
                 return "4800 bps";
             }
-            else if (MyParameter.BarcodeSetTable[ALL_TABLEState.Current, 45] == 0x04)
+            else if (MyParameter.BarcodeSetTable[ALL_TABLEState.Current, MyParameter.P_C07_X1] == 0x04)
             {
                 return "9600 bps";
             }
-            else if (MyParameter.BarcodeSetTable[ALL_TABLEState.Current, 45] == 0x05)
+            else if (MyParameter.BarcodeSetTable[ALL_TABLEState.Current, MyParameter.P_C07_X1] == 0x05)
             {
                 return "19200 bps";
             }
-            else if (MyParameter.BarcodeSetTable[ALL_TABLEState.Current, 45] == 0x06)
+            else if (MyParameter.BarcodeSetTable[ALL_TABLEState.Current, MyParameter.P_C07_X1] == 0x06)
             {
                 return "38400 bps";
             }
             else if (MyParameter.CheckRun_TAB_Type("011100")) //Draco
             {
-                if (MyParameter.BarcodeSetTable[ALL_TABLEState.Current, 45] == 0x07)
+                if (MyParameter.BarcodeSetTable[ALL_TABLEState.Current, MyParameter.P_C07_X1] == 0x07)
                 {
                     return "300 bps";
                 }
-                if (MyParameter.BarcodeSetTable[ALL_TABLEState.Current, 45] == 0x08)
+                if (MyParameter.BarcodeSetTable[ALL_TABLEState.Current, MyParameter.P_C07_X1] == 0x08)
                 {
                     return "57600 bps";
                 }
-                if (MyParameter.BarcodeSetTable[ALL_TABLEState.Current, 45] == 0x09)
+                if (MyParameter.BarcodeSetTable[ALL_TABLEState.Current, MyParameter.P_C07_X1] == 0x09)
                 {
                     return "115200 bps";
                 }
@@ -1381,16 +1381,16 @@ namespace RALVINEX
         {
             // Seven data bits with no parity is not kept: parity is changed to Even (1) in row 3,
             // and the parity row then shows it as changed.
-            if (MyParameter.BarcodeSetTable[ALL_TABLEState.Current, 46] == 0x00)
+            if (MyParameter.BarcodeSetTable[ALL_TABLEState.Current, MyParameter.P_C07_X2] == 0x00)
             {
                 //4.02
-                if (MyParameter.BarcodeSetTable[ALL_TABLEState.Current, 47] == 0x00)
+                if (MyParameter.BarcodeSetTable[ALL_TABLEState.Current, MyParameter.P_C07_X3] == 0x00)
                 {
-                    MyParameter.BarcodeSetTable[ALL_TABLEState.Current, 47] = 0x01;
+                    MyParameter.BarcodeSetTable[ALL_TABLEState.Current, MyParameter.P_C07_X3] = 0x01;
                 } //7bit & even
                 return "7 bits";
             }
-            else if (MyParameter.BarcodeSetTable[ALL_TABLEState.Current, 46] == 0x01)
+            else if (MyParameter.BarcodeSetTable[ALL_TABLEState.Current, MyParameter.P_C07_X2] == 0x01)
             {
                 return "8 bits"; //
             }
@@ -1401,28 +1401,28 @@ namespace RALVINEX
         {
             // No parity with 7 data bits is not kept either: data length becomes 8 bits (1).
             // Because the data length is shown first, this branch normally sees 8 bits already.
-            if (MyParameter.BarcodeSetTable[ALL_TABLEState.Current, 47] == 0x00)
+            if (MyParameter.BarcodeSetTable[ALL_TABLEState.Current, MyParameter.P_C07_X3] == 0x00)
             {
                 //4.01
-                if (MyParameter.BarcodeSetTable[ALL_TABLEState.Current, 46] == 0x00)
+                if (MyParameter.BarcodeSetTable[ALL_TABLEState.Current, MyParameter.P_C07_X2] == 0x00)
                 {
-                    MyParameter.BarcodeSetTable[ALL_TABLEState.Current, 46] = 0x01;
+                    MyParameter.BarcodeSetTable[ALL_TABLEState.Current, MyParameter.P_C07_X2] = 0x01;
                 } //8bit none
                 return "None";
             }
-            else if (MyParameter.BarcodeSetTable[ALL_TABLEState.Current, 47] == 0x01)
+            else if (MyParameter.BarcodeSetTable[ALL_TABLEState.Current, MyParameter.P_C07_X3] == 0x01)
             {
                 return "Even";
             }
-            else if (MyParameter.BarcodeSetTable[ALL_TABLEState.Current, 47] == 0x02)
+            else if (MyParameter.BarcodeSetTable[ALL_TABLEState.Current, MyParameter.P_C07_X3] == 0x02)
             {
                 return "Odd";
             }
-            else if (MyParameter.BarcodeSetTable[ALL_TABLEState.Current, 47] == 0x03)
+            else if (MyParameter.BarcodeSetTable[ALL_TABLEState.Current, MyParameter.P_C07_X3] == 0x03)
             {
                 return "Space";
             }
-            else if (MyParameter.BarcodeSetTable[ALL_TABLEState.Current, 47] == 0x04)
+            else if (MyParameter.BarcodeSetTable[ALL_TABLEState.Current, MyParameter.P_C07_X3] == 0x04)
             {
                 return "Mark";
             }
@@ -1431,11 +1431,11 @@ namespace RALVINEX
 
         public string Show02StopBits()
         {
-            if (MyParameter.BarcodeSetTable[ALL_TABLEState.Current, 48] == 0x00)
+            if (MyParameter.BarcodeSetTable[ALL_TABLEState.Current, MyParameter.P_C07_X4] == 0x00)
             {
                 return "One";
             }
-            else if (MyParameter.BarcodeSetTable[ALL_TABLEState.Current, 48] == 0x01)
+            else if (MyParameter.BarcodeSetTable[ALL_TABLEState.Current, MyParameter.P_C07_X4] == 0x01)
             {
                 return "Two";
             }
@@ -1444,15 +1444,15 @@ namespace RALVINEX
 
         private string Show02Hanshaking()
         {
-            if (MyParameter.BarcodeSetTable[ALL_TABLEState.Current, 49] == 0x00)
+            if (MyParameter.BarcodeSetTable[ALL_TABLEState.Current, MyParameter.P_C08_X1] == 0x00)
             {
                 return "None";
             }
-            else if (MyParameter.BarcodeSetTable[ALL_TABLEState.Current, 49] == 0x01)
+            else if (MyParameter.BarcodeSetTable[ALL_TABLEState.Current, MyParameter.P_C08_X1] == 0x01)
             {
                 return "RTS enabled at Power up";
             }
-            else if (MyParameter.BarcodeSetTable[ALL_TABLEState.Current, 49] == 0x02)
+            else if (MyParameter.BarcodeSetTable[ALL_TABLEState.Current, MyParameter.P_C08_X1] == 0x02)
             {
                 return "RTS enabled in Communication";
             }
@@ -1461,19 +1461,19 @@ namespace RALVINEX
 
         private string Show02EchoTimeout()
         {
-            if (MyParameter.BarcodeSetTable[ALL_TABLEState.Current, 51] == 0x00)
+            if (MyParameter.BarcodeSetTable[ALL_TABLEState.Current, MyParameter.P_C08_X3] == 0x00)
             {
                 return "Unlimited";
             }
-            else if (MyParameter.BarcodeSetTable[ALL_TABLEState.Current, 51] == 0x01)
+            else if (MyParameter.BarcodeSetTable[ALL_TABLEState.Current, MyParameter.P_C08_X3] == 0x01)
             {
                 return "1 sec";
             }
-            else if (MyParameter.BarcodeSetTable[ALL_TABLEState.Current, 51] == 0x02)
+            else if (MyParameter.BarcodeSetTable[ALL_TABLEState.Current, MyParameter.P_C08_X3] == 0x02)
             {
                 return "3 sec";
             }
-            else if (MyParameter.BarcodeSetTable[ALL_TABLEState.Current, 51] == 0x03)
+            else if (MyParameter.BarcodeSetTable[ALL_TABLEState.Current, MyParameter.P_C08_X3] == 0x03)
             {
                 return "10 sec";
             }
@@ -1489,20 +1489,20 @@ namespace RALVINEX
             if (MyParameter.CheckRun_TAB_Type("101011")) //TAB02 OE + Infrared
             {
                 //3.15(Addition)	Handheld Scanner is Off
-                if (MyParameter.RunItem[16] && MyParameter.BarcodeSetTable[ALL_TABLEState.Current, 86] < 2)
+                if (MyParameter.RunItem[16] && MyParameter.BarcodeSetTable[ALL_TABLEState.Current, MyParameter.P_LGT] < 2)
                 {
                     WriteItemListView(ObjList, MyParameter.LanguageCollectStr[137], EnableShow(86, 1, 2), MatchParameter(86, 8, 1));
                 }
                 //3.14
-                if (MyParameter.RunItem[15] && MyParameter.BarcodeSetTable[ALL_TABLEState.Current, 85] < 2)
+                if (MyParameter.RunItem[15] && MyParameter.BarcodeSetTable[ALL_TABLEState.Current, MyParameter.P_SWS] < 2)
                 {
                     WriteItemListView(ObjList, MyParameter.LanguageCollectStr[139], EnableShow(85, 1, 2), MatchParameter(85, 8, 1));
                 }
                 //3.09+3.10 - may be conflict between Infrared Mode 
-                if (MyParameter.RunItem[11] && MyParameter.BarcodeSetTable[ALL_TABLEState.Current, 73] != 0xFF)
+                if (MyParameter.RunItem[11] && MyParameter.BarcodeSetTable[ALL_TABLEState.Current, MyParameter.P_C11] != 0xFF)
                 {
                     WriteItemListView(ObjList, MyParameter.LanguageCollectStr[320], EnableShow(73, 1, 2), MatchParameter(73, 8, 1));
-                    if (MyParameter.BarcodeSetTable[ALL_TABLEState.Current, 73] != 0x00 && MyParameter.BarcodeSetTable[ALL_TABLEState.Current, 73] != 0xFF)
+                    if (MyParameter.BarcodeSetTable[ALL_TABLEState.Current, MyParameter.P_C11] != 0x00 && MyParameter.BarcodeSetTable[ALL_TABLEState.Current, MyParameter.P_C11] != 0xFF)
                     {
                         // Auto-off spans columns 74 and 75, so two bytes are compared.
                         WriteItemListView(ObjList, MyParameter.LanguageCollectStr[321], Show03_AutoOff(3), MatchParameter(74, 8, 2));
@@ -1510,7 +1510,7 @@ namespace RALVINEX
                 }
             }
             //3.13 - includeTab04
-            if (MyParameter.RunItem[17] && MyParameter.BarcodeSetTable[ALL_TABLEState.Current, 87] < 2)
+            if (MyParameter.RunItem[17] && MyParameter.BarcodeSetTable[ALL_TABLEState.Current, MyParameter.P_SUN] < 2)
             {
                 WriteItemListView(ObjList, MyParameter.LanguageCollectStr[138], EnableShow(87, 1, 0), MatchParameter(87, 8, 1));
             }
@@ -1528,7 +1528,7 @@ namespace RALVINEX
                 if (MyParameter.CheckRun_TAB_Type("101011")) //TAB02 OE + Infrared
                 {
                     WriteItemListView(ObjList, MyParameter.LanguageCollectStr[323], EnableShow(78, 1, 0), MatchParameter(78, 8, 1));
-                    if (MyParameter.BarcodeSetTable[ALL_TABLEState.Current, 78] != 0x00 && MyParameter.BarcodeSetTable[ALL_TABLEState.Current, 78] != 0xFF)
+                    if (MyParameter.BarcodeSetTable[ALL_TABLEState.Current, MyParameter.P_C13_X2] != 0x00 && MyParameter.BarcodeSetTable[ALL_TABLEState.Current, MyParameter.P_C13_X2] != 0xFF)
                     {
                         WriteItemListView(ObjList, MyParameter.LanguageCollectStr[324], Show03BeepTone(3), MatchParameter(79, 8, 1));
                     }
@@ -1541,7 +1541,7 @@ namespace RALVINEX
                     // shows as "40 ms".
                     if (Check_Range(80, 4, 20, "010101", true)) //Value 04 ~ 20
                     {
-                        WriteItemListView(ObjList, MyParameter.LanguageCollectStr[344], MyParameter.BarcodeSetTable[ALL_TABLEState.Current, 80].ToString() + "0 ms", MatchParameter(80, 8, 1));
+                        WriteItemListView(ObjList, MyParameter.LanguageCollectStr[344], MyParameter.BarcodeSetTable[ALL_TABLEState.Current, MyParameter.P_C13_X4].ToString() + "0 ms", MatchParameter(80, 8, 1));
                     }
                 }
             }
@@ -1553,11 +1553,11 @@ namespace RALVINEX
                 {
                     // Each of these lists has a count byte followed by up to 20 data bytes. The
                     // count decides how many bytes are shown; MatchParameter compares all 20.
-                    WriteItemListView(ObjList, MyParameter.LanguageCollectStr[359], ListStr2Show(337, MyParameter.BarcodeSetTable[ALL_TABLEState.Current, 336]), MatchParameter(337, 8, 20));
+                    WriteItemListView(ObjList, MyParameter.LanguageCollectStr[359], ListStr2Show(337, MyParameter.BarcodeSetTable[ALL_TABLEState.Current, MyParameter.P_S01]), MatchParameter(337, 8, 20));
                 }
                 if (MyParameter.RunItem[51])
                 {
-                    WriteItemListView(ObjList, MyParameter.LanguageCollectStr[360], ListStr2Show(358, MyParameter.BarcodeSetTable[ALL_TABLEState.Current, 357]), MatchParameter(358, 8, 20));
+                    WriteItemListView(ObjList, MyParameter.LanguageCollectStr[360], ListStr2Show(358, MyParameter.BarcodeSetTable[ALL_TABLEState.Current, MyParameter.P_S02]), MatchParameter(358, 8, 20));
                 }
                 if (MyParameter.RunItem[49])
                 {
@@ -1565,11 +1565,11 @@ namespace RALVINEX
                 }
                 if (MyParameter.RunItem[52])
                 {
-                    WriteItemListView(ObjList, MyParameter.LanguageCollectStr[361], ListStr2Show(380, MyParameter.BarcodeSetTable[ALL_TABLEState.Current, 379]), MatchParameter(380, 8, 20));
+                    WriteItemListView(ObjList, MyParameter.LanguageCollectStr[361], ListStr2Show(380, MyParameter.BarcodeSetTable[ALL_TABLEState.Current, MyParameter.P_S03]), MatchParameter(380, 8, 20));
                 }
                 if (MyParameter.RunItem[53])
                 {
-                    WriteItemListView(ObjList, MyParameter.LanguageCollectStr[362], ListStr2Show(402, MyParameter.BarcodeSetTable[ALL_TABLEState.Current, 401]), MatchParameter(402, 8, 20));
+                    WriteItemListView(ObjList, MyParameter.LanguageCollectStr[362], ListStr2Show(402, MyParameter.BarcodeSetTable[ALL_TABLEState.Current, MyParameter.P_S04]), MatchParameter(402, 8, 20));
                 }
             }
         }
@@ -1582,16 +1582,16 @@ namespace RALVINEX
         public string Show03_AutoOff(byte sTab)
         {
             //hh + mm -> v60
-            if (MyParameter.BarcodeSetTable[sTab, 74] > 60) //hh
+            if (MyParameter.BarcodeSetTable[sTab, MyParameter.P_C11_MS] > 60) //hh
             {
-                MyParameter.BarcodeSetTable[sTab, 74] = 60;
+                MyParameter.BarcodeSetTable[sTab, MyParameter.P_C11_MS] = 60;
                 MyParameter.BarcodeSetTable[sTab, 75] = 0x00;
             }
             if (MyParameter.BarcodeSetTable[sTab, 75] > 59) //mm
             {
                 // At 60 hours the minutes must be 0, so minutes over 59 are zeroed instead of set
                 // to 59.
-                if (MyParameter.BarcodeSetTable[sTab, 74] < 60)
+                if (MyParameter.BarcodeSetTable[sTab, MyParameter.P_C11_MS] < 60)
                 {
                     MyParameter.BarcodeSetTable[sTab, 75] = 59;
                 }
@@ -1601,29 +1601,29 @@ namespace RALVINEX
                 }
             }
             //
-            if (MyParameter.BarcodeSetTable[sTab, 74] == 0x00 && MyParameter.BarcodeSetTable[sTab, 75] < 10)
+            if (MyParameter.BarcodeSetTable[sTab, MyParameter.P_C11_MS] == 0x00 && MyParameter.BarcodeSetTable[sTab, 75] < 10)
             {
                 MyParameter.BarcodeSetTable[sTab, 75] = 10;
             } //V10
             //
-            return MyParameter.BarcodeSetTable[sTab, 74].ToString().PadLeft(2, '0') + ":" + MyParameter.BarcodeSetTable[sTab, 75].ToString().PadLeft(2, '0');
+            return MyParameter.BarcodeSetTable[sTab, MyParameter.P_C11_MS].ToString().PadLeft(2, '0') + ":" + MyParameter.BarcodeSetTable[sTab, 75].ToString().PadLeft(2, '0');
         }
 
         public string Show03Bandwidth(byte sTab)
         {
-            if (MyParameter.BarcodeSetTable[sTab, 78] == 0x00)
+            if (MyParameter.BarcodeSetTable[sTab, MyParameter.P_C13_X2] == 0x00)
             {
                 return "Disable";
             }
-            else if (MyParameter.BarcodeSetTable[sTab, 78] == 0x01)
+            else if (MyParameter.BarcodeSetTable[sTab, MyParameter.P_C13_X2] == 0x01)
             {
                 return "Medium";
             }
-            else if (MyParameter.BarcodeSetTable[sTab, 78] == 0x02)
+            else if (MyParameter.BarcodeSetTable[sTab, MyParameter.P_C13_X2] == 0x02)
             {
                 return "Low";
             }
-            else if (MyParameter.BarcodeSetTable[sTab, 78] == 0x03)
+            else if (MyParameter.BarcodeSetTable[sTab, MyParameter.P_C13_X2] == 0x03)
             {
                 return "High";
             }
@@ -1632,15 +1632,15 @@ namespace RALVINEX
 
         public string Show03ScanBeepStatus(byte sTab)
         {
-            if (MyParameter.BarcodeSetTable[sTab, 79] == 0x00)
+            if (MyParameter.BarcodeSetTable[sTab, MyParameter.P_C13_X3] == 0x00)
             {
                 return "Standard";
             }
-            else if (MyParameter.BarcodeSetTable[sTab, 79] == 0x01)
+            else if (MyParameter.BarcodeSetTable[sTab, MyParameter.P_C13_X3] == 0x01)
             {
                 return "Warning Beep Only";
             }
-            else if (MyParameter.BarcodeSetTable[sTab, 79] == 0x02)
+            else if (MyParameter.BarcodeSetTable[sTab, MyParameter.P_C13_X3] == 0x02)
             {
                 return "Mute";
             }
@@ -1649,15 +1649,15 @@ namespace RALVINEX
 
         public string Show03BeepTone(byte sTab)
         {
-            if (MyParameter.BarcodeSetTable[sTab, 79] == 0x00)
+            if (MyParameter.BarcodeSetTable[sTab, MyParameter.P_C13_X3] == 0x00)
             {
                 return "2.0K Hz";
             }
-            else if (MyParameter.BarcodeSetTable[sTab, 79] == 0x01)
+            else if (MyParameter.BarcodeSetTable[sTab, MyParameter.P_C13_X3] == 0x01)
             {
                 return "2.7K Hz";
             }
-            else if (MyParameter.BarcodeSetTable[sTab, 79] == 0x02)
+            else if (MyParameter.BarcodeSetTable[sTab, MyParameter.P_C13_X3] == 0x02)
             {
                 return "4.0K Hz";
             }
@@ -1675,12 +1675,12 @@ namespace RALVINEX
                 TxtMessage = MyParameter.LanguageCollectStr[141] + MyParameter.LanguageCollectStr[144]; //Code39
                 WriteItemListView(ObjList, TxtMessage, EnableShow(105, 1, 0), MatchParameter(105, 8, 1));
                 //
-                if (MyParameter.BarcodeSetTable[ALL_TABLEState.Current, 105] == 0x01)
+                if (MyParameter.BarcodeSetTable[ALL_TABLEState.Current, MyParameter.P_B01_X1] == 0x01)
                 {
                     TxtMessage = MyParameter.LanguageCollectStr[145] + "(" + MyParameter.LanguageCollectStr[141] + ")"; //Check Digit(Code39)
                     WriteItemListView(ObjList, TxtMessage, EnableShow(106, 1, 2), MatchParameter(106, 8, 1));
                     //
-                    if (MyParameter.BarcodeSetTable[ALL_TABLEState.Current, 106] == 0x01)
+                    if (MyParameter.BarcodeSetTable[ALL_TABLEState.Current, MyParameter.P_B01_X2] == 0x01)
                     {
                         TxtMessage = MyParameter.LanguageCollectStr[146] + "(" + MyParameter.LanguageCollectStr[141] + ")"; //Check Digit(Code39)
                         WriteItemListView(ObjList, TxtMessage, EnableShow(107, 1, 3), MatchParameter(107, 8, 1));
@@ -1693,13 +1693,13 @@ namespace RALVINEX
                     // check whose type matches can clamp the value.
                     if (Check_Range(109, 1, 99, "100001", true) || Check_Range(109, 2, 99, "010100", true))
                     {
-                        WriteItemListView(ObjList, TxtMessage, MyParameter.BarcodeSetTable[ALL_TABLEState.Current, 109].ToString(), MatchParameter(109, 8, 1));
+                        WriteItemListView(ObjList, TxtMessage, MyParameter.BarcodeSetTable[ALL_TABLEState.Current, MyParameter.P_B01_X5].ToString(), MatchParameter(109, 8, 1));
                     }
                     //
                     TxtMessage = MyParameter.LanguageCollectStr[149] + "(" + MyParameter.LanguageCollectStr[141] + ")"; //Desired Length Maximum(Code39)
                     if (Check_Range(110, 1, 99, "100001", true) || Check_Range(110, 2, 99, "010100", true))
                     {
-                        WriteItemListView(ObjList, TxtMessage, MyParameter.BarcodeSetTable[ALL_TABLEState.Current, 110].ToString(), MatchParameter(110, 8, 1));
+                        WriteItemListView(ObjList, TxtMessage, MyParameter.BarcodeSetTable[ALL_TABLEState.Current, MyParameter.P_B01_X6].ToString(), MatchParameter(110, 8, 1));
                     }
                     TxtMessage = MyParameter.LanguageCollectStr[150] + "(" + MyParameter.LanguageCollectStr[141] + ")"; //Discrete Length(Code39)
                     // Discrete lengths occupy columns 111 and 112, so two bytes are compared.
@@ -1707,7 +1707,7 @@ namespace RALVINEX
                     TxtMessage = MyParameter.LanguageCollectStr[143] + MyParameter.LanguageCollectStr[144]; //Trioptic Code39
                                                                                                             //
                     WriteItemListView(ObjList, TxtMessage, EnableShow(113, 1, 0), MatchParameter(113, 8, 1));
-                    if (MyParameter.BarcodeSetTable[ALL_TABLEState.Current, 113] == 0x01)
+                    if (MyParameter.BarcodeSetTable[ALL_TABLEState.Current, MyParameter.P_B01_X8] == 0x01)
                     {
                         TxtMessage = MyParameter.LanguageCollectStr[150] + "(" + MyParameter.LanguageCollectStr[143] + ")"; //Discrete Length(Trioptic Code39)
                         WriteItemListView(ObjList, TxtMessage, TextStrShow(114, 2), MatchParameter(114, 8, 2));
@@ -1719,7 +1719,7 @@ namespace RALVINEX
             {
                 TxtMessage = MyParameter.LanguageCollectStr[142] + MyParameter.LanguageCollectStr[144]; //Convert to Code32
                 WriteItemListView(ObjList, TxtMessage, EnableShow(116, 1, 0), MatchParameter(116, 8, 1));
-                if (MyParameter.BarcodeSetTable[ALL_TABLEState.Current, 116] == 0x01)
+                if (MyParameter.BarcodeSetTable[ALL_TABLEState.Current, MyParameter.P_B02_X1] == 0x01)
                 {
                     TxtMessage = MyParameter.LanguageCollectStr[151]; //Prefix(Code32)
                     WriteItemListView(ObjList, TxtMessage, EnableShow(117, 1, 1), MatchParameter(117, 8, 1));
@@ -1741,12 +1741,12 @@ namespace RALVINEX
             {
                 TxtMessage = MyParameter.LanguageCollectStr[98] + MyParameter.LanguageCollectStr[144]; //Codabar
                 WriteItemListView(ObjList, TxtMessage, EnableShow(121, 1, 0), MatchParameter(121, 8, 1));
-                if (MyParameter.BarcodeSetTable[ALL_TABLEState.Current, 121] == 0x01)
+                if (MyParameter.BarcodeSetTable[ALL_TABLEState.Current, MyParameter.P_B03_X1] == 0x01)
                 {
                     TxtMessage = MyParameter.LanguageCollectStr[145] + "(" + MyParameter.LanguageCollectStr[98] + ")"; //Check Digit(Codabar)
                     WriteItemListView(ObjList, TxtMessage, EnableShow(122, 1, 2), MatchParameter(122, 8, 1));
                     //
-                    if (MyParameter.BarcodeSetTable[ALL_TABLEState.Current, 122] == 0x01)
+                    if (MyParameter.BarcodeSetTable[ALL_TABLEState.Current, MyParameter.P_B03_X2] == 0x01)
                     {
                         TxtMessage = MyParameter.LanguageCollectStr[146] + "(" + MyParameter.LanguageCollectStr[98] + ")"; //Check Digit(Codabar)
                         WriteItemListView(ObjList, TxtMessage, EnableShow(123, 1, 3), MatchParameter(123, 8, 1));
@@ -1754,7 +1754,7 @@ namespace RALVINEX
                     TxtMessage = MyParameter.LanguageCollectStr[147] + "(" + MyParameter.LanguageCollectStr[98] + ")"; //Code Checking Digit(Codabar)
                     WriteItemListView(ObjList, TxtMessage, EnableShow(124, 1, 1), MatchParameter(124, 8, 1));
                     //
-                    if (MyParameter.BarcodeSetTable[ALL_TABLEState.Current, 124] == 0x01)
+                    if (MyParameter.BarcodeSetTable[ALL_TABLEState.Current, MyParameter.P_B03_X4] == 0x01)
                     {
                         TxtMessage = MyParameter.LanguageCollectStr[156]; //Start/Stop(Codabar)
                         WriteItemListView(ObjList, TxtMessage, Show05StartStop(), MatchParameter(125, 8, 1));
@@ -1767,13 +1767,13 @@ namespace RALVINEX
                     TxtMessage = MyParameter.LanguageCollectStr[148] + "(" + MyParameter.LanguageCollectStr[98] + ")"; //Desired Length Minimum(Codabar)
                     if (Check_Range(127, 1, 99, "100001", true) || Check_Range(127, 2, 99, "010100", true))
                     {
-                        WriteItemListView(ObjList, TxtMessage, MyParameter.BarcodeSetTable[ALL_TABLEState.Current, 127].ToString(), MatchParameter(127, 8, 1));
+                        WriteItemListView(ObjList, TxtMessage, MyParameter.BarcodeSetTable[ALL_TABLEState.Current, MyParameter.P_B03_X7].ToString(), MatchParameter(127, 8, 1));
                     }
                     //Tab07.128
                     TxtMessage = MyParameter.LanguageCollectStr[149] + "(" + MyParameter.LanguageCollectStr[98] + ")"; //Desired Length Maximum(Codabar)
                     if (Check_Range(128, 1, 99, "100001", true) || Check_Range(128, 2, 99, "010100", true))
                     {
-                        WriteItemListView(ObjList, TxtMessage, MyParameter.BarcodeSetTable[ALL_TABLEState.Current, 128].ToString(), MatchParameter(128, 8, 1));
+                        WriteItemListView(ObjList, TxtMessage, MyParameter.BarcodeSetTable[ALL_TABLEState.Current, MyParameter.P_B03_X8].ToString(), MatchParameter(128, 8, 1));
                     }
                     //
                     TxtMessage = MyParameter.LanguageCollectStr[150] + "(" + MyParameter.LanguageCollectStr[98] + ")"; //Codabar Discrete Length
@@ -1812,19 +1812,19 @@ namespace RALVINEX
 
         private string Show05StartStop()
         {
-            if (MyParameter.BarcodeSetTable[ALL_TABLEState.Current, 125] == 0x00)
+            if (MyParameter.BarcodeSetTable[ALL_TABLEState.Current, MyParameter.P_B03_X5] == 0x00)
             {
                 return "ABCD / ABCD"; //upper - upper
             }
-            else if (MyParameter.BarcodeSetTable[ALL_TABLEState.Current, 125] == 0x01)
+            else if (MyParameter.BarcodeSetTable[ALL_TABLEState.Current, MyParameter.P_B03_X5] == 0x01)
             {
                 return "abcd / abcd"; //lower - lower
             }
-            else if (MyParameter.BarcodeSetTable[ALL_TABLEState.Current, 125] == 0x02)
+            else if (MyParameter.BarcodeSetTable[ALL_TABLEState.Current, MyParameter.P_B03_X5] == 0x02)
             {
                 return "ABCD / TN*E"; //upper - CLSI
             }
-            else if (MyParameter.BarcodeSetTable[ALL_TABLEState.Current, 125] == 0x03)
+            else if (MyParameter.BarcodeSetTable[ALL_TABLEState.Current, MyParameter.P_B03_X5] == 0x03)
             {
                 return "abcd / tn*e"; //lower - CLSI
             }
@@ -1841,12 +1841,12 @@ namespace RALVINEX
             {
                 TxtMessage = MyParameter.LanguageCollectStr[99] + MyParameter.LanguageCollectStr[144]; //I2of5
                 WriteItemListView(ObjList, TxtMessage, EnableShow(141, 1, 0), MatchParameter(141, 8, 1));
-                if (MyParameter.BarcodeSetTable[ALL_TABLEState.Current, 141] == 0x01) //check
+                if (MyParameter.BarcodeSetTable[ALL_TABLEState.Current, MyParameter.P_B05_X1] == 0x01) //check
                 {
                     TxtMessage = MyParameter.LanguageCollectStr[145] + "(" + MyParameter.LanguageCollectStr[99] + ")"; //Check Digit(I2of5)
                     WriteItemListView(ObjList, TxtMessage, EnableShow(142, 1, 2), MatchParameter(142, 8, 1));
                     //
-                    if (MyParameter.BarcodeSetTable[ALL_TABLEState.Current, 142] == 0x01) //digit
+                    if (MyParameter.BarcodeSetTable[ALL_TABLEState.Current, MyParameter.P_B05_X2] == 0x01) //digit
                     {
                         TxtMessage = MyParameter.LanguageCollectStr[146] + "(" + MyParameter.LanguageCollectStr[99] + ")"; //Check Digit(I2of5)
                         WriteItemListView(ObjList, TxtMessage, EnableShow(143, 1, 3), MatchParameter(143, 8, 1));
@@ -1859,12 +1859,12 @@ namespace RALVINEX
                     TxtMessage = MyParameter.LanguageCollectStr[148] + "(" + MyParameter.LanguageCollectStr[99] + ")"; //Desired Length Minimum(I2of5)
                     if (Check_Range(145, 1, 99, "100001", true) || Check_Range(145, 4, 99, "010100", true))
                     {
-                        WriteItemListView(ObjList, TxtMessage, MyParameter.BarcodeSetTable[ALL_TABLEState.Current, 145].ToString(), MatchParameter(145, 8, 1));
+                        WriteItemListView(ObjList, TxtMessage, MyParameter.BarcodeSetTable[ALL_TABLEState.Current, MyParameter.P_B05_X5].ToString(), MatchParameter(145, 8, 1));
                     }
                     TxtMessage = MyParameter.LanguageCollectStr[149] + "(" + MyParameter.LanguageCollectStr[99] + ")"; //Desired Length Maximum(I2of5)
                     if (Check_Range(146, 1, 99, "100001", true) || Check_Range(146, 4, 99, "010100", true))
                     {
-                        WriteItemListView(ObjList, TxtMessage, MyParameter.BarcodeSetTable[ALL_TABLEState.Current, 146].ToString(), MatchParameter(146, 8, 1));
+                        WriteItemListView(ObjList, TxtMessage, MyParameter.BarcodeSetTable[ALL_TABLEState.Current, MyParameter.P_B05_X6].ToString(), MatchParameter(146, 8, 1));
                     }
                     TxtMessage = MyParameter.LanguageCollectStr[150] + "(" + MyParameter.LanguageCollectStr[99] + ")"; //I2of5 Discrete Length
                     WriteItemListView(ObjList, TxtMessage, TextStrShow(147, 2), MatchParameter(147, 8, 2));
@@ -1875,14 +1875,14 @@ namespace RALVINEX
             {
                 TxtMessage = MyParameter.LanguageCollectStr[352] + MyParameter.LanguageCollectStr[144]; //I2of5 ftech + convert
                 WriteItemListView(ObjList, TxtMessage, EnableShow(277, 1, 0), MatchParameter(277, 8, 1));
-                if (MyParameter.BarcodeSetTable[ALL_TABLEState.Current, 277] == 0x01)
+                if (MyParameter.BarcodeSetTable[ALL_TABLEState.Current, MyParameter.P_B27_X1] == 0x01)
                 {
                     TxtMessage = MyParameter.LanguageCollectStr[146] + "(" + MyParameter.LanguageCollectStr[352] + ")"; //Check Digit(I2of5 ftech + convert)
                     WriteItemListView(ObjList, TxtMessage, EnableShow(278, 1, 3), MatchParameter(278, 8, 1));
                 }
                 TxtMessage = MyParameter.LanguageCollectStr[353] + MyParameter.LanguageCollectStr[144]; //I2of5 std-39 + convert
                 WriteItemListView(ObjList, TxtMessage, EnableShow(279, 1, 0), MatchParameter(279, 8, 1));
-                if (MyParameter.BarcodeSetTable[ALL_TABLEState.Current, 279] == 0x01)
+                if (MyParameter.BarcodeSetTable[ALL_TABLEState.Current, MyParameter.P_B27_X3] == 0x01)
                 {
                     TxtMessage = MyParameter.LanguageCollectStr[146] + "(" + MyParameter.LanguageCollectStr[353] + ")"; //Check Digit(I2of5 std-39 + convert)
                     WriteItemListView(ObjList, TxtMessage, EnableShow(280, 1, 3), MatchParameter(280, 8, 1));
@@ -1893,15 +1893,15 @@ namespace RALVINEX
         private string Show06DigitSuppressed()
         {
             //
-            if (MyParameter.BarcodeSetTable[ALL_TABLEState.Current, 144] == 0x00)
+            if (MyParameter.BarcodeSetTable[ALL_TABLEState.Current, MyParameter.P_B05_X4] == 0x00)
             {
                 return "No digit suppressed"; //
             }
-            else if (MyParameter.BarcodeSetTable[ALL_TABLEState.Current, 144] == 0x01)
+            else if (MyParameter.BarcodeSetTable[ALL_TABLEState.Current, MyParameter.P_B05_X4] == 0x01)
             {
                 return "Last"; //
             }
-            else if (MyParameter.BarcodeSetTable[ALL_TABLEState.Current, 144] == 0x02)
+            else if (MyParameter.BarcodeSetTable[ALL_TABLEState.Current, MyParameter.P_B05_X4] == 0x02)
             {
                 return "First"; //
             }
@@ -1992,12 +1992,12 @@ namespace RALVINEX
             {
                 TxtMessage = MyParameter.LanguageCollectStr[104] + MyParameter.LanguageCollectStr[144]; //Code 11
                 WriteItemListView(ObjList, TxtMessage, EnableShow(170, 1, 0), MatchParameter(170, 8, 1));
-                if (MyParameter.BarcodeSetTable[ALL_TABLEState.Current, 170] == 0x01)
+                if (MyParameter.BarcodeSetTable[ALL_TABLEState.Current, MyParameter.P_B10_X1] == 0x01)
                 {
                     TxtMessage = MyParameter.LanguageCollectStr[145] + "(" + MyParameter.LanguageCollectStr[104] + ")"; //Check Digit(Code 11)
                     WriteItemListView(ObjList, TxtMessage, EnableShow(171, 1, 2), MatchParameter(171, 8, 1));
                     //
-                    if (MyParameter.BarcodeSetTable[ALL_TABLEState.Current, 171] == 0x01)
+                    if (MyParameter.BarcodeSetTable[ALL_TABLEState.Current, MyParameter.P_B10_X2] == 0x01)
                     {
                         TxtMessage = MyParameter.LanguageCollectStr[146] + "(" + MyParameter.LanguageCollectStr[104] + ")"; //Check Digit(Code 11)
                         WriteItemListView(ObjList, TxtMessage, EnableShow(172, 1, 3), MatchParameter(172, 8, 1));
@@ -2009,13 +2009,13 @@ namespace RALVINEX
                     TxtMessage = MyParameter.LanguageCollectStr[148] + "(" + MyParameter.LanguageCollectStr[104] + ")"; //Desired Length Minimum(Code 11)
                     if (Check_Range(174, 1, 99, "100001", true) || Check_Range(174, 2, 99, "010100", true))
                     {
-                        WriteItemListView(ObjList, TxtMessage, MyParameter.BarcodeSetTable[ALL_TABLEState.Current, 174].ToString(), MatchParameter(174, 8, 1));
+                        WriteItemListView(ObjList, TxtMessage, MyParameter.BarcodeSetTable[ALL_TABLEState.Current, MyParameter.P_B10_X5].ToString(), MatchParameter(174, 8, 1));
                     }
                     //
                     TxtMessage = MyParameter.LanguageCollectStr[149] + "(" + MyParameter.LanguageCollectStr[104] + ")"; //Desired Length Maximum(Code 11)
                     if (Check_Range(175, 1, 99, "100001", true) || Check_Range(175, 2, 99, "010100", true))
                     {
-                        WriteItemListView(ObjList, TxtMessage, MyParameter.BarcodeSetTable[ALL_TABLEState.Current, 175].ToString(), MatchParameter(175, 8, 1));
+                        WriteItemListView(ObjList, TxtMessage, MyParameter.BarcodeSetTable[ALL_TABLEState.Current, MyParameter.P_B10_X6].ToString(), MatchParameter(175, 8, 1));
                     }
                     //
                     TxtMessage = MyParameter.LanguageCollectStr[150] + "(" + MyParameter.LanguageCollectStr[104] + ")"; //Discrete Length(Code 11)
@@ -2027,11 +2027,11 @@ namespace RALVINEX
         private string Show11digitsCD()
         {
             //2 digits = Default
-            if (MyParameter.BarcodeSetTable[ALL_TABLEState.Current, 173] == 0x00)
+            if (MyParameter.BarcodeSetTable[ALL_TABLEState.Current, MyParameter.P_B10_X4] == 0x00)
             {
                 return "1 digit"; //1 digit
             }
-            else if (MyParameter.BarcodeSetTable[ALL_TABLEState.Current, 173] == 0x01)
+            else if (MyParameter.BarcodeSetTable[ALL_TABLEState.Current, MyParameter.P_B10_X4] == 0x01)
             {
                 return "2 digits"; //2 digits
             }
@@ -2049,7 +2049,7 @@ namespace RALVINEX
             {
                 WriteItemListView(ObjList, TxtMessage, EnableShow(178, 1, 0), MatchParameter(178, 8, 1));
                 //
-                if (MyParameter.BarcodeSetTable[ALL_TABLEState.Current, 178] == 0x01)
+                if (MyParameter.BarcodeSetTable[ALL_TABLEState.Current, MyParameter.P_B11_X1] == 0x01)
                 {
                     TxtMessage = MyParameter.LanguageCollectStr[146] + "(" + MyParameter.LanguageCollectStr[165] + ")"; //Check Digit(Plessey)
                     WriteItemListView(ObjList, TxtMessage, EnableShow(179, 1, 3), MatchParameter(179, 8, 1));
@@ -2061,13 +2061,13 @@ namespace RALVINEX
                     // Plessey lengths start at 3 on "010100" types.
                     if (Check_Range(181, 1, 99, "100001", true) || Check_Range(181, 3, 99, "010100", true))
                     {
-                        WriteItemListView(ObjList, TxtMessage, MyParameter.BarcodeSetTable[ALL_TABLEState.Current, 181].ToString(), MatchParameter(181, 8, 1));
+                        WriteItemListView(ObjList, TxtMessage, MyParameter.BarcodeSetTable[ALL_TABLEState.Current, MyParameter.P_B11_X4].ToString(), MatchParameter(181, 8, 1));
                     }
                     //
                     TxtMessage = MyParameter.LanguageCollectStr[149] + "(" + MyParameter.LanguageCollectStr[165] + ")"; //Desired Length Maximum(Plessey)
                     if (Check_Range(182, 1, 99, "100001", true) || Check_Range(182, 3, 99, "010100", true))
                     {
-                        WriteItemListView(ObjList, TxtMessage, MyParameter.BarcodeSetTable[ALL_TABLEState.Current, 182].ToString(), MatchParameter(182, 8, 1));
+                        WriteItemListView(ObjList, TxtMessage, MyParameter.BarcodeSetTable[ALL_TABLEState.Current, MyParameter.P_B11_X5].ToString(), MatchParameter(182, 8, 1));
                     }
                     //
                     TxtMessage = MyParameter.LanguageCollectStr[150] + "(" + MyParameter.LanguageCollectStr[165] + ")"; //Discrete Length(Plessey)
@@ -2079,7 +2079,7 @@ namespace RALVINEX
             {
                 TxtMessage = MyParameter.LanguageCollectStr[167] + MyParameter.LanguageCollectStr[144]; //Telepen/V3
                 WriteItemListView(ObjList, TxtMessage, EnableShow(185, 1, 0), MatchParameter(185, 8, 1));
-                if (MyParameter.BarcodeSetTable[ALL_TABLEState.Current, 185] == 0x01)
+                if (MyParameter.BarcodeSetTable[ALL_TABLEState.Current, MyParameter.P_B12_X1] == 0x01)
                 {
                     TxtMessage = MyParameter.LanguageCollectStr[146] + "(" + MyParameter.LanguageCollectStr[167] + ")"; //Check Digit(Telepen/V3)
                     WriteItemListView(ObjList, TxtMessage, EnableShow(186, 1, 3), MatchParameter(186, 8, 1));
@@ -2092,13 +2092,13 @@ namespace RALVINEX
                         TxtMessage = MyParameter.LanguageCollectStr[148] + "(" + MyParameter.LanguageCollectStr[167] + ")"; //Desired Length Minimum(Telepen/V3)
                         if (Check_Range(190, 2, 99, "010100", true))
                         {
-                            WriteItemListView(ObjList, TxtMessage, MyParameter.BarcodeSetTable[ALL_TABLEState.Current, 190].ToString(), MatchParameter(190, 8, 1));
+                            WriteItemListView(ObjList, TxtMessage, MyParameter.BarcodeSetTable[ALL_TABLEState.Current, MyParameter.P_B12_X5].ToString(), MatchParameter(190, 8, 1));
                         }
                         //
                         TxtMessage = MyParameter.LanguageCollectStr[149] + "(" + MyParameter.LanguageCollectStr[167] + ")"; //Desired Length Maximum(Telepen/V3)
                         if (Check_Range(191, 2, 99, "010100", true))
                         {
-                            WriteItemListView(ObjList, TxtMessage, MyParameter.BarcodeSetTable[ALL_TABLEState.Current, 191].ToString(), MatchParameter(191, 8, 1));
+                            WriteItemListView(ObjList, TxtMessage, MyParameter.BarcodeSetTable[ALL_TABLEState.Current, MyParameter.P_B12_X6].ToString(), MatchParameter(191, 8, 1));
                         }
                     }
                 }
@@ -2108,7 +2108,7 @@ namespace RALVINEX
             {
                 TxtMessage = MyParameter.LanguageCollectStr[168] + MyParameter.LanguageCollectStr[144]; //Convert to Code128
                 WriteItemListView(ObjList, TxtMessage, EnableShow(192, 1, 0), MatchParameter(192, 8, 1));
-                if (MyParameter.BarcodeSetTable[ALL_TABLEState.Current, 192] == 0x01)
+                if (MyParameter.BarcodeSetTable[ALL_TABLEState.Current, MyParameter.P_B13_X1] == 0x01)
                 {
                     TxtMessage = MyParameter.LanguageCollectStr[169]; //Output Code(Telepen/V3)
                     WriteItemListView(ObjList, TxtMessage, Show12CodeOutput(), MatchParameter(193, 8, 1));
@@ -2122,7 +2122,7 @@ namespace RALVINEX
         private string Show12CDVmod10()
         {
             // Code 0 is named differently on "010100" types. Code 3 is valid only on those types.
-            if (MyParameter.BarcodeSetTable[ALL_TABLEState.Current, 180] == 0x00)
+            if (MyParameter.BarcodeSetTable[ALL_TABLEState.Current, MyParameter.P_B11_X3] == 0x00)
             {
                 //Tab03
                 if (MyParameter.CheckRun_TAB_Type("010100")) //Tab3
@@ -2131,15 +2131,15 @@ namespace RALVINEX
                 }
                 return "Mod-11 plus Mod-10";
             }
-            else if (MyParameter.BarcodeSetTable[ALL_TABLEState.Current, 180] == 0x01)
+            else if (MyParameter.BarcodeSetTable[ALL_TABLEState.Current, MyParameter.P_B11_X3] == 0x01)
             {
                 return "Single";
             }
-            else if (MyParameter.BarcodeSetTable[ALL_TABLEState.Current, 180] == 0x02)
+            else if (MyParameter.BarcodeSetTable[ALL_TABLEState.Current, MyParameter.P_B11_X3] == 0x02)
             {
                 return "Double";
             }
-            else if (MyParameter.CheckRun_TAB_Type("010100") && MyParameter.BarcodeSetTable[ALL_TABLEState.Current, 180] == 0x03)
+            else if (MyParameter.CheckRun_TAB_Type("010100") && MyParameter.BarcodeSetTable[ALL_TABLEState.Current, MyParameter.P_B11_X3] == 0x03)
             {
                 return "Disable";
             }
@@ -2148,11 +2148,11 @@ namespace RALVINEX
 
         private string Show12CodeOutput()
         {
-            if (MyParameter.BarcodeSetTable[ALL_TABLEState.Current, 193] == 0x00)
+            if (MyParameter.BarcodeSetTable[ALL_TABLEState.Current, MyParameter.P_B13_X2] == 0x00)
             {
                 return "Number";
             }
-            else if (MyParameter.BarcodeSetTable[ALL_TABLEState.Current, 193] == 0x01)
+            else if (MyParameter.BarcodeSetTable[ALL_TABLEState.Current, MyParameter.P_B13_X2] == 0x01)
             {
                 return "ASCII";
             }
@@ -2169,7 +2169,7 @@ namespace RALVINEX
             {
                 TxtMessage = MyParameter.LanguageCollectStr[106] + MyParameter.LanguageCollectStr[144]; //Ean/Jan13
                 WriteItemListView(ObjList, TxtMessage, EnableShow(198, 1, 0), MatchParameter(198, 8, 1));
-                if (MyParameter.BarcodeSetTable[ALL_TABLEState.Current, 198] == 0x01)
+                if (MyParameter.BarcodeSetTable[ALL_TABLEState.Current, MyParameter.P_B14_X1] == 0x01)
                 {
                     // On "101011" types several extra columns are listed, including 282, 284 and
                     // 285. Other types show only the transmit-check-digit row.
@@ -2206,7 +2206,7 @@ namespace RALVINEX
                 {
                     WriteItemListView(ObjList, MyParameter.LanguageCollectStr[171], EnableShow(282, 1, 2), MatchParameter(282, 8, 1));
                     //
-                    if (MyParameter.BarcodeSetTable[ALL_TABLEState.Current, 282] == 0x01) //EAN
+                    if (MyParameter.BarcodeSetTable[ALL_TABLEState.Current, MyParameter.P_B28_X1] == 0x01) //EAN
                     {
                         WriteItemListView(ObjList, MyParameter.LanguageCollectStr[346], Show13_ISBN(), MatchParameter(283, 8, 1)); //Fix
                     }
@@ -2229,11 +2229,11 @@ namespace RALVINEX
 
         private string Show13_ISBN()
         {
-            if (MyParameter.BarcodeSetTable[ALL_TABLEState.Current, 283] == 0x00)
+            if (MyParameter.BarcodeSetTable[ALL_TABLEState.Current, MyParameter.P_B28_X2] == 0x00)
             {
                 return "ISBN-10"; //0
             }
-            else if (MyParameter.BarcodeSetTable[ALL_TABLEState.Current, 283] == 0x01)
+            else if (MyParameter.BarcodeSetTable[ALL_TABLEState.Current, MyParameter.P_B28_X2] == 0x01)
             {
                 return "ISBN-13"; //1
             }
@@ -2250,7 +2250,7 @@ namespace RALVINEX
             {
                 TxtMessage = MyParameter.LanguageCollectStr[107] + MyParameter.LanguageCollectStr[144]; //UPC-A
                 WriteItemListView(ObjList, TxtMessage, EnableShow(207, 1, 0), MatchParameter(207, 8, 1));
-                if (MyParameter.BarcodeSetTable[ALL_TABLEState.Current, 207] == 0x01)
+                if (MyParameter.BarcodeSetTable[ALL_TABLEState.Current, MyParameter.P_B15_X1] == 0x01)
                 {
                     if (MyParameter.CheckRun_TAB_Type("101011"))
                     {
@@ -2294,7 +2294,7 @@ namespace RALVINEX
             {
                 TxtMessage = MyParameter.LanguageCollectStr[108] + MyParameter.LanguageCollectStr[144]; //EAN-8
                 WriteItemListView(ObjList, TxtMessage, EnableShow(217, 1, 0), MatchParameter(217, 8, 1));
-                if (MyParameter.BarcodeSetTable[ALL_TABLEState.Current, 217] == 0x01)
+                if (MyParameter.BarcodeSetTable[ALL_TABLEState.Current, MyParameter.P_B16_X1] == 0x01)
                 {
                     if (MyParameter.CheckRun_TAB_Type("101011"))
                     {
@@ -2338,7 +2338,7 @@ namespace RALVINEX
             {
                 TxtMessage = MyParameter.LanguageCollectStr[109] + MyParameter.LanguageCollectStr[144]; //UPC-E
                 WriteItemListView(ObjList, TxtMessage, EnableShow(227, 1, 0), MatchParameter(227, 8, 1));
-                if (MyParameter.BarcodeSetTable[ALL_TABLEState.Current, 227] == 0x01)
+                if (MyParameter.BarcodeSetTable[ALL_TABLEState.Current, MyParameter.P_B17_X1] == 0x01)
                 {
                     TxtMessage = MyParameter.LanguageCollectStr[170] + "(" + MyParameter.LanguageCollectStr[109] + ")"; //Bookland EAN
                     WriteItemListView(ObjList, TxtMessage, EnableShow(228, 1, 1), MatchParameter(228, 8, 1));
@@ -2379,19 +2379,19 @@ namespace RALVINEX
             if (MyParameter.RunItem[38])
             {
                 WriteItemListView(ObjList, TxtMessage, EnableShow(239, 1, 0), MatchParameter(239, 8, 1));
-                if (MyParameter.BarcodeSetTable[ALL_TABLEState.Current, 239] == 0x01)
+                if (MyParameter.BarcodeSetTable[ALL_TABLEState.Current, MyParameter.P_B18_X1] == 0x01)
                 {
                     TxtMessage = MyParameter.LanguageCollectStr[148] + "(" + MyParameter.LanguageCollectStr[182] + ")"; //Desired Length Minimum(Code 128)
                     // The mask "111101" covers every type except type 4, so the 1..99 clamp
                     // applies to types 0 to 3 and 5.
                     if (Check_Range(240, 1, 99, "111101", true))
                     {
-                        WriteItemListView(ObjList, TxtMessage, MyParameter.BarcodeSetTable[ALL_TABLEState.Current, 240].ToString(), MatchParameter(240, 8, 1));
+                        WriteItemListView(ObjList, TxtMessage, MyParameter.BarcodeSetTable[ALL_TABLEState.Current, MyParameter.P_B18_X2].ToString(), MatchParameter(240, 8, 1));
                     }
                     TxtMessage = MyParameter.LanguageCollectStr[149] + "(" + MyParameter.LanguageCollectStr[182] + ")"; //Desired Length Maximum(Code 128)
                     if (Check_Range(241, 1, 99, "111101", true))
                     {
-                        WriteItemListView(ObjList, TxtMessage, MyParameter.BarcodeSetTable[ALL_TABLEState.Current, 241].ToString(), MatchParameter(241, 8, 1));
+                        WriteItemListView(ObjList, TxtMessage, MyParameter.BarcodeSetTable[ALL_TABLEState.Current, MyParameter.P_B18_X3].ToString(), MatchParameter(241, 8, 1));
                     }
                     TxtMessage = MyParameter.LanguageCollectStr[150] + "(" + MyParameter.LanguageCollectStr[182] + ")"; //Discrete Length Add-on(Code 128)
                     WriteItemListView(ObjList, TxtMessage, TextStrShow(242, 2), MatchParameter(242, 8, 2));
@@ -2407,17 +2407,17 @@ namespace RALVINEX
             {
                 TxtMessage = MyParameter.LanguageCollectStr[183] + MyParameter.LanguageCollectStr[144]; //GS1-128
                 WriteItemListView(ObjList, TxtMessage, EnableShow(245, 1, 0), MatchParameter(245, 8, 1));
-                if (MyParameter.BarcodeSetTable[ALL_TABLEState.Current, 245] == 0x01)
+                if (MyParameter.BarcodeSetTable[ALL_TABLEState.Current, MyParameter.P_B19_X1] == 0x01)
                 {
                     TxtMessage = MyParameter.LanguageCollectStr[148] + "(" + MyParameter.LanguageCollectStr[183] + ")"; //Desired Length Minimum(GS1-128)
                     if (Check_Range(246, 1, 99, "111101", true))
                     {
-                        WriteItemListView(ObjList, TxtMessage, MyParameter.BarcodeSetTable[ALL_TABLEState.Current, 246].ToString(), MatchParameter(246, 8, 1));
+                        WriteItemListView(ObjList, TxtMessage, MyParameter.BarcodeSetTable[ALL_TABLEState.Current, MyParameter.P_B19_X2].ToString(), MatchParameter(246, 8, 1));
                     }
                     TxtMessage = MyParameter.LanguageCollectStr[149] + "(" + MyParameter.LanguageCollectStr[183] + ")"; //Desired Length Maximum(GS1-128)
                     if (Check_Range(247, 1, 99, "111101", true))
                     {
-                        WriteItemListView(ObjList, TxtMessage, MyParameter.BarcodeSetTable[ALL_TABLEState.Current, 247].ToString(), MatchParameter(247, 8, 1));
+                        WriteItemListView(ObjList, TxtMessage, MyParameter.BarcodeSetTable[ALL_TABLEState.Current, MyParameter.P_B19_X3].ToString(), MatchParameter(247, 8, 1));
                     }
                     TxtMessage = MyParameter.LanguageCollectStr[150] + "(" + MyParameter.LanguageCollectStr[183] + ")"; //Discrete Length Add-on(GS1-128)
                     WriteItemListView(ObjList, TxtMessage, TextStrShow(248, 2), MatchParameter(248, 8, 2));
@@ -2428,7 +2428,7 @@ namespace RALVINEX
             {
                 TxtMessage = MyParameter.LanguageCollectStr[184] + MyParameter.LanguageCollectStr[144]; //ISBT 128
                 WriteItemListView(ObjList, TxtMessage, EnableShow(250, 1, 0), MatchParameter(250, 8, 1));
-                if (MyParameter.BarcodeSetTable[ALL_TABLEState.Current, 250] == 0x01)
+                if (MyParameter.BarcodeSetTable[ALL_TABLEState.Current, MyParameter.P_B20_X1] == 0x01)
                 {
                     // ISBT has different settings per type: columns 251 and 252 on "101011", and
                     // lengths 256 and 257 on "010100".
@@ -2442,12 +2442,12 @@ namespace RALVINEX
                         TxtMessage = MyParameter.LanguageCollectStr[148] + "(" + MyParameter.LanguageCollectStr[184] + ")"; //Desired Length Minimum(ISBT 128)
                         if (Check_Range(256, 1, 99, "010100", true))
                         {
-                            WriteItemListView(ObjList, TxtMessage, MyParameter.BarcodeSetTable[ALL_TABLEState.Current, 256].ToString(), MatchParameter(256, 8, 1));
+                            WriteItemListView(ObjList, TxtMessage, MyParameter.BarcodeSetTable[ALL_TABLEState.Current, MyParameter.P_B20_X6].ToString(), MatchParameter(256, 8, 1));
                         }
                         TxtMessage = MyParameter.LanguageCollectStr[149] + "(" + MyParameter.LanguageCollectStr[184] + ")"; //Desired Length Maximum(ISBT 128)
                         if (Check_Range(257, 1, 99, "010100", true))
                         {
-                            WriteItemListView(ObjList, TxtMessage, MyParameter.BarcodeSetTable[ALL_TABLEState.Current, 257].ToString(), MatchParameter(257, 8, 1));
+                            WriteItemListView(ObjList, TxtMessage, MyParameter.BarcodeSetTable[ALL_TABLEState.Current, MyParameter.P_B20_X7].ToString(), MatchParameter(257, 8, 1));
                         }
                     }
                 }
@@ -2479,7 +2479,7 @@ namespace RALVINEX
             {
                 TitleMessage = TxtMessage + MyParameter.LanguageCollectStr[144];
                 WriteItemListView(ObjList, TitleMessage, EnableShow(258, 1, 0), MatchParameter(258, 8, 1));
-                if (MyParameter.BarcodeSetTable[ALL_TABLEState.Current, 258] == 0x01)
+                if (MyParameter.BarcodeSetTable[ALL_TABLEState.Current, MyParameter.P_B21_X1] == 0x01)
                 {
                     if (MyParameter.CheckRun_TAB_Type("101011")) //OE + Infrared
                     {
@@ -2503,7 +2503,7 @@ namespace RALVINEX
             {
                 TitleMessage = MyParameter.LanguageCollectStr[190] + MyParameter.LanguageCollectStr[144]; //GS1 Databar Limited
                 WriteItemListView(ObjList, TitleMessage, EnableShow(266, 1, 0), MatchParameter(266, 8, 1));
-                if (MyParameter.BarcodeSetTable[ALL_TABLEState.Current, 266] == 0x01)
+                if (MyParameter.BarcodeSetTable[ALL_TABLEState.Current, MyParameter.P_B22_X1] == 0x01)
                 {
                     TitleMessage = MyParameter.LanguageCollectStr[146] + "(" + MyParameter.LanguageCollectStr[190] + ")"; //GS1 Databar Limited
                     WriteItemListView(ObjList, TitleMessage, EnableShow(267, 1, 3), MatchParameter(267, 8, 1));
@@ -2520,7 +2520,7 @@ namespace RALVINEX
             {
                 TitleMessage = MyParameter.LanguageCollectStr[191] + MyParameter.LanguageCollectStr[144]; //GS1 Databar Expanded
                 WriteItemListView(ObjList, TitleMessage, EnableShow(271, 1, 0), MatchParameter(271, 8, 1));
-                if (MyParameter.BarcodeSetTable[ALL_TABLEState.Current, 271] == 0x01)
+                if (MyParameter.BarcodeSetTable[ALL_TABLEState.Current, MyParameter.P_B23_X1] == 0x01)
                 {
                     TitleMessage = MyParameter.LanguageCollectStr[189] + "(" + MyParameter.LanguageCollectStr[191] + ")"; //GS1 Databar Expanded
                     WriteItemListView(ObjList, TitleMessage, EnableShow(272, 1, 0), MatchParameter(272, 8, 1));
@@ -2528,10 +2528,10 @@ namespace RALVINEX
                     TitleMessage = MyParameter.LanguageCollectStr[148] + "(" + MyParameter.LanguageCollectStr[191] + ")"; //GS1 Databar Expanded
                     // Columns 273 and 274 are shown as they are stored, without a range
                     // correction.
-                    WriteItemListView(ObjList, TitleMessage, MyParameter.BarcodeSetTable[ALL_TABLEState.Current, 273].ToString(), MatchParameter(273, 8, 1));
+                    WriteItemListView(ObjList, TitleMessage, MyParameter.BarcodeSetTable[ALL_TABLEState.Current, MyParameter.P_B23_X3].ToString(), MatchParameter(273, 8, 1));
                     //
                     TitleMessage = MyParameter.LanguageCollectStr[149] + "(" + MyParameter.LanguageCollectStr[191] + ")"; //GS1 Databar Expanded
-                    WriteItemListView(ObjList, TitleMessage, MyParameter.BarcodeSetTable[ALL_TABLEState.Current, 274].ToString(), MatchParameter(274, 8, 1));
+                    WriteItemListView(ObjList, TitleMessage, MyParameter.BarcodeSetTable[ALL_TABLEState.Current, MyParameter.P_B23_X4].ToString(), MatchParameter(274, 8, 1));
                     //
                     TitleMessage = MyParameter.LanguageCollectStr[150] + "(" + MyParameter.LanguageCollectStr[191] + ")"; //GS1 Databar Expanded
                     WriteItemListView(ObjList, TitleMessage, TextStrShow(275, 2), MatchParameter(275, 8, 2));
@@ -2554,7 +2554,7 @@ namespace RALVINEX
             {
                 string TitleMessage = MyParameter.LanguageCollectStr[192] + MyParameter.LanguageCollectStr[144]; //PDF417
                 WriteItemListView(ObjList, TitleMessage, EnableShow(304, 1, 0), MatchParameter(304, 8, 1));
-                if (MyParameter.BarcodeSetTable[ALL_TABLEState.Current, 304] == 0x01)
+                if (MyParameter.BarcodeSetTable[ALL_TABLEState.Current, MyParameter.P_B24_X1] == 0x01)
                 {
                     TitleMessage = MyParameter.LanguageCollectStr[148] + "(" + MyParameter.LanguageCollectStr[192] + ")"; //Desired Length Minimum(PDF417)
                     // Two-byte lengths: column 305 holds the high byte and 306 the low byte. The
@@ -2573,7 +2573,7 @@ namespace RALVINEX
             {
                 string TitleMessage = MyParameter.LanguageCollectStr[349] + MyParameter.LanguageCollectStr[144]; //Code 49
                 WriteItemListView(ObjList, TitleMessage, EnableShow(311, 1, 0), MatchParameter(311, 8, 1));
-                if (MyParameter.BarcodeSetTable[ALL_TABLEState.Current, 311] == 0x01)
+                if (MyParameter.BarcodeSetTable[ALL_TABLEState.Current, MyParameter.P_B25_X1] == 0x01)
                 {
                     TitleMessage = MyParameter.LanguageCollectStr[148] + "(" + MyParameter.LanguageCollectStr[349] + ")"; //Desired Length Minimum(Code49)
                     // Code 49 and MicroPDF417 lengths are clamped to 1..4000, and MaxiCode lengths
@@ -2595,7 +2595,7 @@ namespace RALVINEX
             {
                 string TitleMessage = MyParameter.LanguageCollectStr[351] + MyParameter.LanguageCollectStr[144]; //MaxiCode
                 WriteItemListView(ObjList, TitleMessage, EnableShow(319, 1, 0), MatchParameter(319, 8, 1));
-                if (MyParameter.BarcodeSetTable[ALL_TABLEState.Current, 319] == 0x01)
+                if (MyParameter.BarcodeSetTable[ALL_TABLEState.Current, MyParameter.P_B26_X1] == 0x01)
                 {
                     TitleMessage = MyParameter.LanguageCollectStr[148] + "(" + MyParameter.LanguageCollectStr[351] + ")"; //Desired Length Minimum(MaxiCode)
                     WriteItemListView(ObjList, TitleMessage, Check_2D_Range(320, 1, 3116, true), MatchParameter(320, 8, 2));
@@ -2612,7 +2612,7 @@ namespace RALVINEX
             {
                 string TitleMessage = MyParameter.LanguageCollectStr[363] + MyParameter.LanguageCollectStr[144]; //MicroPDF417
                 WriteItemListView(ObjList, TitleMessage, EnableShow(422, 1, 0), MatchParameter(422, 8, 1));
-                if (MyParameter.BarcodeSetTable[ALL_TABLEState.Current, 422] == 0x01)
+                if (MyParameter.BarcodeSetTable[ALL_TABLEState.Current, MyParameter.P_B35_X1] == 0x01)
                 {
                     TitleMessage = MyParameter.LanguageCollectStr[148] + "(" + MyParameter.LanguageCollectStr[363] + ")"; //Desired Length Minimum(MicroPDF417)
                     WriteItemListView(ObjList, TitleMessage, Check_2D_Range(423, 1, 4000, true), MatchParameter(423, 8, 2));

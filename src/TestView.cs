@@ -90,7 +90,7 @@ namespace RALVINEX
             this.Icon = new Icon(Str1);
 
             // Scan Triger
-            TriggerChar = MyParameter.BarcodeSetTable[ALL_TABLEState.Current,71];
+            TriggerChar = MyParameter.BarcodeSetTable[ALL_TABLEState.Current,MyParameter.P_C10_X7];
             tsb_Trigger.Font = Properties.Settings.Default.Sys_UsualnessFont;
             tsb_Trigger.Text = "{" + MyParameter.CharSwapASCII(TriggerChar) + "}";
             tsb_Trigger.ToolTipText = MyParameter.LanguageCollectStr[319];
@@ -141,7 +141,7 @@ namespace RALVINEX
             richTextBox1.ForeColor = Properties.Settings.Default.TestShowForeRead;
 
             // The trigger controls stay hidden unless both conditions hold.
-            if (MyParameter.BarcodeSetTable[ALL_TABLEState.Current, 1] == 0x06 && MyParameter.RunItem[1])
+            if (MyParameter.BarcodeSetTable[ALL_TABLEState.Current, MyParameter.P_C01] == 0x06 && MyParameter.RunItem[1])
             {
                 tsmi_Trigger.Visible = true;
                 tsb_Trigger.Visible = true;
