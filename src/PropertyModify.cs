@@ -69,30 +69,30 @@ namespace RALVINEX
 			// 31..69 is a named list. 102, 111 and 130 open a text box, 110 opens the minute and
 			// second picker, 151..199 open the special keyboard, and 200 opens the Windows
 			// keyboard.
-			byte num = this.CheckTableNumber(ObjLVI.Text);
-			if (num == 0)
+			byte EditorCode = this.CheckTableNumber(ObjLVI.Text);
+			if (EditorCode == 0)
 			{
 				return;
 			}
 			// Every code from 100 up opens a separate editor, not a combo box.
-			if (num >= 100)
+			if (EditorCode >= 100)
 			{
-				if (num == 110)
+				if (EditorCode == 110)
 				{
 					this.CreateObj_NUD_From(ObjList, ObjLVI);
 				}
-				else if (num == 102 | num == 111)
+				else if (EditorCode == 102 | EditorCode == 111)
 				{
 					this.CreateObjTextBox(ObjList, ObjLVI);
 				}
-				else if (num == 130)
+				else if (EditorCode == 130)
 				{
 					// For the "others" page, the allowed length is taken from the current text, so
 					// the box never accepts more characters than the entry already has.
 					this.KeyInputLen = (byte)ObjLVI.SubItems[1].Text.Length;
 					this.CreateObjTextBox(ObjList, ObjLVI);
 				}
-				else if (150 < num & 200 > num)
+				else if (150 < EditorCode & 200 > EditorCode)
 				{
 					// Stored before the dialog opens, because LVI_Place below uses this field.
 					this.ObjListView = ObjList;
@@ -118,7 +118,7 @@ namespace RALVINEX
 					// edit provides it.
 					this.LVI_Place(this.ObjListView.FocusedItem.Index);
 				}
-				else if (num == 200)
+				else if (EditorCode == 200)
 				{
 					this.ObjListView = ObjList;
 					WinKeyboard winKeyboard = new WinKeyboard();
@@ -131,68 +131,68 @@ namespace RALVINEX
 					this.LVI_Place(this.ObjListView.FocusedItem.Index);
 				}
 			}
-			else if (num > 9 & 31 > num)
+			else if (EditorCode > 9 & 31 > EditorCode)
 			{
 				this.CreateObjComboBox(ObjList, ObjLVI, true);
 				// Each code fixes the inclusive range offered. For example, 13 lists 3 through 60,
 				// which is 58 entries.
-				if (num == 10)
+				if (EditorCode == 10)
 				{
 					this.Add_RangeTxt(0, 9);
 				}
-				else if (num == 11)
+				else if (EditorCode == 11)
 				{
 					this.Add_RangeTxt(1, 99);
 				}
-				else if (num == 12)
+				else if (EditorCode == 12)
 				{
 					this.Add_RangeTxt(1, 5);
 				}
-				else if (num == 13)
+				else if (EditorCode == 13)
 				{
 					this.Add_RangeTxt(3, 60);
 				}
-				else if (num == 14)
+				else if (EditorCode == 14)
 				{
 					this.Add_RangeTxt(1, 60);
 				}
-				else if (num == 15)
+				else if (EditorCode == 15)
 				{
 					this.Add_RangeTxt(1, 9);
 				}
-				else if (num == 16)
+				else if (EditorCode == 16)
 				{
 					this.Add_RangeTxt(1, 30);
 				}
-				else if (num == 17)
+				else if (EditorCode == 17)
 				{
 					this.Add_RangeTxt(3, 30);
 				}
-				else if (num == 18)
+				else if (EditorCode == 18)
 				{
 					this.Add_RangeTxt(0, 60);
 				}
-				else if (num == 19)
+				else if (EditorCode == 19)
 				{
 					this.Add_RangeTxt(4, 20);
 				}
-				else if (num == 20)
+				else if (EditorCode == 20)
 				{
 					this.Add_RangeTxt(1, 50);
 				}
-				else if (num == 22)
+				else if (EditorCode == 22)
 				{
 					this.Add_RangeTxt(2, 99);
 				}
-				else if (num == 23)
+				else if (EditorCode == 23)
 				{
 					this.Add_RangeTxt(3, 99);
 				}
-				else if (num == 24)
+				else if (EditorCode == 24)
 				{
 					this.Add_RangeTxt(4, 99);
 				}
-				else if (num == 30)
+				else if (EditorCode == 30)
 				{
 					// Two-byte numeric setting. The range depends on the column, not on the code.
 					this.Add_2D_RangeTxt();
@@ -203,13 +203,13 @@ namespace RALVINEX
 				// Codes 1..4 and 31..69 give a pick-only list (Input = false). Other codes below
 				// 10 reach here and open an empty box.
 				this.CreateObjComboBox(ObjList, ObjLVI, false);
-				if (5 > num)
+				if (5 > EditorCode)
 				{
-					this.Add_FixedTxt(num);
+					this.Add_FixedTxt(EditorCode);
 				}
-				else if (30 < num && 70 > num)
+				else if (30 < EditorCode && 70 > EditorCode)
 				{
-					this.Add_Particular(num);
+					this.Add_Particular(EditorCode);
 				}
 			}
 			// The file is marked as changed as soon as an editor opens, even if the user then
@@ -489,9 +489,9 @@ namespace RALVINEX
 				if (MyParameter.ObjComboBox.Text.Length > 0)
 				{
 					short value = Convert.ToInt16(MyParameter.ObjComboBox.Text, 10);
-					string value2 = Convert.ToString(value, 16).PadLeft(4, '0').ToUpper();
-					MyParameter.BarcodeSetTable[ALL_TABLEState.Current, this.CheckTab_Place] = Convert.ToByte(value2.Substring(0, 2), 16);
-					MyParameter.BarcodeSetTable[ALL_TABLEState.Current, this.CheckTab_Place + 1] = Convert.ToByte(value2.Substring(2, 2), 16);
+					string HexValue = Convert.ToString(value, 16).PadLeft(4, '0').ToUpper();
+					MyParameter.BarcodeSetTable[ALL_TABLEState.Current, this.CheckTab_Place] = Convert.ToByte(HexValue.Substring(0, 2), 16);
+					MyParameter.BarcodeSetTable[ALL_TABLEState.Current, this.CheckTab_Place + 1] = Convert.ToByte(HexValue.Substring(2, 2), 16);
 				}
 				return;
 			}
@@ -658,22 +658,22 @@ namespace RALVINEX
 		/// </summary>
 		private void Add_2D_RangeTxt()
 		{
-			short num = 0;
+			short MaxNumber = 0;
 			if (this.CheckTab_Place == 305 || this.CheckTab_Place == 307)
 			{
-				num = 2710;
+				MaxNumber = 2710;
 			}
 			else if (this.CheckTab_Place == 312 || this.CheckTab_Place == 314)
 			{
-				num = 4000;
+				MaxNumber = 4000;
 			}
 			else if (this.CheckTab_Place == 320 || this.CheckTab_Place == 322)
 			{
-				num = 3116;
+				MaxNumber = 3116;
 			}
 			else if (this.CheckTab_Place == 423 || this.CheckTab_Place == 425)
 			{
-				num = 4000;
+				MaxNumber = 4000;
 			}
 			else
 			{
@@ -681,19 +681,19 @@ namespace RALVINEX
 			}
 			// Rebuilds the default from two bytes, high byte first. For example, 0x0F and 0xA0
 			// give 4000. The "*" then goes on that number.
-			short num2 = Convert.ToInt16(MyParameter.BarcodeSetTable[ALL_TABLEState.Origin, this.CheckTab_Place].ToString(), 10);
-			num2 <<= 8;
-			num2 |= Convert.ToInt16(MyParameter.BarcodeSetTable[ALL_TABLEState.Origin, this.CheckTab_Place + 1].ToString(), 10);
+			short DefaultNumber = Convert.ToInt16(MyParameter.BarcodeSetTable[ALL_TABLEState.Origin, this.CheckTab_Place].ToString(), 10);
+			DefaultNumber <<= 8;
+			DefaultNumber |= Convert.ToInt16(MyParameter.BarcodeSetTable[ALL_TABLEState.Origin, this.CheckTab_Place + 1].ToString(), 10);
 			// Adds up to 4000 entries, so the list for these columns is long.
-			for (short num3 = 1; num3 <= num; num3++)
+			for (short Number = 1; Number <= MaxNumber; Number++)
 			{
-				if (num2 == num3)
+				if (DefaultNumber == Number)
 				{
-					this.ComboBoxAddTxt("*" + num3.ToString());
+					this.ComboBoxAddTxt("*" + Number.ToString());
 				}
 				else
 				{
-					this.ComboBoxAddTxt(num3.ToString());
+					this.ComboBoxAddTxt(Number.ToString());
 				}
 			}
 		}
@@ -815,10 +815,10 @@ namespace RALVINEX
 					this.ComboBoxAddTxt("*Disable");
 					// 60 entries in half-second steps: 0.5 sec, 1 sec, ... 30 sec. "*Disable" at
 					// index 0 makes entry i equal to i × 0.5 s.
-					for (float num = 1f; num < 61f; num += 1f)
+					for (float Step = 1f; Step < 61f; Step += 1f)
 					{
-						float num2 = num / 2f;
-						this.ComboBoxAddTxt(num2.ToString() + " sec");
+						float Seconds = Step / 2f;
+						this.ComboBoxAddTxt(Seconds.ToString() + " sec");
 					}
 					break;
 				}
@@ -907,24 +907,24 @@ namespace RALVINEX
 					{
 						this.ComboBoxAddTxt("0." + b.ToString() + " sec");
 					}
-					int num3 = 1;
+					int Step = 1;
 					// Then 119 entries in half-second steps: odd n gives (n/2)+1 " sec" and even n
 					// gives n/2 ".5 sec". So n=1 is "1 sec", n=2 is "1.5 sec", and n=119 is "60
 					// sec".
-					while (num3 < 120)
+					while (Step < 120)
 					{
-						int num4 = num3 / 2;
-						int num5 = num3 % 2;
-						if (num5 == 0)
+						int Seconds = Step / 2;
+						int Half = Step % 2;
+						if (Half == 0)
 						{
-							this.ComboBoxAddTxt(num4 + ".5 sec");
+							this.ComboBoxAddTxt(Seconds + ".5 sec");
 						}
 						else
 						{
-							num4++;
-							this.ComboBoxAddTxt(num4 + " sec");
+							Seconds++;
+							this.ComboBoxAddTxt(Seconds + " sec");
 						}
-						num3++;
+						Step++;
 					}
 					break;
 				}
@@ -1019,30 +1019,30 @@ namespace RALVINEX
 		/// </summary>
 		private string Swap_Text(byte sLen)
 		{
-			byte[] array = new byte[sLen];
+			byte[] TextBytes = new byte[sLen];
 			// Two-byte fields use 255 to mean empty. These are turned into 0 here, so they are
 			// trimmed away. For example, 0x41, 0xFF shows as one character.
 			if (sLen > 2)
 			{
 				for (byte b = 0; b < sLen; b += 1)
 				{
-					array[b] = MyParameter.BarcodeSetTable[ALL_TABLEState.Current, this.CheckTab_Place + b];
+					TextBytes[b] = MyParameter.BarcodeSetTable[ALL_TABLEState.Current, this.CheckTab_Place + b];
 				}
 			}
 			else
 			{
-				array[0] = MyParameter.BarcodeSetTable[ALL_TABLEState.Current, this.CheckTab_Place];
-				array[1] = MyParameter.BarcodeSetTable[ALL_TABLEState.Current, this.CheckTab_Place + 1];
-				if (array[0] == 255)
+				TextBytes[0] = MyParameter.BarcodeSetTable[ALL_TABLEState.Current, this.CheckTab_Place];
+				TextBytes[1] = MyParameter.BarcodeSetTable[ALL_TABLEState.Current, this.CheckTab_Place + 1];
+				if (TextBytes[0] == 255)
 				{
-					array[0] = 0;
+					TextBytes[0] = 0;
 				}
-				if (array[1] == 255)
+				if (TextBytes[1] == 255)
 				{
-					array[1] = 0;
+					TextBytes[1] = 0;
 				}
 			}
-			return ASCIIEncoding.Default.GetString(array).Trim(new char[]
+			return ASCIIEncoding.Default.GetString(TextBytes).Trim(new char[]
 			{
 				(char)0
 			});
@@ -1094,9 +1094,9 @@ namespace RALVINEX
 				{
 					// Keeps the first 6 characters of the entry, then appends the new text and a
 					// closing "}". Empty text leaves the entry unchanged.
-					string text = MyParameter.OrdersItem[this.ObjListView.FocusedItem.Index].Substring(0, 6);
-					text = text + MyParameter.ObjTextBox.Text + "}";
-					MyParameter.OrdersItem[this.ObjListView.FocusedItem.Index] = text;
+					string NewOrder = MyParameter.OrdersItem[this.ObjListView.FocusedItem.Index].Substring(0, 6);
+					NewOrder = NewOrder + MyParameter.ObjTextBox.Text + "}";
+					MyParameter.OrdersItem[this.ObjListView.FocusedItem.Index] = NewOrder;
 					return;
 				}
 			}
@@ -1126,16 +1126,16 @@ namespace RALVINEX
 				}
 				if (MyParameter.ObjTextBox.Text.Length > 0)
 				{
-					byte[] bytes2 = ASCIIEncoding.Default.GetBytes(MyParameter.ObjTextBox.Text);
+					byte[] bytes = ASCIIEncoding.Default.GetBytes(MyParameter.ObjTextBox.Text);
 					// Two-byte fields: one character is stored with 255 after it, and empty text
 					// stores 255 in both bytes. Swap_Text treats 255 as no character.
-					if (bytes2.Length > 1)
+					if (bytes.Length > 1)
 					{
-						MyParameter.BarcodeSetTable[ALL_TABLEState.Current, this.CheckTab_Place] = bytes2[0];
-						MyParameter.BarcodeSetTable[ALL_TABLEState.Current, this.CheckTab_Place + 1] = bytes2[1];
+						MyParameter.BarcodeSetTable[ALL_TABLEState.Current, this.CheckTab_Place] = bytes[0];
+						MyParameter.BarcodeSetTable[ALL_TABLEState.Current, this.CheckTab_Place + 1] = bytes[1];
 						return;
 					}
-					MyParameter.BarcodeSetTable[ALL_TABLEState.Current, this.CheckTab_Place] = bytes2[0];
+					MyParameter.BarcodeSetTable[ALL_TABLEState.Current, this.CheckTab_Place] = bytes[0];
 					MyParameter.BarcodeSetTable[ALL_TABLEState.Current, this.CheckTab_Place + 1] = 255;
 					return;
 				}
@@ -2003,29 +2003,29 @@ namespace RALVINEX
 				result = 3;
 				return result;
 			}
-			byte b = 0;
-			byte b2 = 0;
-			while (b < 3)
+			byte Group = 0;
+			byte GroupStart = 0;
+			while (Group < 3)
 			{
-				// Three groups of three columns, 132..140. Group b starts at 132 + 3b, with each
+				// Three groups of three columns, 132..140. Group n starts at 132 + 3n, with each
 				// group laid out as enable, list 3, and keyboard 151.
-				item = MyParameter.LanguageCollectStr[153 + b] + MyParameter.LanguageCollectStr[144];
+				item = MyParameter.LanguageCollectStr[153 + Group] + MyParameter.LanguageCollectStr[144];
 				if (TxtStr == item) {
-					this.CheckTab_Place = (short)(132 + b2);
+					this.CheckTab_Place = (short)(132 + GroupStart);
 					return 1;
 				}
-				item = MyParameter.LanguageCollectStr[153 + b] + MyParameter.LanguageCollectStr[159];
+				item = MyParameter.LanguageCollectStr[153 + Group] + MyParameter.LanguageCollectStr[159];
 				if (TxtStr == item) {
-					this.CheckTab_Place = (short)(133 + b2);
+					this.CheckTab_Place = (short)(133 + GroupStart);
 					return 3;
 				}
-				item = MyParameter.LanguageCollectStr[153 + b] + MyParameter.LanguageCollectStr[160];
+				item = MyParameter.LanguageCollectStr[153 + Group] + MyParameter.LanguageCollectStr[160];
 				if (TxtStr == item) {
-					this.CheckTab_Place = (short)(134 + b2);
+					this.CheckTab_Place = (short)(134 + GroupStart);
 					return 151;
 				}
-				b += 1;
-				b2 = (byte)(b2 + 3);
+				Group += 1;
+				GroupStart = (byte)(GroupStart + 3);
 			}
 
 			result = 0;
@@ -2134,61 +2134,61 @@ namespace RALVINEX
 		}
 
 		/// <summary>
-		/// The 2-of-5 pages share one layout. b picks the name text and num picks the first column;
-		/// the others follow at num+1..num+5.
+		/// The 2-of-5 pages share one layout. TextIndex picks the name text and FirstColumn the first
+		/// column; the others follow at FirstColumn+1..FirstColumn+5.
 		/// </summary>
 		private byte Chk07_10_For25Series(string TxtStr)
 		{
 			string item = "";
-			byte b = 122;
-			short num = 149;
+			byte TextIndex = 122;
+			short FirstColumn = 149;
 			this.KeyInputLen = 1;
 			if (MyParameter.TreeItemNumber == 8)
 			{
-				b = 162;
-				num = 326;
+				TextIndex = 162;
+				FirstColumn = 326;
 			}
 			else if (MyParameter.TreeItemNumber == 9)
 			{
-				b = 163;
-				num = 149;
+				TextIndex = 163;
+				FirstColumn = 149;
 			}
 			else if (MyParameter.TreeItemNumber == 10)
 			{
-				b = 102;
-				num = 156;
+				TextIndex = 102;
+				FirstColumn = 156;
 			}
 			else if (MyParameter.TreeItemNumber == 11)
 			{
-				b = 103;
-				num = 163;
+				TextIndex = 103;
+				FirstColumn = 163;
 			}
-			item = MyParameter.LanguageCollectStr[b] + MyParameter.LanguageCollectStr[144];
+			item = MyParameter.LanguageCollectStr[TextIndex] + MyParameter.LanguageCollectStr[144];
 			byte result;
 			if (TxtStr == item)
 			{
-				this.CheckTab_Place = num;
+				this.CheckTab_Place = FirstColumn;
 				result = 1;
 				return result;
 			}
-			item = MyParameter.LanguageCollectStr[145] + "(" + MyParameter.LanguageCollectStr[b] + ")";
+			item = MyParameter.LanguageCollectStr[145] + "(" + MyParameter.LanguageCollectStr[TextIndex] + ")";
 			if (TxtStr == item)
 			{
-				this.CheckTab_Place = (short)(num + 1);
+				this.CheckTab_Place = (short)(FirstColumn + 1);
 				result = 3;
 				return result;
 			}
-			item = MyParameter.LanguageCollectStr[146] + "(" + MyParameter.LanguageCollectStr[b] + ")";
+			item = MyParameter.LanguageCollectStr[146] + "(" + MyParameter.LanguageCollectStr[TextIndex] + ")";
 			if (TxtStr == item)
 			{
-				this.CheckTab_Place = (short)(num + 2);
+				this.CheckTab_Place = (short)(FirstColumn + 2);
 				result = 4;
 				return result;
 			}
-			item = MyParameter.LanguageCollectStr[148] + "(" + MyParameter.LanguageCollectStr[b] + ")";
+			item = MyParameter.LanguageCollectStr[148] + "(" + MyParameter.LanguageCollectStr[TextIndex] + ")";
 			if (TxtStr == item)
 			{
-				this.CheckTab_Place = (short)(num + 3);
+				this.CheckTab_Place = (short)(FirstColumn + 3);
 				this.KeyInputLen = 2;
 				if (MyParameter.CheckRun_TAB_Type("101011"))
 				{
@@ -2200,10 +2200,10 @@ namespace RALVINEX
 				}
 				return result;
 			}
-			item = MyParameter.LanguageCollectStr[149] + "(" + MyParameter.LanguageCollectStr[b] + ")";
+			item = MyParameter.LanguageCollectStr[149] + "(" + MyParameter.LanguageCollectStr[TextIndex] + ")";
 			if (TxtStr == item)
 			{
-				this.CheckTab_Place = (short)(num + 4);
+				this.CheckTab_Place = (short)(FirstColumn + 4);
 				this.KeyInputLen = 2;
 				if (MyParameter.CheckRun_TAB_Type("101011"))
 				{
@@ -2215,10 +2215,10 @@ namespace RALVINEX
 				}
 				return result;
 			}
-			item = MyParameter.LanguageCollectStr[150] + "(" + MyParameter.LanguageCollectStr[b] + ")";
+			item = MyParameter.LanguageCollectStr[150] + "(" + MyParameter.LanguageCollectStr[TextIndex] + ")";
 			if (TxtStr == item)
 			{
-				this.CheckTab_Place = (short)(num + 5);
+				this.CheckTab_Place = (short)(FirstColumn + 5);
 				this.KeyInputLen = 2;
 				result = 102;
 				return result;
