@@ -554,16 +554,7 @@ namespace RALVINEX
 		/// </summary>
 		private bool CheckParameter()
 		{
-			bool result;
-			if (MyParameter.BarcodeSetTable[ALL_TABLEState.Current, this.CheckTab_Place] == MyParameter.BarcodeSetTable[ALL_TABLEState.Origin, this.CheckTab_Place])
-			{
-				result = true;
-			}
-			else
-			{
-				result = false;
-			}
-			return result;
+			return MyParameter.BarcodeSetTable[ALL_TABLEState.Current, this.CheckTab_Place] == MyParameter.BarcodeSetTable[ALL_TABLEState.Origin, this.CheckTab_Place];
 		}
 
 		/// <summary>
@@ -1806,29 +1797,25 @@ namespace RALVINEX
 			if (TxtStr == item)
 			{
 				this.CheckTab_Place = 105;
-				result = 1;
-				return result;
+				return 1;
 			}
 			item = MyParameter.LanguageCollectStr[145] + "(" + MyParameter.LanguageCollectStr[141] + ")";
 			if (TxtStr == item)
 			{
 				this.CheckTab_Place = 106;
-				result = 3;
-				return result;
+				return 3;
 			}
 			item = MyParameter.LanguageCollectStr[146] + "(" + MyParameter.LanguageCollectStr[141] + ")";
 			if (TxtStr == item)
 			{
 				this.CheckTab_Place = 107;
-				result = 4;
-				return result;
+				return 4;
 			}
 			item = MyParameter.LanguageCollectStr[147] + "(" + MyParameter.LanguageCollectStr[141] + ")";
 			if (TxtStr == item)
 			{
 				this.CheckTab_Place = 108;
-				result = 2;
-				return result;
+				return 2;
 			}
 			item = MyParameter.LanguageCollectStr[148] + "(" + MyParameter.LanguageCollectStr[141] + ")";
 			if (TxtStr == item)
@@ -1865,50 +1852,43 @@ namespace RALVINEX
 			{
 				this.CheckTab_Place = 111;
 				this.KeyInputLen = 2;
-				result = 102;
-				return result;
+				return 102;
 			}
 			item = MyParameter.LanguageCollectStr[143] + MyParameter.LanguageCollectStr[144];
 			if (TxtStr == item)
 			{
 				this.CheckTab_Place = 113;
-				result = 1;
-				return result;
+				return 1;
 			}
 			item = MyParameter.LanguageCollectStr[150] + "(" + MyParameter.LanguageCollectStr[143] + ")";
 			if (TxtStr == item)
 			{
 				this.CheckTab_Place = 114;
 				this.KeyInputLen = 2;
-				result = 102;
-				return result;
+				return 102;
 			}
 			item = MyParameter.LanguageCollectStr[142] + MyParameter.LanguageCollectStr[144];
 			if (TxtStr == item)
 			{
 				this.CheckTab_Place = 116;
-				result = 1;
-				return result;
+				return 1;
 			}
 			if (TxtStr == MyParameter.LanguageCollectStr[151])
 			{
 				this.CheckTab_Place = 117;
-				result = 2;
-				return result;
+				return 2;
 			}
 			if (TxtStr == MyParameter.LanguageCollectStr[152])
 			{
 				this.CheckTab_Place = 118;
-				result = 2;
-				return result;
+				return 2;
 			}
 			item = MyParameter.LanguageCollectStr[150] + "(" + MyParameter.LanguageCollectStr[142] + ")";
 			if (TxtStr == item)
 			{
 				this.CheckTab_Place = 119;
 				this.KeyInputLen = 2;
-				result = 102;
-				return result;
+				return 102;
 			}
 			result = 0;
 
@@ -1923,41 +1903,35 @@ namespace RALVINEX
 			if (TxtStr == item)
 			{
 				this.CheckTab_Place = 121;
-				result = 1;
-				return result;
+				return 1;
 			}
 			item = MyParameter.LanguageCollectStr[145] + "(" + MyParameter.LanguageCollectStr[98] + ")";
 			if (TxtStr == item)
 			{
 				this.CheckTab_Place = 122;
-				result = 3;
-				return result;
+				return 3;
 			}
 			item = MyParameter.LanguageCollectStr[146] + "(" + MyParameter.LanguageCollectStr[98] + ")";
 			if (TxtStr == item)
 			{
 				this.CheckTab_Place = 123;
-				result = 4;
-				return result;
+				return 4;
 			}
 			item = MyParameter.LanguageCollectStr[147] + "(" + MyParameter.LanguageCollectStr[98] + ")";
 			if (TxtStr == item)
 			{
 				this.CheckTab_Place = 124;
-				result = 2;
-				return result;
+				return 2;
 			}
 			if (TxtStr == MyParameter.LanguageCollectStr[156])
 			{
 				this.CheckTab_Place = 125;
-				result = 43;
-				return result;
+				return 43;
 			}
 			if (TxtStr == MyParameter.LanguageCollectStr[157])
 			{
 				this.CheckTab_Place = 126;
-				result = 3;
-				return result;
+				return 3;
 			}
 			item = MyParameter.LanguageCollectStr[148] + "(" + MyParameter.LanguageCollectStr[98] + ")";
 			if (TxtStr == item)
@@ -1994,14 +1968,12 @@ namespace RALVINEX
 			{
 				this.CheckTab_Place = 129;
 				this.KeyInputLen = 2;
-				result = 102;
-				return result;
+				return 102;
 			}
 			if (TxtStr == MyParameter.LanguageCollectStr[158])
 			{
 				this.CheckTab_Place = 131;
-				result = 3;
-				return result;
+				return 3;
 			}
 			byte Group = 0;
 			byte GroupStart = 0;
@@ -2028,8 +2000,7 @@ namespace RALVINEX
 				GroupStart = (byte)(GroupStart + 3);
 			}
 
-			result = 0;
-			return result;
+			return 0;
 		}
 
 		private byte Chk06_Interleaved(string TxtStr)
@@ -2040,28 +2011,24 @@ namespace RALVINEX
 			if (TxtStr == item)
 			{
 				this.CheckTab_Place = 141;
-				result = 1;
-				return result;
+				return 1;
 			}
 			item = MyParameter.LanguageCollectStr[145] + "(" + MyParameter.LanguageCollectStr[99] + ")";
 			if (TxtStr == item)
 			{
 				this.CheckTab_Place = 142;
-				result = 3;
-				return result;
+				return 3;
 			}
 			item = MyParameter.LanguageCollectStr[146] + "(" + MyParameter.LanguageCollectStr[99] + ")";
 			if (TxtStr == item)
 			{
 				this.CheckTab_Place = 143;
-				result = 4;
-				return result;
+				return 4;
 			}
 			if (TxtStr == MyParameter.LanguageCollectStr[161])
 			{
 				this.CheckTab_Place = 144;
-				result = 44;
-				return result;
+				return 44;
 			}
 			item = MyParameter.LanguageCollectStr[148] + "(" + MyParameter.LanguageCollectStr[99] + ")";
 			if (TxtStr == item)
@@ -2098,39 +2065,33 @@ namespace RALVINEX
 			{
 				this.CheckTab_Place = 147;
 				this.KeyInputLen = 2;
-				result = 102;
-				return result;
+				return 102;
 			}
 			item = MyParameter.LanguageCollectStr[352] + MyParameter.LanguageCollectStr[144];
 			if (TxtStr == item)
 			{
 				this.CheckTab_Place = 277;
-				result = 1;
-				return result;
+				return 1;
 			}
 			item = MyParameter.LanguageCollectStr[146] + "(" + MyParameter.LanguageCollectStr[352] + ")";
 			if (TxtStr == item)
 			{
 				this.CheckTab_Place = 278;
-				result = 4;
-				return result;
+				return 4;
 			}
 			item = MyParameter.LanguageCollectStr[353] + MyParameter.LanguageCollectStr[144];
 			if (TxtStr == item)
 			{
 				this.CheckTab_Place = 279;
-				result = 1;
-				return result;
+				return 1;
 			}
 			item = MyParameter.LanguageCollectStr[146] + "(" + MyParameter.LanguageCollectStr[353] + ")";
 			if (TxtStr == item)
 			{
 				this.CheckTab_Place = 280;
-				result = 4;
-				return result;
+				return 4;
 			}
-			result = 0;
-			return result;
+			return 0;
 		}
 
 		/// <summary>
@@ -2168,22 +2129,19 @@ namespace RALVINEX
 			if (TxtStr == item)
 			{
 				this.CheckTab_Place = FirstColumn;
-				result = 1;
-				return result;
+				return 1;
 			}
 			item = MyParameter.LanguageCollectStr[145] + "(" + MyParameter.LanguageCollectStr[TextIndex] + ")";
 			if (TxtStr == item)
 			{
 				this.CheckTab_Place = (short)(FirstColumn + 1);
-				result = 3;
-				return result;
+				return 3;
 			}
 			item = MyParameter.LanguageCollectStr[146] + "(" + MyParameter.LanguageCollectStr[TextIndex] + ")";
 			if (TxtStr == item)
 			{
 				this.CheckTab_Place = (short)(FirstColumn + 2);
-				result = 4;
-				return result;
+				return 4;
 			}
 			item = MyParameter.LanguageCollectStr[148] + "(" + MyParameter.LanguageCollectStr[TextIndex] + ")";
 			if (TxtStr == item)
@@ -2220,11 +2178,9 @@ namespace RALVINEX
 			{
 				this.CheckTab_Place = (short)(FirstColumn + 5);
 				this.KeyInputLen = 2;
-				result = 102;
-				return result;
+				return 102;
 			}
-			result = 0;
-			return result;
+			return 0;
 		}
 
 		private byte Chk11_Code11(string TxtStr)
@@ -2235,28 +2191,24 @@ namespace RALVINEX
 			if (TxtStr == item)
 			{
 				this.CheckTab_Place = 170;
-				result = 1;
-				return result;
+				return 1;
 			}
 			item = MyParameter.LanguageCollectStr[145] + "(" + MyParameter.LanguageCollectStr[104] + ")";
 			if (TxtStr == item)
 			{
 				this.CheckTab_Place = 171;
-				result = 3;
-				return result;
+				return 3;
 			}
 			item = MyParameter.LanguageCollectStr[146] + "(" + MyParameter.LanguageCollectStr[104] + ")";
 			if (TxtStr == item)
 			{
 				this.CheckTab_Place = 172;
-				result = 4;
-				return result;
+				return 4;
 			}
 			if (TxtStr == MyParameter.LanguageCollectStr[164])
 			{
 				this.CheckTab_Place = 173;
-				result = 45;
-				return result;
+				return 45;
 			}
 			item = MyParameter.LanguageCollectStr[148] + "(" + MyParameter.LanguageCollectStr[104] + ")";
 			if (TxtStr == item)
@@ -2293,11 +2245,9 @@ namespace RALVINEX
 			{
 				this.CheckTab_Place = 176;
 				this.KeyInputLen = 2;
-				result = 102;
-				return result;
+				return 102;
 			}
-			result = 0;
-			return result;
+			return 0;
 		}
 
 		private byte Chk12_PlesseyTelepen(string TxtStr)
@@ -2308,21 +2258,18 @@ namespace RALVINEX
 			if (TxtStr == item)
 			{
 				this.CheckTab_Place = 178;
-				result = 1;
-				return result;
+				return 1;
 			}
 			item = MyParameter.LanguageCollectStr[146] + "(" + MyParameter.LanguageCollectStr[165] + ")";
 			if (TxtStr == item)
 			{
 				this.CheckTab_Place = 179;
-				result = 4;
-				return result;
+				return 4;
 			}
 			if (TxtStr == MyParameter.LanguageCollectStr[166])
 			{
 				this.CheckTab_Place = 180;
-				result = 46;
-				return result;
+				return 46;
 			}
 			item = MyParameter.LanguageCollectStr[148] + "(" + MyParameter.LanguageCollectStr[165] + ")";
 			if (TxtStr == item)
@@ -2360,30 +2307,26 @@ namespace RALVINEX
 			{
 				this.CheckTab_Place = 183;
 				this.KeyInputLen = 2;
-				result = 102;
-				return result;
+				return 102;
 			}
 			item = MyParameter.LanguageCollectStr[167] + MyParameter.LanguageCollectStr[144];
 			if (TxtStr == item)
 			{
 				this.CheckTab_Place = 185;
-				result = 1;
-				return result;
+				return 1;
 			}
 			item = MyParameter.LanguageCollectStr[146] + "(" + MyParameter.LanguageCollectStr[167] + ")";
 			if (TxtStr == item)
 			{
 				this.CheckTab_Place = 186;
-				result = 4;
-				return result;
+				return 4;
 			}
 			item = MyParameter.LanguageCollectStr[150] + "(" + MyParameter.LanguageCollectStr[167] + ")";
 			if (TxtStr == item)
 			{
 				this.CheckTab_Place = 187;
 				this.KeyInputLen = 2;
-				result = 102;
-				return result;
+				return 102;
 			}
 			item = MyParameter.LanguageCollectStr[148] + "(" + MyParameter.LanguageCollectStr[167] + ")";
 			// Offered only on this device type. On other types these captions match nothing.
@@ -2391,621 +2334,528 @@ namespace RALVINEX
 			{
 				this.CheckTab_Place = 190;
 				this.KeyInputLen = 2;
-				result = 22;
-				return result;
+				return 22;
 			}
 			item = MyParameter.LanguageCollectStr[149] + "(" + MyParameter.LanguageCollectStr[167] + ")";
 			if (TxtStr == item && MyParameter.CheckRun_TAB_Type("010100"))
 			{
 				this.CheckTab_Place = 191;
 				this.KeyInputLen = 2;
-				result = 22;
-				return result;
+				return 22;
 			}
 			item = MyParameter.LanguageCollectStr[168] + MyParameter.LanguageCollectStr[144];
 			if (TxtStr == item)
 			{
 				this.CheckTab_Place = 192;
-				result = 1;
-				return result;
+				return 1;
 			}
 			if (TxtStr == MyParameter.LanguageCollectStr[169])
 			{
 				this.CheckTab_Place = 193;
-				result = 47;
-				return result;
+				return 47;
 			}
 			item = MyParameter.LanguageCollectStr[150] + "(" + MyParameter.LanguageCollectStr[168] + ")";
 			if (TxtStr == item)
 			{
 				this.CheckTab_Place = 194;
 				this.KeyInputLen = 2;
-				result = 102;
-				return result;
+				return 102;
 			}
-			result = 0;
-			return result;
+			return 0;
 		}
 
 		private byte Chk13_EAN13(string TxtStr)
 		{
 			this.KeyInputLen = 1;
 			string item = MyParameter.LanguageCollectStr[106] + MyParameter.LanguageCollectStr[144];
-			byte result;
 			if (TxtStr == item)
 			{
 				this.CheckTab_Place = 198;
-				result = 1;
-				return result;
+				return 1;
 			}
 			item = MyParameter.LanguageCollectStr[170] + "(" + MyParameter.LanguageCollectStr[106] + ")";
 			if (TxtStr == item)
 			{
 				this.CheckTab_Place = 199;
-				result = 2;
-				return result;
+				return 2;
 			}
 			item = MyParameter.LanguageCollectStr[146] + "(" + MyParameter.LanguageCollectStr[106] + ")";
 			if (TxtStr == item)
 			{
 				this.CheckTab_Place = 200;
-				result = 4;
-				return result;
+				return 4;
 			}
 			if (TxtStr == MyParameter.LanguageCollectStr[171])
 			{
 				this.CheckTab_Place = 282;
-				result = 3;
-				return result;
+				return 3;
 			}
 			if (TxtStr == MyParameter.LanguageCollectStr[346])
 			{
 				this.CheckTab_Place = 283;
-				result = 55;
-				return result;
+				return 55;
 			}
 			if (TxtStr == MyParameter.LanguageCollectStr[172])
 			{
 				this.CheckTab_Place = 284;
-				result = 3;
-				return result;
+				return 3;
 			}
 			if (TxtStr == MyParameter.LanguageCollectStr[173])
 			{
 				this.CheckTab_Place = 285;
-				result = 3;
-				return result;
+				return 3;
 			}
 			item = MyParameter.LanguageCollectStr[174] + "(" + MyParameter.LanguageCollectStr[106] + ")";
 			if (TxtStr == item || TxtStr == MyParameter.LanguageCollectStr[174])
 			{
 				this.CheckTab_Place = 201;
-				result = 3;
-				return result;
+				return 3;
 			}
 			item = MyParameter.LanguageCollectStr[175] + "(" + MyParameter.LanguageCollectStr[106] + ")";
 			if (TxtStr == item || TxtStr == MyParameter.LanguageCollectStr[175])
 			{
 				this.CheckTab_Place = 202;
-				result = 3;
-				return result;
+				return 3;
 			}
 			item = MyParameter.LanguageCollectStr[176] + "(" + MyParameter.LanguageCollectStr[106] + ")";
 			if (TxtStr == item)
 			{
 				this.CheckTab_Place = 203;
-				result = 3;
-				return result;
+				return 3;
 			}
 			item = MyParameter.LanguageCollectStr[177] + "(" + MyParameter.LanguageCollectStr[106] + ")";
 			if (TxtStr == item || TxtStr == MyParameter.LanguageCollectStr[177])
 			{
 				this.CheckTab_Place = 204;
-				result = 3;
-				return result;
+				return 3;
 			}
 			item = MyParameter.LanguageCollectStr[150] + "(" + MyParameter.LanguageCollectStr[106] + ")";
 			if (TxtStr == item)
 			{
 				this.CheckTab_Place = 205;
 				this.KeyInputLen = 2;
-				result = 102;
-				return result;
+				return 102;
 			}
-			result = 0;
-			return result;
+			return 0;
 		}
 
 		private byte Chk14_UPCA(string TxtStr)
 		{
 			this.KeyInputLen = 1;
 			string item = MyParameter.LanguageCollectStr[107] + MyParameter.LanguageCollectStr[144];
-			byte result;
 			if (TxtStr == item)
 			{
 				this.CheckTab_Place = 207;
-				result = 1;
-				return result;
+				return 1;
 			}
 			item = MyParameter.LanguageCollectStr[170] + "(" + MyParameter.LanguageCollectStr[107] + ")";
 			if (TxtStr == item)
 			{
 				this.CheckTab_Place = 208;
-				result = 2;
-				return result;
+				return 2;
 			}
 			item = MyParameter.LanguageCollectStr[146] + "(" + MyParameter.LanguageCollectStr[107] + ")";
 			if (TxtStr == item)
 			{
 				this.CheckTab_Place = 209;
-				result = 4;
-				return result;
+				return 4;
 			}
 			if (TxtStr == MyParameter.LanguageCollectStr[178])
 			{
 				this.CheckTab_Place = 210;
-				result = 3;
-				return result;
+				return 3;
 			}
 			item = MyParameter.LanguageCollectStr[174] + "(" + MyParameter.LanguageCollectStr[107] + ")";
 			if (TxtStr == item)
 			{
 				this.CheckTab_Place = 211;
-				result = 3;
-				return result;
+				return 3;
 			}
 			item = MyParameter.LanguageCollectStr[175] + "(" + MyParameter.LanguageCollectStr[107] + ")";
 			if (TxtStr == item)
 			{
 				this.CheckTab_Place = 212;
-				result = 3;
-				return result;
+				return 3;
 			}
 			item = MyParameter.LanguageCollectStr[176] + "(" + MyParameter.LanguageCollectStr[107] + ")";
 			if (TxtStr == item)
 			{
 				this.CheckTab_Place = 213;
-				result = 3;
-				return result;
+				return 3;
 			}
 			item = MyParameter.LanguageCollectStr[177] + "(" + MyParameter.LanguageCollectStr[107] + ")";
 			if (TxtStr == item)
 			{
 				this.CheckTab_Place = 214;
-				result = 3;
-				return result;
+				return 3;
 			}
 			item = MyParameter.LanguageCollectStr[150] + "(" + MyParameter.LanguageCollectStr[107] + ")";
 			if (TxtStr == item)
 			{
 				this.CheckTab_Place = 215;
 				this.KeyInputLen = 2;
-				result = 102;
-				return result;
+				return 102;
 			}
-			result = 0;
-			return result;
+			return 0;
 		}
 
 		private byte Chk15_EAN8(string TxtStr)
 		{
 			this.KeyInputLen = 1;
 			string item = MyParameter.LanguageCollectStr[108] + MyParameter.LanguageCollectStr[144];
-			byte result;
 			if (TxtStr == item)
 			{
 				this.CheckTab_Place = 217;
-				result = 1;
-				return result;
+				return 1;
 			}
 			item = MyParameter.LanguageCollectStr[170] + "(" + MyParameter.LanguageCollectStr[108] + ")";
 			if (TxtStr == item)
 			{
 				this.CheckTab_Place = 218;
-				result = 2;
-				return result;
+				return 2;
 			}
 			item = MyParameter.LanguageCollectStr[146] + "(" + MyParameter.LanguageCollectStr[108] + ")";
 			if (TxtStr == item)
 			{
 				this.CheckTab_Place = 219;
-				result = 4;
-				return result;
+				return 4;
 			}
 			item = MyParameter.LanguageCollectStr[174] + "(" + MyParameter.LanguageCollectStr[108] + ")";
 			if (TxtStr == item)
 			{
 				this.CheckTab_Place = 220;
-				result = 3;
-				return result;
+				return 3;
 			}
 			item = MyParameter.LanguageCollectStr[175] + "(" + MyParameter.LanguageCollectStr[108] + ")";
 			if (TxtStr == item)
 			{
 				this.CheckTab_Place = 221;
-				result = 3;
-				return result;
+				return 3;
 			}
 			item = MyParameter.LanguageCollectStr[176] + "(" + MyParameter.LanguageCollectStr[108] + ")";
 			if (TxtStr == item)
 			{
 				this.CheckTab_Place = 222;
-				result = 3;
-				return result;
+				return 3;
 			}
 			item = MyParameter.LanguageCollectStr[177] + "(" + MyParameter.LanguageCollectStr[108] + ")";
 			if (TxtStr == item)
 			{
 				this.CheckTab_Place = 223;
-				result = 3;
-				return result;
+				return 3;
 			}
 			item = MyParameter.LanguageCollectStr[150] + "(" + MyParameter.LanguageCollectStr[108] + ")";
 			if (TxtStr == item)
 			{
 				this.CheckTab_Place = 224;
 				this.KeyInputLen = 2;
-				result = 102;
-				return result;
+				return 102;
 			}
 			item = MyParameter.LanguageCollectStr[347] + "(" + MyParameter.LanguageCollectStr[108] + ")";
 			if (TxtStr == item && MyParameter.CheckRun_TAB_Type("010100"))
 			{
 				this.CheckTab_Place = 226;
-				result = 3;
-				return result;
+				return 3;
 			}
-			result = 0;
-			return result;
+			return 0;
 		}
 
 		private byte Chk16_UPCE(string TxtStr)
 		{
 			this.KeyInputLen = 1;
 			string item = MyParameter.LanguageCollectStr[109] + MyParameter.LanguageCollectStr[144];
-			byte result;
 			if (TxtStr == item)
 			{
 				this.CheckTab_Place = 227;
-				result = 1;
-				return result;
+				return 1;
 			}
 			item = MyParameter.LanguageCollectStr[170] + "(" + MyParameter.LanguageCollectStr[109] + ")";
 			if (TxtStr == item)
 			{
 				this.CheckTab_Place = 228;
-				result = 2;
-				return result;
+				return 2;
 			}
 			item = MyParameter.LanguageCollectStr[146] + "(" + MyParameter.LanguageCollectStr[109] + ")";
 			if (TxtStr == item)
 			{
 				this.CheckTab_Place = 229;
-				result = 4;
-				return result;
+				return 4;
 			}
 			if (TxtStr == MyParameter.LanguageCollectStr[179])
 			{
 				this.CheckTab_Place = 230;
-				result = 3;
-				return result;
+				return 3;
 			}
 			if (TxtStr == MyParameter.LanguageCollectStr[180])
 			{
 				this.CheckTab_Place = 231;
-				result = 3;
-				return result;
+				return 3;
 			}
 			if (TxtStr == MyParameter.LanguageCollectStr[181])
 			{
 				this.CheckTab_Place = 232;
-				result = 3;
-				return result;
+				return 3;
 			}
 			item = MyParameter.LanguageCollectStr[174] + "(" + MyParameter.LanguageCollectStr[109] + ")";
 			if (TxtStr == item)
 			{
 				this.CheckTab_Place = 233;
-				result = 3;
-				return result;
+				return 3;
 			}
 			item = MyParameter.LanguageCollectStr[175] + "(" + MyParameter.LanguageCollectStr[109] + ")";
 			if (TxtStr == item)
 			{
 				this.CheckTab_Place = 234;
-				result = 3;
-				return result;
+				return 3;
 			}
 			item = MyParameter.LanguageCollectStr[176] + "(" + MyParameter.LanguageCollectStr[109] + ")";
 			if (TxtStr == item)
 			{
 				this.CheckTab_Place = 235;
-				result = 3;
-				return result;
+				return 3;
 			}
 			item = MyParameter.LanguageCollectStr[177] + "(" + MyParameter.LanguageCollectStr[109] + ")";
 			if (TxtStr == item)
 			{
 				this.CheckTab_Place = 236;
-				result = 3;
-				return result;
+				return 3;
 			}
 			item = MyParameter.LanguageCollectStr[150] + "(" + MyParameter.LanguageCollectStr[109] + ")";
 			if (TxtStr == item)
 			{
 				this.CheckTab_Place = 237;
 				this.KeyInputLen = 2;
-				result = 102;
-				return result;
+				return 102;
 			}
-			result = 0;
-			return result;
+			return 0;
 		}
 
 		private byte Chk17_Code_X(string TxtStr)
 		{
 			this.KeyInputLen = 1;
 			string item = MyParameter.LanguageCollectStr[182] + MyParameter.LanguageCollectStr[144];
-			byte result;
 			if (TxtStr == item)
 			{
 				this.CheckTab_Place = 239;
-				result = 1;
-				return result;
+				return 1;
 			}
 			item = MyParameter.LanguageCollectStr[148] + "(" + MyParameter.LanguageCollectStr[182] + ")";
 			if (TxtStr == item)
 			{
 				this.CheckTab_Place = 240;
 				this.KeyInputLen = 2;
-				result = 11;
-				return result;
+				return 11;
 			}
 			item = MyParameter.LanguageCollectStr[149] + "(" + MyParameter.LanguageCollectStr[182] + ")";
 			if (TxtStr == item)
 			{
 				this.CheckTab_Place = 241;
 				this.KeyInputLen = 2;
-				result = 11;
-				return result;
+				return 11;
 			}
 			item = MyParameter.LanguageCollectStr[150] + "(" + MyParameter.LanguageCollectStr[182] + ")";
 			if (TxtStr == item)
 			{
 				this.CheckTab_Place = 242;
 				this.KeyInputLen = 2;
-				result = 102;
-				return result;
+				return 102;
 			}
 			item = MyParameter.LanguageCollectStr[146] + "(" + MyParameter.LanguageCollectStr[182] + ")";
 			if (TxtStr == item && MyParameter.CheckRun_TAB_Type("010100"))
 			{
 				this.CheckTab_Place = 244;
-				result = 4;
-				return result;
+				return 4;
 			}
 			item = MyParameter.LanguageCollectStr[183] + MyParameter.LanguageCollectStr[144];
 			if (TxtStr == item)
 			{
 				this.CheckTab_Place = 245;
-				result = 1;
-				return result;
+				return 1;
 			}
 			item = MyParameter.LanguageCollectStr[148] + "(" + MyParameter.LanguageCollectStr[183] + ")";
 			if (TxtStr == item)
 			{
 				this.CheckTab_Place = 246;
 				this.KeyInputLen = 2;
-				result = 11;
-				return result;
+				return 11;
 			}
 			item = MyParameter.LanguageCollectStr[149] + "(" + MyParameter.LanguageCollectStr[183] + ")";
 			if (TxtStr == item)
 			{
 				this.CheckTab_Place = 247;
 				this.KeyInputLen = 2;
-				result = 11;
-				return result;
+				return 11;
 			}
 			item = MyParameter.LanguageCollectStr[150] + "(" + MyParameter.LanguageCollectStr[183] + ")";
 			if (TxtStr == item)
 			{
 				this.CheckTab_Place = 248;
 				this.KeyInputLen = 2;
-				result = 102;
-				return result;
+				return 102;
 			}
 			item = MyParameter.LanguageCollectStr[184] + MyParameter.LanguageCollectStr[144];
 			if (TxtStr == item)
 			{
 				this.CheckTab_Place = 250;
-				result = 1;
-				return result;
+				return 1;
 			}
 			item = MyParameter.LanguageCollectStr[150] + "(" + MyParameter.LanguageCollectStr[184] + ")";
 			if (TxtStr == item)
 			{
 				this.CheckTab_Place = 253;
 				this.KeyInputLen = 2;
-				result = 102;
-				return result;
+				return 102;
 			}
 			if (TxtStr == MyParameter.LanguageCollectStr[185])
 			{
 				this.CheckTab_Place = 251;
-				result = 2;
-				return result;
+				return 2;
 			}
 			if (TxtStr == MyParameter.LanguageCollectStr[186])
 			{
 				this.CheckTab_Place = 252;
-				result = 151;
-				return result;
+				return 151;
 			}
 			item = MyParameter.LanguageCollectStr[148] + "(" + MyParameter.LanguageCollectStr[184] + ")";
 			if (TxtStr == item)
 			{
 				this.CheckTab_Place = 256;
 				this.KeyInputLen = 2;
-				result = 11;
-				return result;
+				return 11;
 			}
 			item = MyParameter.LanguageCollectStr[149] + "(" + MyParameter.LanguageCollectStr[184] + ")";
 			if (TxtStr == item)
 			{
 				this.CheckTab_Place = 257;
 				this.KeyInputLen = 2;
-				result = 11;
-				return result;
+				return 11;
 			}
-			result = 0;
-			return result;
+			return 0;
 		}
 
 		private byte Chk18_DataBar(string TxtStr)
 		{
 			this.KeyInputLen = 1;
 			string item = MyParameter.LanguageCollectStr[187] + MyParameter.LanguageCollectStr[144];
-			byte result;
 			if (TxtStr == item)
 			{
 				this.CheckTab_Place = 258;
-				result = 1;
-				return result;
+				return 1;
 			}
 			item = MyParameter.LanguageCollectStr[146] + "(" + MyParameter.LanguageCollectStr[187] + ")";
 			if (TxtStr == item)
 			{
 				this.CheckTab_Place = 259;
-				result = 4;
-				return result;
+				return 4;
 			}
 			item = MyParameter.LanguageCollectStr[188] + "(" + MyParameter.LanguageCollectStr[187] + ")";
 			if (TxtStr == item)
 			{
 				this.CheckTab_Place = 260;
-				result = 3;
-				return result;
+				return 3;
 			}
 			item = MyParameter.LanguageCollectStr[189] + "(" + MyParameter.LanguageCollectStr[187] + ")";
 			if (TxtStr == item)
 			{
 				this.CheckTab_Place = 261;
-				result = 1;
-				return result;
+				return 1;
 			}
 			item = MyParameter.LanguageCollectStr[150] + "(" + MyParameter.LanguageCollectStr[187] + ")";
 			if (TxtStr == item)
 			{
 				this.CheckTab_Place = 262;
 				this.KeyInputLen = 2;
-				result = 102;
-				return result;
+				return 102;
 			}
 			// These captions reuse columns 258, 260 and 262, so both names edit the same bytes.
 			item = MyParameter.LanguageCollectStr[348] + MyParameter.LanguageCollectStr[144];
 			if (TxtStr == item)
 			{
 				this.CheckTab_Place = 258;
-				result = 1;
-				return result;
+				return 1;
 			}
 			item = MyParameter.LanguageCollectStr[188] + "(" + MyParameter.LanguageCollectStr[348] + ")";
 			if (TxtStr == item)
 			{
 				this.CheckTab_Place = 260;
-				result = 3;
-				return result;
+				return 3;
 			}
 			item = MyParameter.LanguageCollectStr[150] + "(" + MyParameter.LanguageCollectStr[348] + ")";
 			if (TxtStr == item)
 			{
 				this.CheckTab_Place = 262;
 				this.KeyInputLen = 2;
-				result = 102;
-				return result;
+				return 102;
 			}
 			item = MyParameter.LanguageCollectStr[190] + MyParameter.LanguageCollectStr[144];
 			if (TxtStr == item)
 			{
 				this.CheckTab_Place = 266;
-				result = 1;
-				return result;
+				return 1;
 			}
 			item = MyParameter.LanguageCollectStr[146] + "(" + MyParameter.LanguageCollectStr[190] + ")";
 			if (TxtStr == item)
 			{
 				this.CheckTab_Place = 267;
-				result = 4;
-				return result;
+				return 4;
 			}
 			item = MyParameter.LanguageCollectStr[188] + "(" + MyParameter.LanguageCollectStr[190] + ")";
 			if (TxtStr == item)
 			{
 				this.CheckTab_Place = 268;
-				result = 3;
-				return result;
+				return 3;
 			}
 			item = MyParameter.LanguageCollectStr[150] + "(" + MyParameter.LanguageCollectStr[190] + ")";
 			if (TxtStr == item)
 			{
 				this.CheckTab_Place = 269;
 				this.KeyInputLen = 2;
-				result = 102;
-				return result;
+				return 102;
 			}
 			item = MyParameter.LanguageCollectStr[191] + MyParameter.LanguageCollectStr[144];
 			if (TxtStr == item)
 			{
 				this.CheckTab_Place = 271;
-				result = 1;
-				return result;
+				return 1;
 			}
 			item = MyParameter.LanguageCollectStr[189] + "(" + MyParameter.LanguageCollectStr[191] + ")";
 			if (TxtStr == item)
 			{
 				this.CheckTab_Place = 272;
-				result = 1;
-				return result;
+				return 1;
 			}
 			item = MyParameter.LanguageCollectStr[148] + "(" + MyParameter.LanguageCollectStr[191] + ")";
 			if (TxtStr == item)
 			{
 				this.CheckTab_Place = 273;
 				this.KeyInputLen = 2;
-				result = 11;
-				return result;
+				return 11;
 			}
 			item = MyParameter.LanguageCollectStr[149] + "(" + MyParameter.LanguageCollectStr[191] + ")";
 			if (TxtStr == item)
 			{
 				this.CheckTab_Place = 274;
 				this.KeyInputLen = 2;
-				result = 11;
-				return result;
+				return 11;
 			}
 			item = MyParameter.LanguageCollectStr[150] + "(" + MyParameter.LanguageCollectStr[191] + ")";
 			if (TxtStr == item)
 			{
 				this.CheckTab_Place = 275;
 				this.KeyInputLen = 2;
-				result = 102;
-				return result;
+				return 102;
 			}
-			result = 0;
-			return result;
+			return 0;
 		}
 
 		private byte Chk19_2DBarcode(string TxtStr)
 		{
 			this.KeyInputLen = 1;
 			string item = MyParameter.LanguageCollectStr[192] + MyParameter.LanguageCollectStr[144];
-			byte result;
 			if (TxtStr == item)
 			{
 				this.CheckTab_Place = 304;
-				result = 1;
-				return result;
+				return 1;
 			}
 			item = MyParameter.LanguageCollectStr[148] + "(" + MyParameter.LanguageCollectStr[192] + ")";
 			if (TxtStr == item)
@@ -3014,127 +2864,110 @@ namespace RALVINEX
 				// two columns later.
 				this.CheckTab_Place = 305;
 				this.KeyInputLen = 4;
-				result = 30;
-				return result;
+				return 30;
 			}
 			item = MyParameter.LanguageCollectStr[149] + "(" + MyParameter.LanguageCollectStr[192] + ")";
 			if (TxtStr == item)
 			{
 				this.CheckTab_Place = 307;
 				this.KeyInputLen = 4;
-				result = 30;
-				return result;
+				return 30;
 			}
 			item = MyParameter.LanguageCollectStr[150] + "(" + MyParameter.LanguageCollectStr[192] + ")";
 			if (TxtStr == item)
 			{
 				this.CheckTab_Place = 309;
 				this.KeyInputLen = 2;
-				result = 102;
-				return result;
+				return 102;
 			}
 			item = MyParameter.LanguageCollectStr[349] + MyParameter.LanguageCollectStr[144];
 			if (TxtStr == item)
 			{
 				this.CheckTab_Place = 311;
-				result = 1;
-				return result;
+				return 1;
 			}
 			item = MyParameter.LanguageCollectStr[148] + "(" + MyParameter.LanguageCollectStr[349] + ")";
 			if (TxtStr == item)
 			{
 				this.CheckTab_Place = 312;
 				this.KeyInputLen = 4;
-				result = 30;
-				return result;
+				return 30;
 			}
 			item = MyParameter.LanguageCollectStr[149] + "(" + MyParameter.LanguageCollectStr[349] + ")";
 			if (TxtStr == item)
 			{
 				this.CheckTab_Place = 314;
 				this.KeyInputLen = 4;
-				result = 30;
-				return result;
+				return 30;
 			}
 			item = MyParameter.LanguageCollectStr[150] + "(" + MyParameter.LanguageCollectStr[349] + ")";
 			if (TxtStr == item)
 			{
 				this.CheckTab_Place = 316;
 				this.KeyInputLen = 2;
-				result = 102;
-				return result;
+				return 102;
 			}
 			item = MyParameter.LanguageCollectStr[350] + MyParameter.LanguageCollectStr[144];
 			if (TxtStr == item)
 			{
 				this.CheckTab_Place = 318;
-				result = 1;
-				return result;
+				return 1;
 			}
 			item = MyParameter.LanguageCollectStr[351] + MyParameter.LanguageCollectStr[144];
 			if (TxtStr == item)
 			{
 				this.CheckTab_Place = 319;
-				result = 1;
-				return result;
+				return 1;
 			}
 			item = MyParameter.LanguageCollectStr[148] + "(" + MyParameter.LanguageCollectStr[351] + ")";
 			if (TxtStr == item)
 			{
 				this.CheckTab_Place = 320;
 				this.KeyInputLen = 4;
-				result = 30;
-				return result;
+				return 30;
 			}
 			item = MyParameter.LanguageCollectStr[149] + "(" + MyParameter.LanguageCollectStr[351] + ")";
 			if (TxtStr == item)
 			{
 				this.CheckTab_Place = 322;
 				this.KeyInputLen = 4;
-				result = 30;
-				return result;
+				return 30;
 			}
 			item = MyParameter.LanguageCollectStr[150] + "(" + MyParameter.LanguageCollectStr[351] + ")";
 			if (TxtStr == item)
 			{
 				this.CheckTab_Place = 324;
 				this.KeyInputLen = 2;
-				result = 102;
-				return result;
+				return 102;
 			}
 			item = MyParameter.LanguageCollectStr[363] + MyParameter.LanguageCollectStr[144];
 			if (TxtStr == item)
 			{
 				this.CheckTab_Place = 422;
-				result = 1;
-				return result;
+				return 1;
 			}
 			item = MyParameter.LanguageCollectStr[148] + "(" + MyParameter.LanguageCollectStr[363] + ")";
 			if (TxtStr == item)
 			{
 				this.CheckTab_Place = 423;
 				this.KeyInputLen = 4;
-				result = 30;
-				return result;
+				return 30;
 			}
 			item = MyParameter.LanguageCollectStr[149] + "(" + MyParameter.LanguageCollectStr[363] + ")";
 			if (TxtStr == item)
 			{
 				this.CheckTab_Place = 425;
 				this.KeyInputLen = 4;
-				result = 30;
-				return result;
+				return 30;
 			}
 			item = MyParameter.LanguageCollectStr[150] + "(" + MyParameter.LanguageCollectStr[363] + ")";
 			if (TxtStr == item)
 			{
 				this.CheckTab_Place = 427;
 				this.KeyInputLen = 2;
-				result = 102;
-				return result;
+				return 102;
 			}
-			result = 0;
-			return result;
+			return 0;
 		}
 
 		/// <summary>
