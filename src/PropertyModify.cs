@@ -432,7 +432,7 @@ namespace RALVINEX
 		/// </summary>
 		private void ObjComboBox_MouseClick(object sender, MouseEventArgs e)
 		{
-			this.MouseType = (byte)(this.MouseType + 1);
+			this.MouseType++;
 			if (this.MouseType == 2)
 			{
 				this.WriteObjComboBox();
@@ -624,7 +624,7 @@ namespace RALVINEX
 		/// </summary>
 		private void Add_RangeTxt(byte Min, byte Max)
 		{
-			for (byte b = Min; b <= Max; b += 1)
+			for (byte b = Min; b <= Max; b++)
 			{
 				// On this device type, 0 on columns 68 and 70 is listed as text 355.
 				// WriteObjComboBox maps that text back to 0.
@@ -806,7 +806,7 @@ namespace RALVINEX
 					this.ComboBoxAddTxt("*Disable");
 					// 60 entries in half-second steps: 0.5 sec, 1 sec, ... 30 sec. "*Disable" at
 					// index 0 makes entry i equal to i × 0.5 s.
-					for (float Step = 1f; Step < 61f; Step += 1f)
+					for (float Step = 1f; Step < 61f; Step++)
 					{
 						float Seconds = Step / 2f;
 						this.ComboBoxAddTxt(Seconds.ToString() + " sec");
@@ -894,7 +894,7 @@ namespace RALVINEX
 				{
 					this.ComboBoxAddTxt("Disable");
 					// Index 0 is "Disable", and indexes 1..5 are 0.1..0.5 sec.
-					for (byte b = 1; b < 6; b += 1)
+					for (byte b = 1; b < 6; b++)
 					{
 						this.ComboBoxAddTxt("0." + b.ToString() + " sec");
 					}
@@ -1015,7 +1015,7 @@ namespace RALVINEX
 			// trimmed away. For example, 0x41, 0xFF shows as one character.
 			if (sLen > 2)
 			{
-				for (byte b = 0; b < sLen; b += 1)
+				for (byte b = 0; b < sLen; b++)
 				{
 					TextBytes[b] = MyParameter.BarcodeSetTable[ALL_TABLEState.Current, this.CheckTab_Place + b];
 				}
@@ -1103,14 +1103,14 @@ namespace RALVINEX
 						// MaxLength limits characters, not bytes. A multi-byte code page could
 						// produce more bytes than KeyInputLen.
 						MyParameter.BarcodeSetTable[ALL_TABLEState.Current, this.CheckTab_Place + b] = bytes[b];
-						b += 1;
+						b++;
 					}
 					if (b < this.KeyInputLen)
 					{
 						while (b < this.KeyInputLen)
 						{
 							MyParameter.BarcodeSetTable[ALL_TABLEState.Current, this.CheckTab_Place + b] = 0;
-							b += 1;
+							b++;
 						}
 					}
 					return;
@@ -1996,8 +1996,8 @@ namespace RALVINEX
 					this.CheckTab_Place = (short)(134 + GroupStart);
 					return 151;
 				}
-				Group += 1;
-				GroupStart = (byte)(GroupStart + 3);
+				Group++;
+				GroupStart += 3;
 			}
 
 			return 0;
