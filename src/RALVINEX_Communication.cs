@@ -1026,8 +1026,8 @@ namespace RALVINEX
             {
                 objRS232.Write("{MCMDWT0}");
             }
-            // A missing reply fails only when BarcodeSetTable[ALL_TABLEState.Read,MyParameter.P_ASK] is 1 and more than 37 commands
-            // are known. Otherwise it counts as success.
+            // A missing reply fails only when the Read row's P_ASK byte is 1 and more than 37
+            // commands are known. Otherwise it counts as success.
             if (MyParameter.BarcodeSetTable[ALL_TABLEState.Read, MyParameter.P_ASK] == 1 && !CheckReceive(RALVINEX.Properties.Settings.Default.Sys_rDelayRS232, false))
             {
                 if (MyParameter.RunCommandTotal > 37) return false;
