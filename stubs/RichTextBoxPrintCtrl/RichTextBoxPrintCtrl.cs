@@ -22,7 +22,11 @@ namespace RichTextBoxPrintCtrl
         {
             string sText = this.Text;
             charTo = Math.Min(charTo, sText.Length);
-            Rectangle rBounds = e.MarginBounds;
+            // Laid out in points: Mono's printer Graphics draws text in points in its default unit
+            // while the margins are in hundredths of an inch.
+            e.Graphics.PageUnit = GraphicsUnit.Point;
+            Rectangle rMargin = e.MarginBounds;
+            RectangleF rBounds = new RectangleF(rMargin.X * 0.72f, rMargin.Y * 0.72f, rMargin.Width * 0.72f, rMargin.Height * 0.72f);
             float fLine = this.Font.GetHeight(e.Graphics);
             float y = rBounds.Top;
             int iPos = charFrom;

@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Diagnostics;
 using System.Drawing.Printing;
 using System.IO;
+using System.Linq;
 using System.Windows.Forms;
 using RALVINEX.Properties;
 using Xunit;
@@ -14,22 +15,31 @@ namespace RALVINEX.Tests
         public PrintHelpTests() { Ui.Init(); }
 
         [Fact]
-        public void Print_AllPages_EveryCharacterOnOnePage_AndPagesEndWithTheText()
+        public void Print_AllPages_EveryCharacterOnOnePage_AndEveryLineOnPaper()
         {
             Main_RALVINEX main = Ui.MainWindow();
             Ui.Call(main, "TextParameter", true);
             RichTextBox text = Ui.Get<RichTextBox>(main, "ObjText");
             PrintDocument document = Ui.Get<PrintDocument>(main, "printDocument1");
-            PreviewPrintController preview = new PreviewPrintController();
-            document.PrintController = preview;
+            // The printer's own PostScript, written to a file instead of handed to CUPS.
+            string file = Path.GetFullPath("print.ps");
+            File.Delete(file);
+            document.PrintController = new StandardPrintController();
+            document.PrinterSettings.PrintToFile = true;
+            document.PrinterSettings.PrintFileName = file;
             List<int> ends = new List<int>();
             document.PrintPage += (s, e) => ends.Add(e.HasMorePages ? (int)typeof(Main_RALVINEX).GetField("checkPrintCount",
                 System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(main) : text.TextLength);
             Ui.Run(() => document.Print(), Ui.Message(DialogResult.OK, MyParameter.LanguageCollectStr[253]));
             Assert.True(ends.Count > 1);
-            Assert.Equal(ends.Count, preview.GetPreviewPageInfo().Length);
             for (int i = 1; i < ends.Count; i++) Assert.True(ends[i] > ends[i - 1]);
             Assert.Equal(text.TextLength, ends[ends.Count - 1]);
+            Process gs = Process.Start(new ProcessStartInfo("gs", "-q -dNOPAUSE -dBATCH -sDEVICE=txtwrite -sOutputFile=- " + file)
+            { UseShellExecute = false, RedirectStandardOutput = true });
+            string paper = gs.StandardOutput.ReadToEnd();
+            gs.WaitForExit();
+            Assert.Equal(ends.Count, File.ReadAllText(file).Split(new[] { "%%Page:" }, StringSplitOptions.None).Length - 1);
+            Assert.Equal(text.Lines.Count(l => l.Trim().Length > 0), paper.Split('\n').Count(l => l.Trim().Length > 0));
         }
 
         [Fact]
