@@ -1,6 +1,8 @@
 // Stand-in for the RichTextBoxPrintCtrl control library the program links (outside code). It is a
 // plain RichTextBox whose Print lays the text out line by line with the control's font, since the
 // Win32 EM_FORMATRANGE route does not exist under Mono. Per-run fonts and colours are not printed.
+// The page is laid out in points: Mono's printer Graphics draws text in points in its default unit
+// while the margins are in hundredths of an inch.
 using System;
 using System.Drawing;
 using System.Drawing.Printing;
@@ -22,8 +24,6 @@ namespace RichTextBoxPrintCtrl
         {
             string sText = this.Text;
             charTo = Math.Min(charTo, sText.Length);
-            // Laid out in points: Mono's printer Graphics draws text in points in its default unit
-            // while the margins are in hundredths of an inch.
             e.Graphics.PageUnit = GraphicsUnit.Point;
             Rectangle rMargin = e.MarginBounds;
             RectangleF rBounds = new RectangleF(rMargin.X * 0.72f, rMargin.Y * 0.72f, rMargin.Width * 0.72f, rMargin.Height * 0.72f);
