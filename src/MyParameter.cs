@@ -2122,6 +2122,9 @@ namespace RALVINEX
             int f, t;
             for (f = MyProcess.Length, t = 0; t < f; t++)
             {
+                // A process that has ended since the list was taken is not the one to close.
+                try
+                {
                 if (ProgramTitle.Length > 0)
                 {
                     if (ProgramTitle == MyProcess[t].MainWindowTitle)
@@ -2137,6 +2140,10 @@ namespace RALVINEX
                         MyProcess[t].Kill();
                         return;
                     }
+                }
+                }
+                catch (InvalidOperationException)
+                {
                 }
             }
         }

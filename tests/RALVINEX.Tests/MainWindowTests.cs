@@ -300,6 +300,12 @@ namespace RALVINEX.Tests
             Ui.Run(() => main.Close(), Ui.Message(DialogResult.Yes));
             Assert.True(main.IsDisposed);
             Assert.Equal(700, Settings.Default.MainWidth);
+            // Exit's closing of the help viewer: processes that end while it reads them, as on
+            // any machine, are not the viewer and do not stop the closing.
+            using (System.Diagnostics.Process others = System.Diagnostics.Process.Start("sh", "-c 'for i in $(seq 2000); do /bin/true; done'"))
+            {
+                while (!others.HasExited) MyParameter.CallHelpRun(false);
+            }
         }
     }
 }
